@@ -1,4 +1,3 @@
-using Assets;
 using UnityEngine;
 using DG.Tweening;
 
