@@ -130,8 +130,18 @@ namespace UnityEngine
 			{
 				if (motion.killed || motion.target.gameObject.destroyed)
 					motion.killed = true;
-				else if (motion.Advance(Time.deltaTime))
-					motion.killed = true;
+				else
+				{
+					try
+					{
+						motion.killed = motion.Advance(Time.deltaTime);
+					}
+					catch (Exception e)
+					{
+						Report(motion.GetType().Name + " OnComplete", e);
+						motion.killed = true;
+					}
+				}
 			}
 			motions.RemoveAll(motion => motion.killed);
 
@@ -192,7 +202,7 @@ namespace UnityEngine
 			}
 			catch (Exception e)
 			{
-				Report(co.owner, "coroutine", e);
+				Report(co.owner.GetType().Name + " coroutine", e);
 				more = false;
 			}
 			if (!more || co.done)
@@ -234,7 +244,7 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Report(m, name, e.InnerException);
+				Report(m.GetType().Name + "." + name, e.InnerException);
 			}
 		}
 
@@ -245,10 +255,10 @@ namespace UnityEngine
 					Call(m, name, arguments);
 		}
 
-		static void Report(MonoBehaviour m, string where, Exception e)
+		static void Report(string where, Exception e)
 		{
 			Errors.Add(e);
-			Console.Error.WriteLine(m.GetType().Name + "." + where + ": " + e.GetType().Name + ": " + e.Message + Environment.NewLine + e.StackTrace);
+			Console.Error.WriteLine(where + ": " + e.GetType().Name + ": " + e.Message + Environment.NewLine + e.StackTrace);
 		}
 	}
 }
