@@ -82,7 +82,7 @@ public class PopSecond : MonoBehaviour
         PannelCoffee = false;
 
         Invoke("Add_Drag_Kabab", 0.01f);
-        Invoke("Add_Drag_Roti", 0.01f);
+        Invoke("AddDragRoti", 0.01f);
         Invoke("Add_Drag_Pizza", 0.01f);
     }
 
@@ -130,12 +130,12 @@ public class PopSecond : MonoBehaviour
         if (GameManager.Instance.CoffeButton2)
         {
             Temp = Instantiate(GameObject.Find("Coffee"), new Vector3(2.83f, -0.77f, 0), Quaternion.identity);
-            Temp.name = "coffee1a";
-            Temp.tag = "coffee1a";
+            Temp.name = "coffee12";
+            Temp.tag = "coffee1";
             Debug.Log(" Instantiate Coffee is = " + Temp.name);
             Destroy(Temp.GetComponent<tk2dButton>());
             // Uses its own flag and name, so the second machine's cup can be poured while the
-            // first is still busy.
+            // first is still busy; the tag is coffee1, the order it serves.
             Invoke("AddDragCoffee2", 4f);
             Debug.Log("");
             GameManager.Instance.CoffeButton2 = false;
@@ -151,8 +151,8 @@ public class PopSecond : MonoBehaviour
     }
     public void AddDragCoffee2()
     {
-        GameObject.Find("coffee1a").AddComponent<patti_Drag1>();
-        GameObject.Find("coffee1a").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("coffee12").AddComponent<patti_Drag1>();
+        GameObject.Find("coffee12").GetComponent<BoxCollider>().enabled = true;
     }
     public void AddDragPatti()
     {
@@ -383,11 +383,12 @@ public class PopSecond : MonoBehaviour
     }
 
     /// <summary>
-    /// The movement scripts are removed and the characters hidden, so no customer acts behind the
-    /// results panel.
+    /// The movement scripts are removed, their walks and bubbles stopped and the characters hidden,
+    /// so no customer acts behind the results panel.
     /// </summary>
     public void CharacterStop()
     {
+        DOTween.KillAll();
         Destroy(Character1.GetComponent<CharacterMove1>());
         Destroy(Character2.GetComponent<CharacterMove2>());
         Destroy(Character3.GetComponent<CharacterMove3>());
@@ -546,7 +547,7 @@ public class PopSecond : MonoBehaviour
                 Temp2.name = "CoffeeMachine2";
                 Debug.Log(" Instantiate Coffee Machine  is = " + Temp2.name);
                 // The clone's second child is renamed and wired to CoffeeButton1, so it pours into
-                // coffee1a instead of the first machine's cup.
+                // coffee12 instead of the first machine's cup.
                 GameObject.Find("CoffeeMachine2").transform.GetChild(1).name = "CoffeeOn1";
 
                 GameObject.Find("CoffeeMachine2").transform.GetChild(1).GetComponent<tk2dButton>().TouchDown = "CoffeeButton1";

@@ -54,6 +54,22 @@ namespace DG.Tweening
 		internal Sequence(Transform target, float duration) : base(target, duration) { }
 	}
 
+	public static class DOTween
+	{
+		/// <summary>Kills every tween: none moves on or runs its OnComplete.</summary>
+		public static int KillAll()
+		{
+			int killed = 0;
+			foreach (Engine.Motion motion in Engine.motions)
+				if (motion is Tween && !motion.killed)
+				{
+					motion.killed = true;
+					killed++;
+				}
+			return killed;
+		}
+	}
+
 	public static class TweenSettingsExtensions
 	{
 		public static T OnComplete<T>(this T tween, TweenCallback action) where T : Tween
