@@ -31,8 +31,8 @@ public class OtherScriptsTests : World
 		Assert.True(Player.Click("UpgradeButton"));
 	}
 
-	// Job 15: the round starts the 1:30 clock and makes the kebab, roti and pizza draggable; a
-	// coffee brews for four seconds, serves customer 1 and the coin it leaves adds 30.
+	// Job 15: the round starts the 1:30 clock and makes the kebab, roti and pizza draggable; the
+	// burger button makes a burger and a draggable patty; a coffee brews for four seconds, serves customer 1 and the coin it leaves adds 30.
 	[Fact]
 	public void PopSecondRoundServesACoffeeAndCollectsTheCoin()
 	{
@@ -42,6 +42,9 @@ public class OtherScriptsTests : World
 		Assert.Equal("29", Obj("second").GetComponent<tk2dTextMesh>().text);
 		foreach (string item in new[] { "kabab", "roti", "pizza" })
 			Assert.True(Obj(item).GetComponent<patti_Drag1>() != null && Obj(item).GetComponent<BoxCollider>().enabled, item);
+		Assert.True(Player.Click("Burger"));
+		Assert.Null(Obj("Burger1").GetComponent<tk2dButton>());
+		Assert.NotNull(Obj("patti").GetComponent<patti_Drag1>());
 		GameObject order = Order();
 
 		Assert.True(Player.Click("CoffeeOn"));
@@ -144,6 +147,7 @@ public class OtherScriptsTests : World
 	}
 
 	// A cooked item is ready at 4 s; roti burns at 8, the others at 12, unless an item is picked.
+	// No stove of the project calls PopSecond, so the test starts the timelines as a stove would.
 	[Fact]
 	public void CookedItemsBurnUnlessPicked()
 	{
