@@ -383,12 +383,11 @@ public class PopSecond : MonoBehaviour
     }
 
     /// <summary>
-    /// The movement scripts are removed, their walks and bubbles stopped and the characters hidden,
-    /// so no customer acts behind the results panel.
+    /// The movement scripts are removed and the characters hidden, so no customer acts behind the
+    /// results panel.
     /// </summary>
     public void CharacterStop()
     {
-        DOTween.KillAll();
         Destroy(Character1.GetComponent<CharacterMove1>());
         Destroy(Character2.GetComponent<CharacterMove2>());
         Destroy(Character3.GetComponent<CharacterMove3>());

@@ -39,7 +39,15 @@ namespace DG.Tweening
 			apply(t);
 			if (t < 1)
 				return false;
-			onComplete?.Invoke();
+			try
+			{
+				onComplete?.Invoke();
+			}
+			catch (Exception e)
+			{
+				// As the plug-in's safe mode does: the error is a warning and the game goes on.
+				Debug.Log("DOTween warning: an error inside a tween callback was silently taken care of (" + e.Message + ")");
+			}
 			return true;
 		}
 	}
@@ -52,22 +60,6 @@ namespace DG.Tweening
 	public class Sequence : Tween
 	{
 		internal Sequence(Transform target, float duration) : base(target, duration) { }
-	}
-
-	public static class DOTween
-	{
-		/// <summary>Kills every tween: none moves on or runs its OnComplete.</summary>
-		public static int KillAll()
-		{
-			int killed = 0;
-			foreach (Engine.Motion motion in Engine.motions)
-				if (motion is Tween && !motion.killed)
-				{
-					motion.killed = true;
-					killed++;
-				}
-			return killed;
-		}
 	}
 
 	public static class TweenSettingsExtensions
