@@ -20,7 +20,47 @@ public static class Program
 		if (!Player.WaitFor(() => Engine.CurrentScene == "scene1", 5))
 			return Fail("level 1 did not load scene1");
 		Player.Say("level 1 of restaurant 1 is loaded");
+		Player.Wait(1);
+		Player.Say("press the start button: the clock starts and the customers come");
+		Player.Click("CloseBtn2");
+		CharacterMove1 customer = Scenes.Find<CharacterMove1>();
+		if (!Player.WaitFor(() => customer.Temp != null, 15))
+			return Fail("no customer ordered");
+		Player.Say("customer 1 orders " + customer.Temp.tag);
+		if (!Serve(customer.Temp) || !Player.WaitFor(() => GameManager.Instance.SuccessCharacter == 1, 1))
+			return Fail("the order was not served");
+		Player.Say("customer 1 is served and leaves a coin: collect it");
+		Player.Click("coin1", 1);
+		Player.Say("coins this level: " + GameManager.Instance.CoinCounter + ", clock " + GameObject.Find("minute").GetComponent<tk2dTextMesh>().text
+			+ ":" + GameObject.Find("second").GetComponent<tk2dTextMesh>().text);
 		return Engine.Errors.Count == 0 ? 0 : Fail(Engine.Errors.Count + " script errors");
+	}
+
+	/// <summary>Cooks one item of a level-1 order of restaurant 1 on plate stand 1 and serves it
+	/// onto the order bubble, dragging as a player would: a plate to the stand, then a roti onto
+	/// the plate, or a kebab onto stove 1 and, once cooked, onto the plate.</summary>
+	public static bool Serve(GameObject order)
+	{
+		Player.Say("drag a plate to plate stand 1");
+		Player.Drag(GameObject.Find("plate"), GameObject.Find("PlateCollider1"));
+		string item = order.tag == "roti1" ? "roti1" : "kabab2";
+		if (item == "roti1")
+		{
+			Player.Say("drag a roti onto the plate");
+			Player.Drag(GameObject.Find("roti"), GameObject.Find("PlateCollider1"));
+		}
+		else
+		{
+			Player.Say("drag a kebab onto stove 1 and wait until it is cooked");
+			Player.Drag(GameObject.Find("kabab"), GameObject.Find("stove1"));
+			if (!Player.WaitFor(() => GameObject.Find("kabab1")?.GetComponent<patti_Drag2>() != null, 5))
+				return false;
+			Player.Say("drag the cooked kebab onto the plate");
+			Player.Drag(GameObject.Find("kabab1"), GameObject.Find("PlateCollider1"));
+		}
+		Player.Wait(0.2f);
+		Player.Say("drag the plated " + item + " onto the order bubble");
+		return Player.Drag(GameObject.Find(item), order);
 	}
 
 	static int Fail(string why)

@@ -1,8 +1,110 @@
+using UnityEngine;
+
 public static partial class Scenes
 {
-	// Restaurant 1: not built yet.
+	// Restaurant 1: Burger on "Burgers"; the kitchen's sources, stoves, plate stands, oven, roti
+	// plate and basket with their scripts; the six customers of the level's set; the clock, the
+	// hint arrows, the level popup and the shop.
 	static void Scene1()
 	{
-		System.Console.WriteLine("[scene] scene1 is asked for; its builder comes in its own issue");
+		Blank("Main Camera").AddComponent<Camera>();
+		Blanks("Burgers", "CoinText", "minute", "second", "CounterBandy", "Diamond", "Coin", "error", "Buy", "RateUs",
+			"CloseBtn2", "CloseBtn", "OpenBuy", "CloseShop", "Yes", "No", "ParticleA", "task", "task1",
+			"BasketSound", "Breath", "BurgerSound", "BurningSound", "CoffeePouring", "FemaleHmm", "MaleHmm", "OvenSound",
+			"OvenSound2", "PlatePlace", "PopSound", "PopSoundFail", "StovePlace", "click2", "CoffeeParticle1", "CoffeeParticle2",
+			"ArrowBlack", "ArrowBurger1", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFishP2", "ArrowFishS2",
+			"ArrowKababP2", "ArrowKbab1", "ArrowKbabS2", "ArrowPatti1", "ArrowPatti2", "ArrowPattiDrop", "ArrowPizza1",
+			"ArrowPizzaS2", "ArrowPlate1", "ArrowRoti", "ArrowRotiS2", "ArrowVeg1", "ArrowVegP2", "ArrowVegS2",
+			"Burger", "Burger11", "Burger22", "Burger33", "roti11", "roti22", "roti33", "kabab2", "kabab3", "kabab4",
+			"patti", "kabab", "kababFish", "kababVeg", "roti", "pizza", "plate", "CoffeeOn", "CoffeeOn2", "colddrinkM",
+			"Coffee", "colddrink", "stove22", "stove33", "oven-light", "oven-open-door", "oven-door",
+			"Oven", "RotiPlate", "Basket");
+		for (int i = 1; i <= 10; i++)
+			Blanks("KnowHow" + i, "lock" + i);
+		for (int i = 1; i <= 8; i++)
+			Blank("PopItem" + i);
+		for (int i = 1; i <= 3; i++)
+			Blanks("stove" + i, "PlateCollider" + i, "StoveParticle" + i);
+		for (int i = 0; i < 3; i++)
+			Blank("colddrinkM" + i, Get("colddrinkM"));
+		Blank("CoffeeCup", Get("Coffee"));
+		Blank("CoffeeFull", Get("Coffee"));
+		Blank("colddrinkFull", Get("colddrink"));
+		// The plated items start hidden; stands 2 and 3 and stoves 2 and 3 start locked.
+		foreach (string hidden in new[] { "kabab2", "kabab3", "kabab4", "stove22", "stove33" })
+			Get(hidden).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+		foreach (string locked in new[] { "PlateCollider2", "PlateCollider3", "stove2", "stove3" })
+			Get(locked).GetComponent<BoxCollider>().enabled = false;
+		foreach (string source in new[] { "patti", "kabab", "kababFish", "kababVeg", "roti", "pizza", "plate" })
+			Get(source).tag = source.StartsWith("kabab") ? "kabab" : source;
+		Get("kabab").GetComponent<SpriteRenderer>().sprite = new Sprite("kebab-2");
+		Get("kababFish").GetComponent<SpriteRenderer>().sprite = new Sprite("fish-1");
+		Get("kababVeg").GetComponent<SpriteRenderer>().sprite = new Sprite("kabaab1");
+		Get("plate").AddComponent<patti_Drag1>();
+
+		// The level popup, the shop and its prices, shown later.
+		Blank("LevelPopUp").SetActive(false);
+		foreach (string name in new[] { "LevelFail", "LevelCom", "EarningText", "SuccessText", "FailedText", "GoldStar1", "GoldStar2",
+			"GoldStar3", "CoinBar2", "DiamondBar", "Next", "Reply", "Home", "Shoping" })
+			Blank(name, Get("LevelPopUp"));
+		Get("LevelFail").SetActive(false);
+		Get("LevelCom").SetActive(false);
+		Blank("ShopPopUp").SetActive(false);
+		foreach (string name in new[] { "Move1", "ShopNext", "ShopBack", "PlatePannel", "StovePannel", "CoffeePannel", "BurgerPannel",
+			"PizzaPannel", "ColddrinkPannel", "FishPanel", "VegPanel", "UpgradeButton", "PannelPlate", "NextButton", "CoinPrice",
+			"PizzaCoin", "BrugerCoin", "CoffeCoin", "PlateCoin", "FishCoin", "ColddrinkCoin", "StoveCoin" })
+			Blank(name, Get("ShopPopUp"));
+		foreach (string bar in new[] { "CoinBar2", "DiamondBar" })
+			Get(bar).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+
+		// The customers: the start button shows the set of the level (Set2 for levels 1 and 2, Set3
+		// for 3 and 4, ... Set1 for 9 and 10); each customer has its body, calm, sad and angry
+		// faces, the order bubble, the patience bar and the coin it leaves (children 0 to 7).
+		for (int i = 1; i <= 5; i++)
+			Blank("Set" + i).SetActive(false);
+		GameObject set = Get("Set" + ((GameManager.Instance.SelectionNumber + 1) / 2 % 5 + 1));
+		for (int i = 1; i <= 6; i++)
+		{
+			GameObject customer = Blank("Character" + i, set, -6);
+			foreach (string part in new[] { "Legs", "Body", "Face", "Sad", "Angry", "PopUp", "timer", "coin" })
+				Blank(part + i, customer);
+			Get("Sad" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("Angry" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("PopUp" + i).transform.localScale = new Vector3(0, 0, 0);
+			Get("timer" + i).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+			Get("coin" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("coin" + i).GetComponent<BoxCollider>().enabled = false;
+			Get("coin" + i).GetComponent<tk2dButton>().enabled = false;
+			Wire("coin" + i, "Burgers", "CoinButton");
+			Blank("CoinP" + i);
+		}
+		Attach<CharacterMove1>("Character1");
+		Attach<CharacterMove2>("Character2");
+		Attach<CharacterMove3>("Character3");
+		Attach<CharacterMove4>("Character4");
+		Attach<CharacterMove5>("Character5");
+		Attach<CharacterMove6>("Character6");
+
+		Attach<StoveCollider1>("stove1");
+		Attach<StoveCollider2>("stove2");
+		Attach<StoveCollider3>("stove3");
+		Attach<PlateCollider1>("PlateCollider1");
+		Attach<PlateCollider2>("PlateCollider2");
+		Attach<PlateCollider3>("PlateCollider3");
+		Attach<OvenCollider>("Oven");
+		Attach<RotiPlateCollider>("RotiPlate");
+		Attach<BasketCollider>("Basket");
+		Attach<Burger>("Burgers");
+		string[] buttons = { "CloseBtn2", "CloseBtn2", "Burger", "BurgerButton", "CoffeeOn", "CoffeeButton", "CoffeeOn2", "CoffeeButton1",
+			"Next", "SubSelection", "Reply", "Reply", "Home", "Home", "Shoping", "Shoping", "NextButton", "NextButton",
+			"PlatePannel", "PlateButton", "StovePannel", "StoveButton", "CoffeePannel", "CoffeeButton2", "BurgerPannel", "BurgerUnlockButton",
+			"PizzaPannel", "PizzaUnlockButton", "ColddrinkPannel", "ColddrinkButton", "FishPanel", "FishButton", "VegPanel", "VegButton",
+			"UpgradeButton", "UpgradeButton", "ShopNext", "Move1", "ShopBack", "Move2", "CloseBtn", "CloseBtn", "OpenBuy", "OpenBuy",
+			"CloseShop", "CloseShop", "Yes", "Yes", "No", "No" };
+		for (int i = 0; i < buttons.Length; i += 2)
+			Wire(buttons[i], "Burgers", buttons[i + 1]);
+		// A locked item's lock opens the shop.
+		for (int i = 1; i <= 10; i++)
+			Wire("lock" + i, "Burgers", "ShopPopUpShow");
 	}
 }

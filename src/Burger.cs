@@ -1083,14 +1083,13 @@ public class Burger : MonoBehaviour
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().Play ("ArrowBlack");
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().enabled = true;
 				}
-				// The sprite was just replaced by the cooked one, so these raw names no longer
-				// match and the plain kebab branch is the one that runs.
-				if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				// The cooked sprite's name picks the hint arrow of the kind that burnt.
+				if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 						GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowFishP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 					}
-				} else if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 						GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowVegP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
@@ -1156,12 +1155,12 @@ public class Burger : MonoBehaviour
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().Play ("ArrowBlack");
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().enabled = true;
 				}
-				if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 						GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowFishP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 					}
-				} else if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 						GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowVegP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
@@ -1228,12 +1227,12 @@ public class Burger : MonoBehaviour
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().Play ("ArrowBlack");
 					GameObject.Find ("ArrowBlack").GetComponent<Animator> ().enabled = true;
 				}
-				if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 						GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowFishP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 					}
-				} else if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 						GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = false;
 						GameObject.Find ("ArrowVegP2").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);

@@ -87,7 +87,7 @@ public class PlateCollider1 : MonoBehaviour {
                         GameObject.Find("kabab2").tag = "kabab2";
                         GameObject.Find("BurningSound").GetComponent<AudioSource>().Stop();
                         // The dropped item's sprite name picks the stand variant: fish2s becomes
-                        // fish, kabaab2s becomes veg, kebab-4 becomes plain kebab; other names
+                        // fish, kabaab2s becomes veg, kebab-1 becomes plain kebab; other names
                         // keep the current kabab2 sprite and tag.
                         if (other.GetComponent<SpriteRenderer>().sprite.name == "fish2s") {
                             GameObject.Find("kabab2").tag = "fish1";
@@ -115,7 +115,7 @@ public class PlateCollider1 : MonoBehaviour {
                                 GameObject.Find("ArrowVegS2").GetComponent<Animator>().Play("ArrowrotiS2");
                             }
                             GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
-                        } else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4") {
+                        } else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1") {
                             Debug.Log("Arrow for sewrve");
                             GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");
                         }
