@@ -968,10 +968,10 @@ public class Character3Move5 : MonoBehaviour
 		}
 		else if(temp3 == 2){
 			Temp3.tag = "kabab2";
-			if(PlayerPrefs.GetInt("ArrowKbab2") == 0)
+			if(PlayerPrefs.GetInt("ArrowKbab3") == 0)
 			{
-				GameObject.Find("ArrowKbab1").GetComponent<Animator>().Play("ArrowKbab2");
-				GameObject.Find("ArrowKbab1").GetComponent<Animator>().enabled = true;
+				GameObject.Find("ArrowKbab3").GetComponent<Animator>().Play("ArrowKbab3");
+				GameObject.Find("ArrowKbab3").GetComponent<Animator>().enabled = true;
 			}
 		}
 		else if(temp3 == 3){

@@ -154,7 +154,7 @@ public class Plate3Collider1 : MonoBehaviour
                             GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2") as Sprite;
 
                         }
-                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
                             Debug.Log("Arrow for sewrve");
                             GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3") as Sprite;

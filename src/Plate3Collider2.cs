@@ -110,7 +110,7 @@ public class Plate3Collider2 : MonoBehaviour
                             GameManager.Instance.StoveCollider3 = true;
                             GameObject.Find("stove3").GetComponent<BoxCollider>().enabled = true;
                         }
-                        // Default tag; the fish and veg cases below overwrite it, while "kebab-4"
+                        // Default tag; the fish and veg cases below overwrite it, while "kebab-1"
                         // keeps it.
                         GameObject.Find("kabab3").tag = "kabab2";
                         GameObject.Find("BurningSound").GetComponent<AudioSource>().Stop();
@@ -155,7 +155,7 @@ public class Plate3Collider2 : MonoBehaviour
                             }
                             GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
                         }
-                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
                             GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");
                         }

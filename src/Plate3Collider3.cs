@@ -188,7 +188,7 @@ public class Plate3Collider3 : MonoBehaviour
                             }
                             GameObject.Find("kabab4").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
                         }
-                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
                             GameObject.Find("kabab4").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");
                         }
