@@ -88,9 +88,10 @@ public static partial class Scenes
 		Wire("BuyClose", "Burgers", "CloseShop");
 		Wire("CloseBtn", "Burgers", "CloseBtn");
 		Blank("ShopPopUp").SetActive(false);
-		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" }, { "CoffeePannel", "CoffeeButton2" },
-			{ "BurgerPannel", "BurgerUnlockButton" }, { "PizzaPannel", "PizzaUnlockButton" }, { "ColddrinkPannel", "ColddrinkButton" },
-			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "ShopNext", "NextButton" } };
+		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" },
+			{ "CoffeePannel", "CoffeeButton2" }, { "BurgerPannel", "BurgerUnlockButton" },
+			{ "PizzaPannel", "PizzaUnlockButton" }, { "ColddrinkPannel", "ColddrinkButton" }, { "FishPannel", "FishButton" },
+			{ "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "ShopNext", "NextButton" } };
 		for (int i = 0; i < panels.GetLength(0); i++)
 		{
 			Blank(panels[i, 0], Get("ShopPopUp"));
@@ -124,34 +125,34 @@ public static partial class Scenes
 		Attach<Character3Move5>("Character5");
 		Attach<Character3Move6>("Character6");
 		Attach<Burger3>("Burgers");
-	}
 
-	/// <summary>A source on the counter: its tag and the sprite the scripts compare.</summary>
-	static GameObject Source(string name, string tag, string sprite, float x, float y)
-	{
-		GameObject o = Blank(name, null, x, y);
-		o.tag = tag;
-		o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
-		return o;
-	}
+		// A source on the counter: its tag and the sprite the scripts compare.
+		static GameObject Source(string name, string tag, string sprite, float x, float y)
+		{
+			GameObject o = Blank(name, null, x, y);
+			o.tag = tag;
+			o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
+			return o;
+		}
 
-	// A customer off screen to the left: children 0-1 the body, 2-4 the calm, sad and angry faces,
-	// 5 the order bubble (PopUp{n}, shown by scaling), 6 the patience bar (empty), 7 the coin
-	// (hidden; a click sends CoinButton with n); the coin's sparkle CoinP{n} stays in the scene.
-	static void Customer(int n, GameObject set)
-	{
-		GameObject c = Blank("Character" + n, set, -6, 0);
-		foreach (string part in new[] { "Body", "Head", "Calm", "Sad", "Angry" })
-			Blank(part + n, c);
-		Get("Sad" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-		Get("Angry" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-		Blank("PopUp" + n, c, 0, 2).transform.localScale = Vector3.zero;
-		Blank("timer" + n, c, 0, 2.6f).GetComponent<tk2dClippedSprite>().ClipRect.width = 0;
-		GameObject coin = Blank("coin" + n, c, 0, -1);
-		coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-		coin.GetComponent<BoxCollider>().enabled = false;
-		coin.GetComponent<tk2dButton>().enabled = false;
-		Wire("coin" + n, "Burgers", "CoinButton");
-		Blank("CoinP" + n);
+		// A customer off screen to the left: children 0-1 the body, 2-4 the calm, sad and angry faces,
+		// 5 the order bubble (PopUp{n}, shown by scaling), 6 the patience bar (empty), 7 the coin
+		// (hidden; a click sends CoinButton with n); the coin's sparkle CoinP{n} stays in the scene.
+		static void Customer(int n, GameObject set)
+		{
+			GameObject c = Blank("Character" + n, set, -6, 0);
+			foreach (string part in new[] { "Body", "Head", "Calm", "Sad", "Angry" })
+				Blank(part + n, c);
+			Get("Sad" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("Angry" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Blank("PopUp" + n, c, 0, 2).transform.localScale = Vector3.zero;
+			Blank("timer" + n, c, 0, 2.6f).GetComponent<tk2dClippedSprite>().ClipRect.width = 0;
+			GameObject coin = Blank("coin" + n, c, 0, -1);
+			coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			coin.GetComponent<BoxCollider>().enabled = false;
+			coin.GetComponent<tk2dButton>().enabled = false;
+			Wire("coin" + n, "Burgers", "CoinButton");
+			Blank("CoinP" + n);
+		}
 	}
 }

@@ -21,7 +21,10 @@ public class Restaurant3Tests : World
 	static string Sprite(string name) { return Obj(name).GetComponent<SpriteRenderer>().sprite.name; }
 	static string Text(string name) { return Obj(name).GetComponent<tk2dTextMesh>().text; }
 	static bool Playing(string name) { return Obj(name).GetComponent<ParticleSystem>().isPlaying; }
-	static bool Draggable(string name) { return Obj(name).GetComponent<patti_Drag1>() != null || Obj(name).GetComponent<patti_Drag2>() != null; }
+	static bool Draggable(string name)
+	{
+		return Obj(name).GetComponent<patti_Drag1>() != null || Obj(name).GetComponent<patti_Drag2>() != null;
+	}
 
 	/// <summary>Waits for customer n's order bubble and returns its first item.</summary>
 	static GameObject Order(int n)
@@ -382,7 +385,8 @@ public class Restaurant3Tests : World
 		Start(9);
 		Character3Move5 customer = Scenes.Find<Character3Move5>();
 		Animator hint = Obj("ArrowKbab3").GetComponent<Animator>();
-		for (int seed = 0; customer.Temp3 == null || customer.Temp3.tag != "kabab2" || customer.Temp.tag == "kabab2" || customer.Temp2.tag == "kabab2"; seed++)
+		for (int seed = 0; customer.Temp3 == null || customer.Temp3.tag != "kabab2" || customer.Temp.tag == "kabab2"
+			|| customer.Temp2.tag == "kabab2"; seed++)
 		{
 			hint.state = null;
 			Random.InitState(seed);
