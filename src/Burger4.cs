@@ -1198,13 +1198,13 @@ public class Burger4 : MonoBehaviour {
 					GameObject.Find ("ArrowBlack4").GetComponent<Animator> ().enabled=true;
 
 				}
-				if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP44") == 0) {
 						GameObject.Find ("ArrowFishP44").GetComponent<Animator> ().enabled=false;
 						GameObject.Find ("ArrowFishP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 
 					}
-				} else if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP44") == 0) {
 						GameObject.Find ("ArrowVegP44").GetComponent<Animator> ().enabled=false;
 							GameObject.Find ("ArrowVegP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
@@ -1282,13 +1282,13 @@ public class Burger4 : MonoBehaviour {
 					GameObject.Find ("ArrowBlack4").GetComponent<Animator> ().Play ("ArrowBlack4");
 					GameObject.Find ("ArrowBlack4").GetComponent<Animator> ().enabled=true;
 				}
-				if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP44") == 0) {
 						GameObject.Find ("ArrowFishP44").GetComponent<Animator> ().enabled=false;
 						GameObject.Find ("ArrowFishP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 
 					}
-				} else if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP44") == 0) {
 						GameObject.Find ("ArrowVegP44").GetComponent<Animator> ().enabled=false;
 						GameObject.Find ("ArrowVegP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
@@ -1360,13 +1360,13 @@ public class Burger4 : MonoBehaviour {
 					GameObject.Find ("ArrowBlack4").GetComponent<Animator> ().Play ("ArrowBlack4");
 					GameObject.Find ("ArrowBlack4").GetComponent<Animator> ().enabled=true;
 				}
-				if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
+				if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "fish2s") {
 					if (PlayerPrefs.GetInt ("ArrowFishP44") == 0) {
 						GameObject.Find ("ArrowFishP44").GetComponent<Animator> ().enabled=false;
 						GameObject.Find ("ArrowFishP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 
 					}
-				} else if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
+				} else if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "kabaab2s") {
 					if (PlayerPrefs.GetInt ("ArrowVegP44") == 0) {
 						GameObject.Find ("ArrowVegP44").GetComponent<Animator> ().enabled=false;
 						GameObject.Find ("ArrowVegP44").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);

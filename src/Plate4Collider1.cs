@@ -172,7 +172,7 @@ public class Plate4Collider1 : MonoBehaviour {
 
 						GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite=Resources.Load<Sprite>("Restaurent1/kabaab2");
 					}
-					else if(other.GetComponent<SpriteRenderer>().sprite.name=="kebab-4")
+					else if(other.GetComponent<SpriteRenderer>().sprite.name=="kebab-1")
 					{
 						Debug.Log( "Arrow for sewrve");
 						GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite=Resources.Load<Sprite>("Restaurent1/kebab-3");

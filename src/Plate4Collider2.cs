@@ -170,7 +170,7 @@ public class Plate4Collider2 : MonoBehaviour
                                 }
                                 GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
                             }
-                            if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                            if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                             {
                                 GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");
                             }
