@@ -30,8 +30,7 @@ public static partial class Scenes
 			Blank("stove" + i, null, 0.13f - 1.1f * (i - 1), -1.81f);
 			Blank("StoveParticle" + i);
 			Blank("PlateCollider" + i, null, -1.85f - 1.1f * (i - 1), -1.91f);
-			Blank("kabab" + (i + 1)).GetComponent<SpriteRenderer>().sprite = new Sprite("kebab-3");
-			Get("kabab" + (i + 1)).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Blank("kabab" + (i + 1)).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 			Get("kabab" + (i + 1)).GetComponent<BoxCollider>().enabled = false;
 		}
 		for (int i = 2; i <= 3; i++)
