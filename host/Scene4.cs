@@ -5,8 +5,9 @@ public static partial class Scenes
 	// Restaurant 4: Burger4 on "Burgers"; the customers Character1 to Character6 in the Set that
 	// the start button switches on for the chosen level, each with its body, faces, order bubble,
 	// patience bar and coin as children 0 to 7; the stove, plates, oven, roti plate and basket with
-	// their scripts; the raw items, the cooking and plated copies' places, the order templates
-	// PopItem1 to PopItem8, the shop, the level popup, the arrows, texts and sounds.
+	// their scripts; the raw items, the plated kebabs' places, the drink templates (coffee and cold
+	// drink with their children), the order templates PopItem1 to PopItem8, the shop (the locks
+	// open it), the level popup, the arrows, texts and sounds.
 	static void Scene4()
 	{
 		Blank("Camera").AddComponent<Camera>();
@@ -53,9 +54,8 @@ public static partial class Scenes
 		}
 		Get("plate").AddComponent<patti_Drag1>();
 		Blank("Coffee", null, 4.36f, 0.33f);
-		Blanks("CoffeeCup", "CoffeeFull");
-		Get("CoffeeCup").transform.parent = Get("Coffee").transform;
-		Get("CoffeeFull").transform.parent = Get("Coffee").transform;
+		Blank("CoffeeCup", Get("Coffee"));
+		Blank("CoffeeFull", Get("Coffee"));
 		Blank("colddrink", null, 1.31f, -0.72f);
 		Blank("colddrinkFull", Get("colddrink"));
 		Blank("colddrinkM");
@@ -92,7 +92,8 @@ public static partial class Scenes
 		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 
-		// The customers: each level's Set holds the six; the others stay empty.
+		// The customers: the Set that CloseBtn2 switches on for the level (1-2 Set2, 3-4 Set3, 5-6
+		// Set4, 7-8 Set5, 9-10 Set1) holds the six; the others stay empty.
 		int n = GameManager.Instance.SelectionNumber;
 		for (int s = 1; s <= 5; s++)
 			Blank("Set" + s).SetActive(false);

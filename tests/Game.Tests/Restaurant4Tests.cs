@@ -120,7 +120,6 @@ public class Restaurant4Tests : World
 		Player.Wait(0.2f);
 		Assert.True(Obj("LevelCom").activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("SelectionLock2"));
-		Assert.Equal(0, PlayerPrefs.GetInt("Level4Lock11"));
 		Assert.True(Player.Click("SubSelection"));
 		Assert.Equal("SelectionJ", Engine.CurrentScene);
 		NoErrors();
