@@ -2,13 +2,16 @@ using UnityEngine;
 
 /// <summary>
 /// The example host: starts the game at the area map and plays from the start, printing each
-/// step as it happens.
+/// step as it happens. With an argument (popsecond, visitors or brush) it plays one of the
+/// scripts that no scene loads instead.
 /// </summary>
 public static class Program
 {
-	public static int Main()
+	public static int Main(string[] args)
 	{
 		Scenes.Use();
+		if (args.Length > 0)
+			return Other(args[0]);
 		Engine.LoadScene("SelectionJ");
 		Player.Wait(1);
 		Player.Say("area map: choose restaurant 1");
@@ -61,6 +64,35 @@ public static class Program
 		Player.Wait(0.2f);
 		Player.Say("drag the plated " + item + " onto the order bubble");
 		return Player.Drag(GameObject.Find(item), order);
+	}
+
+	static int Other(string which)
+	{
+		if (which == "popsecond")
+		{
+			Scenes.PopSecondRound();
+			Player.Say("PopSecond's round: the clock runs and the customers come until time is up");
+			Player.WaitFor(() => GameObject.Find("LevelPopUp") != null, 100);
+			Player.Say("time is up: " + GameManager.Instance.FailCharacter + " customers failed");
+		}
+		else if (which == "visitors")
+		{
+			Scenes.Visitors();
+			Player.Say("six visitors arrive, wait with a patience bar and leave in a loop");
+			Player.Wait(30);
+			Player.Say("visitor 1 is at x " + GameObject.Find("Character1").transform.position.x);
+		}
+		else if (which == "brush")
+		{
+			Scenes.Brush();
+			Player.Say("scrub Mud1 until it is clean");
+			while (GameObject.Find("Mud1").GetComponent<BoxCollider>().enabled)
+				Scenes.Stroke("Mud1");
+			Player.Say("Mud1 is clean");
+		}
+		else
+			return Fail("no such part: " + which);
+		return Engine.Errors.Count == 0 ? 0 : Fail(Engine.Errors.Count + " script errors");
 	}
 
 	static int Fail(string why)
