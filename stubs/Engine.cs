@@ -48,12 +48,7 @@ namespace UnityEngine
 		/// <summary>A clean world: no objects, time 0, timeScale 1.</summary>
 		public static void Reset()
 		{
-			objects.Clear();
-			behaviours.Clear();
-			invokes.Clear();
-			coroutines.Clear();
-			motions.Clear();
-			pendingDestroy.Clear();
+			Clear();
 			Errors.Clear();
 			pendingScene = null;
 			CurrentScene = null;
@@ -66,6 +61,14 @@ namespace UnityEngine
 		/// <summary>Builds a scene at once, as at the start of the game.</summary>
 		public static void LoadScene(string name)
 		{
+			Clear();
+			CurrentScene = name;
+			SceneBuilder?.Invoke(name);
+		}
+
+		/// <summary>The current scene's objects go, with what runs on them.</summary>
+		static void Clear()
+		{
 			foreach (GameObject o in objects)
 				o.destroyed = true;
 			foreach (MonoBehaviour m in behaviours)
@@ -76,8 +79,6 @@ namespace UnityEngine
 			coroutines.Clear();
 			motions.Clear();
 			pendingDestroy.Clear();
-			CurrentScene = name;
-			SceneBuilder?.Invoke(name);
 		}
 
 		/// <summary>Sets a key as held or released for GetKey.</summary>
