@@ -121,7 +121,7 @@ public class Plate2Collider1 : MonoBehaviour
 						GameObject.Find("BurningSound").GetComponent<AudioSource>().Stop();
 
 						// The sprite name of the dropped item picks the tag and plated sprite.
-						// Fish and veg get their own tags, while "kebab-4" keeps the tag "kabab2".
+						// Fish and veg get their own tags, while "kebab-1" keeps the tag "kabab2".
 						if (other.GetComponent<SpriteRenderer>().sprite.name == "fish2s")
 						{
 							GameObject.Find("kabab2").tag = "fish1";
@@ -160,7 +160,7 @@ public class Plate2Collider1 : MonoBehaviour
 								GameObject.Find("ArrowVegS2").GetComponent<Animator>().Play("ArrowrotiS2");
 							}
 						}
-						else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+						else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
 						{
 							Debug.Log("Debug kr k dekhien");
 							GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");

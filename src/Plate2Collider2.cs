@@ -135,7 +135,7 @@ public class Plate2Collider2 : MonoBehaviour
                             GameManager.Instance.StoveCollider3 = true;
                             GameObject.Find("stove3").GetComponent<BoxCollider>().enabled = true;
                         }
-                        // Generic tag, replaced below for fish and veg; the "kebab-4" sprite keeps
+                        // Generic tag, replaced below for fish and veg; the "kebab-1" sprite keeps
                         // it.
                         GameObject.Find("kabab3").tag = "kabab2";
 
@@ -180,7 +180,7 @@ public class Plate2Collider2 : MonoBehaviour
 
                             GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
                         }
-                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
 
                             GameObject.Find("kabab3").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");

@@ -139,7 +139,7 @@ public class Plate2Collider3 : MonoBehaviour
 
 
                         // The sprite name decides the tag, the hint arrows and the new image. This
-                        // spot also handles the arrow for the meat kebab ("kebab-4").
+                        // spot also handles the arrow for the meat kebab ("kebab-1").
                         if (other.GetComponent<SpriteRenderer>().sprite.name == "fish2s")
                         {
                             GameObject.Find("kabab4").tag = "fish1";
@@ -175,18 +175,17 @@ public class Plate2Collider3 : MonoBehaviour
 
                             GameObject.Find("kabab4").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
                         }
-                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-4")
+                        else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
-                            // The place hint is gated by "ArrowKababP22" but the serve hint reads
-                            // "ArrowKbabS2"; the keys differ and this code never sets the second
-                            // one.
+                            // The place hint is gated by "ArrowKababP22" and the serve hint by
+                            // "ArrowKbabS22", which the serving bubbles set.
                             if (PlayerPrefs.GetInt("ArrowKababP22") == 0)
                             {
                                 PlayerPrefs.SetInt("ArrowKababP22", 1);
                                 GameObject.Find("ArrowKababP2").GetComponent<Animator>().enabled = false;
                                 GameObject.Find("ArrowKababP2").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
                             }
-                            if (PlayerPrefs.GetInt("ArrowKbabS2") == 0)
+                            if (PlayerPrefs.GetInt("ArrowKbabS22") == 0)
                             {
                                 GameObject.Find("ArrowKbabS2").GetComponent<Animator>().enabled = true;
                                 GameObject.Find("ArrowKbabS2").GetComponent<Animator>().Play("ArrowrotiS2");
