@@ -1,8 +1,166 @@
+using UnityEngine;
+
 public static partial class Scenes
 {
-	// Restaurant 2: not built yet.
+	// Restaurant 2: Burger2 on "Burgers"; the camera; the HUD (clock, coins, served count); the
+	// level cards KnowHow1 to KnowHow10 and the start button; the stations (patty, kebab, fish,
+	// veg, roti, pizza, plate sources; stoves stove1 to stove3, plates PlateCollider1 to
+	// PlateCollider3, the oven, the roti plate, the basket); the burger, coffee and cold-drink
+	// machines; the dish templates PopItem1 to PopItem8; the hint arrows; the six customers in the
+	// level's set; the end popup, the shop, the buy popup and the error popup. Stoves 2 and 3 and
+	// plates 2 and 3 start closed until bought.
 	static void Scene2()
 	{
-		System.Console.WriteLine("[scene] scene2 is asked for; its builder comes in its own issue");
+		Blanks("Burgers", "minute", "second", "CounterBandy", "CoinText", "CloseBtn2", "Diamond", "Coin");
+		Blank("Main Camera").AddComponent<Camera>();
+		for (int i = 1; i <= 10; i++)
+		{
+			Blank("KnowHow" + i).transform.localScale = new Vector3(0, 0, 0);
+			Blank("lock" + i);
+		}
+
+		// Sources, at the spots the stations send them back to.
+		Scene2Item("patti", "patti", -2.07f, -0.64f, "patti");
+		Scene2Item("kabab", "kabab", -0.95f, -2.4f, "kebab-2");
+		Scene2Item("kababFish", "kabab", -0.45f, -2.4f, "fish-1");
+		Scene2Item("kababVeg", "kabab", 0.05f, -2.4f, "kabaab1");
+		Scene2Item("roti", "roti", -3.47f, -2.03f, "roti");
+		Scene2Item("pizza", "pizza", 3.37f, -1.48f, "pizza");
+		Scene2Item("plate", "plate", -2.28f, -1.5f, "plate");
+		Get("plate").AddComponent<patti_Drag1>();
+
+		// Stations: stove copies land 0.821 beside the stove, plates at x 2.05, 3.15 and 4.21.
+		Blank("stove1", null, -1.8f, -0.7f).AddComponent<Stove2Collider1>();
+		Blank("stove2", null, -0.2f, -0.7f).AddComponent<Stove2Collider2>();
+		Blank("stove3", null, 1.4f, -0.7f).AddComponent<Stove2Collider3>();
+		Blank("PlateCollider1", null, 2.05f, -2.09f).AddComponent<Plate2Collider1>();
+		Blank("PlateCollider2", null, 3.15f, -2.09f).AddComponent<Plate2Collider2>();
+		Blank("PlateCollider3", null, 4.21f, -1.99f).AddComponent<Plate2Collider3>();
+		Blank("oven", null, 3.4f, 0.4f).AddComponent<Oven2Collider>();
+		Blank("rotiPlate", null, -3.4f, -1.2f).AddComponent<RotiPlate2Collider>();
+		Blank("basket", null, -4.19f, -2.5f).AddComponent<BasketCollider2>();
+		foreach (string closed in new[] { "stove2", "stove3", "PlateCollider2", "PlateCollider3" })
+			Get(closed).GetComponent<BoxCollider>().enabled = false;
+		// The plated dishes (drawn when full) and the burger and roti marks of each plate.
+		for (int i = 1; i <= 3; i++)
+		{
+			Blank("kabab" + (i + 1), null, 1.0f + 1.1f * i, -2.09f).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Blanks("Burger" + i + i, "roti" + i + i, "StoveParticle" + i);
+		}
+
+		// Machines: the burger button, the coffee machine (cup with two children) and the
+		// cold-drink machine (bottle with one child, colddrinkM with three).
+		Blanks("Burger", "CoffeeOn", "CoffeeOn2", "CoffeeParticle1", "CoffeeParticle2", "oven-light", "oven-open-door", "oven-door");
+		Blank("Coffee");
+		Blank("CoffeeCup", Get("Coffee"));
+		Blank("CoffeeFill", Get("Coffee"));
+		Blank("colddrink");
+		Blank("colddrinkFill", Get("colddrink"));
+		Blank("colddrinkM");
+		for (int i = 0; i < 3; i++)
+			Blank("colddrinkM" + i, Get("colddrinkM"));
+
+		Blanks("BurgerSound", "CoffeePouring", "OvenSound", "OvenSound2", "BurningSound", "StovePlace", "PlatePlace",
+			"PopSound", "BasketSound", "MaleHmm", "FemaleHmm", "Breath", "click2");
+		Blanks("ArrowBlack2", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFish2", "ArrowFishP2", "ArrowFishS2",
+			"ArrowKababP2", "ArrowKbab1", "ArrowKbabS2", "ArrowPatti1", "ArrowPatti2", "ArrowPizza1", "ArrowPizzaS2",
+			"ArrowPlate2", "ArrowRoti", "ArrowRotiS2", "ArrowVeg1", "ArrowVegP2", "ArrowVegS2");
+		for (int i = 1; i <= 8; i++)
+			Blank("PopItem" + i, null, 0, 10);
+
+		Scene2Customers();
+		Scene2Popups();
+
+		Attach<Burger2>("Burgers");
+		Wire("CloseBtn2", "Burgers", "CloseBtn2");
+		Wire("Burger", "Burgers", "BurgerButton");
+		Wire("CoffeeOn", "Burgers", "CoffeeButton");
+		Wire("CoffeeOn2", "Burgers", "CoffeeButton1");
+	}
+
+	// A draggable source: its tag, spot and the sprite name the stations compare.
+	static void Scene2Item(string name, string tag, float x, float y, string sprite)
+	{
+		GameObject o = Blank(name, null, x, y);
+		o.tag = tag;
+		o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
+	}
+
+	// The six customers stand in the set that Burger2's CloseBtn2 shows for the chosen level
+	// (levels 1-2 Set2, 3-4 Set3, 5-6 Set4, 7-8 Set5, 9-10 Set1); the sets start hidden, so the
+	// customers start with the round. Each customer's children: 0 and 1 the body, 2 to 4 the calm,
+	// sad and angry faces, 5 the order bubble, 6 the patience bar, 7 the coin it leaves.
+	static void Scene2Customers()
+	{
+		for (int i = 1; i <= 5; i++)
+			Blank("Set" + i).SetActive(false);
+		int level = GameManager.Instance.SelectionNumber;
+		GameObject set = Get("Set" + (level >= 9 ? 1 : (level + 3) / 2));
+		string[] parts = { "Body", "Head", "Calm", "Sad", "Angry" };
+		for (int k = 1; k <= 6; k++)
+		{
+			GameObject c = Blank("Character" + k, set, -6, 0);
+			foreach (string part in parts)
+				Blank("Character" + k + part, c).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, part == "Sad" || part == "Angry" ? 0 : 1);
+			Blank("PopUp" + k, c, 0, 1.5f).transform.localScale = new Vector3(0, 0, 0);
+			Blank("timer" + k, c, 0, 2.2f).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+			GameObject coin = Blank("coin" + k, c, 0, -0.5f);
+			coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			coin.GetComponent<BoxCollider>().enabled = false;
+			coin.GetComponent<tk2dButton>().enabled = false;
+			Wire("coin" + k, "Burgers", "CoinButton");
+			Blank("CoinP" + k);
+		}
+		Attach<Character2Move1>("Character1");
+		Attach<Character2Move2>("Character2");
+		Attach<Character2Move3>("Character3");
+		Attach<Character2Move4>("Character4");
+		Attach<Character2Move5>("Character5");
+		Attach<Character2Move6>("Character6");
+	}
+
+	// The end popup (stars, bars, texts; Next and the level-select button go to the level select,
+	// Reply plays again, Home goes to the area map, Shop opens the shop), the shop (panels, price
+	// tags, the upgrade and next buttons), the buy popup and the error popup; all hidden.
+	static void Scene2Popups()
+	{
+		GameObject end = Blank("LevelPopUp");
+		foreach (string name in new[] { "LevelFail", "LevelCom", "GoldStar1", "GoldStar2", "GoldStar3", "CoinBar2", "DiamondBar",
+			"EarningText", "SuccessText", "FailedText", "Next", "SubSelection", "Reply", "Home", "Shop" })
+			Blank(name, end);
+		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+		Get("LevelFail").SetActive(false);
+		Get("LevelCom").SetActive(false);
+		end.SetActive(false);
+		Wire("Next", "Burgers", "SubSelection");
+		Wire("SubSelection", "Burgers", "SubSelection");
+		Wire("Reply", "Burgers", "Reply");
+		Wire("Home", "Burgers", "Home");
+		Wire("Shop", "Burgers", "Shoping");
+
+		GameObject shop = Blank("ShopPopUp");
+		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" }, { "CoffeePannel", "CoffeeButton2" },
+			{ "ColddrinkPannel", "ColddrinkButton" }, { "BurgerPannel", "BurgerUnlockButton" }, { "PizzaPannel", "PizzaUnlockButton" },
+			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "NextButton", "NextButton" } };
+		for (int i = 0; i < panels.GetLength(0); i++)
+		{
+			Blank(panels[i, 0], shop);
+			Wire(panels[i, 0], "Burgers", panels[i, 1]);
+		}
+		Get("UpgradeButton").GetComponent<BoxCollider>().enabled = false;
+		Blank("PannelPlate", shop);
+		foreach (string price in new[] { "CoinPrice", "PizzaCoin", "BrugerCoin", "CoffeCoin", "PlateCoin", "FishCoin", "ColddrinkCoin", "StoveCoin" })
+			Blank(price, shop).SetActive(false);
+		shop.SetActive(false);
+
+		Blank("Buy").transform.localScale = new Vector3(0, 0, 0);
+		Blank("OpenBuy");
+		Blank("CloseShop", Get("Buy"));
+		Blank("error").transform.localScale = new Vector3(0, 0, 0);
+		Blank("CloseBtn", Get("error"));
+		Wire("OpenBuy", "Burgers", "OpenBuy");
+		Wire("CloseShop", "Burgers", "CloseShop");
+		Wire("CloseBtn", "Burgers", "CloseBtn");
 	}
 }
