@@ -2,16 +2,17 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-	// Restaurant 2: Burger2 on "Burgers"; the camera; the HUD (clock, coins, served count); the
-	// level cards KnowHow1 to KnowHow10 and the start button; the stations (patty, kebab, fish,
-	// veg, roti, pizza, plate sources; stoves stove1 to stove3, plates PlateCollider1 to
-	// PlateCollider3, the oven, the roti plate, the basket); the burger, coffee and cold-drink
+	// Restaurant 2: Burger2 on "Burgers"; the camera; the HUD (clock, coins, served count, shop
+	// button); the level cards KnowHow1 to KnowHow10 and the start button; the stations (patty,
+	// kebab, fish, veg, roti, pizza, plate sources; stoves stove1 to stove3, plates PlateCollider1
+	// to PlateCollider3, the oven, the roti plate, the basket); the burger, coffee and cold-drink
 	// machines; the dish templates PopItem1 to PopItem8; the hint arrows; the six customers in the
 	// level's set; the end popup, the shop, the buy popup and the error popup. Stoves 2 and 3 and
 	// plates 2 and 3 start closed until bought.
 	static void Scene2()
 	{
-		Blanks("Burgers", "minute", "second", "CounterBandy", "CoinText", "CloseBtn2", "Diamond", "Coin");
+		Blanks("Burgers", "minute", "second", "CounterBandy", "CoinText", "CloseBtn2", "ShopButton", "Diamond",
+			"Coin");
 		Blank("Main Camera").AddComponent<Camera>();
 		for (int i = 1; i <= 10; i++)
 		{
@@ -44,13 +45,15 @@ public static partial class Scenes
 		// The plated dishes (drawn when full) and the burger and roti marks of each plate.
 		for (int i = 1; i <= 3; i++)
 		{
-			Blank("kabab" + (i + 1), null, 1.0f + 1.1f * i, -2.09f).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			GameObject dish = Blank("kabab" + (i + 1), null, 1.0f + 1.1f * i, -2.09f);
+			dish.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 			Blanks("Burger" + i + i, "roti" + i + i, "StoveParticle" + i);
 		}
 
 		// Machines: the burger button, the coffee machine (cup with two children) and the
 		// cold-drink machine (bottle with one child, colddrinkM with three).
-		Blanks("Burger", "CoffeeOn", "CoffeeOn2", "CoffeeParticle1", "CoffeeParticle2", "oven-light", "oven-open-door", "oven-door");
+		Blanks("Burger", "CoffeeOn", "CoffeeOn2", "CoffeeParticle1", "CoffeeParticle2", "oven-light",
+			"oven-open-door", "oven-door");
 		Blank("Coffee");
 		Blank("CoffeeCup", Get("Coffee"));
 		Blank("CoffeeFill", Get("Coffee"));
@@ -60,11 +63,11 @@ public static partial class Scenes
 		for (int i = 0; i < 3; i++)
 			Blank("colddrinkM" + i, Get("colddrinkM"));
 
-		Blanks("BurgerSound", "CoffeePouring", "OvenSound", "OvenSound2", "BurningSound", "StovePlace", "PlatePlace",
-			"PopSound", "BasketSound", "MaleHmm", "FemaleHmm", "Breath", "click2");
-		Blanks("ArrowBlack2", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFish2", "ArrowFishP2", "ArrowFishS2",
-			"ArrowKababP2", "ArrowKbab1", "ArrowKbabS2", "ArrowPatti1", "ArrowPatti2", "ArrowPizza1", "ArrowPizzaS2",
-			"ArrowPlate2", "ArrowRoti", "ArrowRotiS2", "ArrowVeg1", "ArrowVegP2", "ArrowVegS2");
+		Blanks("BurgerSound", "CoffeePouring", "OvenSound", "OvenSound2", "BurningSound", "StovePlace",
+			"PlatePlace", "PopSound", "BasketSound", "MaleHmm", "FemaleHmm", "Breath", "click2");
+		Blanks("ArrowBlack2", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFish2", "ArrowFishP2",
+			"ArrowFishS2", "ArrowKababP2", "ArrowKbab1", "ArrowKbabS2", "ArrowPatti1", "ArrowPatti2", "ArrowPizza1",
+			"ArrowPizzaS2", "ArrowPlate2", "ArrowRoti", "ArrowRotiS2", "ArrowVeg1", "ArrowVegP2", "ArrowVegS2");
 		for (int i = 1; i <= 8; i++)
 			Blank("PopItem" + i, null, 0, 10);
 
@@ -73,6 +76,7 @@ public static partial class Scenes
 
 		Attach<Burger2>("Burgers");
 		Wire("CloseBtn2", "Burgers", "CloseBtn2");
+		Wire("ShopButton", "Burgers", "ShopPopUpShow");
 		Wire("Burger", "Burgers", "BurgerButton");
 		Wire("CoffeeOn", "Burgers", "CoffeeButton");
 		Wire("CoffeeOn2", "Burgers", "CoffeeButton1");
@@ -101,7 +105,10 @@ public static partial class Scenes
 		{
 			GameObject c = Blank("Character" + k, set, -6, 0);
 			foreach (string part in parts)
-				Blank("Character" + k + part, c).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, part == "Sad" || part == "Angry" ? 0 : 1);
+			{
+				float alpha = part == "Sad" || part == "Angry" ? 0 : 1;
+				Blank("Character" + k + part, c).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, alpha);
+			}
 			Blank("PopUp" + k, c, 0, 1.5f).transform.localScale = new Vector3(0, 0, 0);
 			Blank("timer" + k, c, 0, 2.2f).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 			GameObject coin = Blank("coin" + k, c, 0, -0.5f);
@@ -125,8 +132,9 @@ public static partial class Scenes
 	static void Scene2Popups()
 	{
 		GameObject end = Blank("LevelPopUp");
-		foreach (string name in new[] { "LevelFail", "LevelCom", "GoldStar1", "GoldStar2", "GoldStar3", "CoinBar2", "DiamondBar",
-			"EarningText", "SuccessText", "FailedText", "Next", "SubSelection", "Reply", "Home", "Shop" })
+		foreach (string name in new[] { "LevelFail", "LevelCom", "GoldStar1", "GoldStar2", "GoldStar3", "CoinBar2",
+			"DiamondBar", "EarningText", "SuccessText", "FailedText", "Next", "SubSelection", "Reply", "Home",
+			"Shop" })
 			Blank(name, end);
 		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
@@ -140,9 +148,11 @@ public static partial class Scenes
 		Wire("Shop", "Burgers", "Shoping");
 
 		GameObject shop = Blank("ShopPopUp");
-		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" }, { "CoffeePannel", "CoffeeButton2" },
-			{ "ColddrinkPannel", "ColddrinkButton" }, { "BurgerPannel", "BurgerUnlockButton" }, { "PizzaPannel", "PizzaUnlockButton" },
-			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "NextButton", "NextButton" } };
+		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" },
+			{ "CoffeePannel", "CoffeeButton2" }, { "ColddrinkPannel", "ColddrinkButton" },
+			{ "BurgerPannel", "BurgerUnlockButton" }, { "PizzaPannel", "PizzaUnlockButton" },
+			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" },
+			{ "NextButton", "NextButton" } };
 		for (int i = 0; i < panels.GetLength(0); i++)
 		{
 			Blank(panels[i, 0], shop);
@@ -150,7 +160,8 @@ public static partial class Scenes
 		}
 		Get("UpgradeButton").GetComponent<BoxCollider>().enabled = false;
 		Blank("PannelPlate", shop);
-		foreach (string price in new[] { "CoinPrice", "PizzaCoin", "BrugerCoin", "CoffeCoin", "PlateCoin", "FishCoin", "ColddrinkCoin", "StoveCoin" })
+		foreach (string price in new[] { "CoinPrice", "PizzaCoin", "BrugerCoin", "CoffeCoin", "PlateCoin", "FishCoin",
+			"ColddrinkCoin", "StoveCoin" })
 			Blank(price, shop).SetActive(false);
 		shop.SetActive(false);
 

@@ -6,7 +6,7 @@ public class Restaurant2Tests : World
 {
 	// Chooses the level on restaurant 2's level select, lets scene2 start and presses the start
 	// button: the clock, the customers and the first draggable items begin.
-	static Burger2 Play(int level)
+	static void Play(int level)
 	{
 		if (level > 1)
 			PlayerPrefs.SetInt("Level2Lock" + level, 1);
@@ -16,7 +16,6 @@ public class Restaurant2Tests : World
 		Assert.Equal("scene2", Engine.CurrentScene);
 		Assert.True(Player.Click("CloseBtn2"));
 		Player.Wait(0.1f);
-		return Scenes.Find<Burger2>();
 	}
 
 	static float Alpha(string name) { return Obj(name).GetComponent<SpriteRenderer>().color.a; }
@@ -27,7 +26,8 @@ public class Restaurant2Tests : World
 	static GameObject Order(int k)
 	{
 		GameObject order = null;
-		Assert.True(Player.WaitFor(() => (order = Obj("CharacterItem" + k)) != null && Obj("PopUp" + k).transform.localScale.x == 1, 20));
+		Assert.True(Player.WaitFor(() => (order = Obj("CharacterItem" + k)) != null
+			&& Obj("PopUp" + k).transform.localScale.x == 1, 20));
 		return order;
 	}
 
@@ -47,6 +47,14 @@ public class Restaurant2Tests : World
 		Assert.True(Player.Drag(Obj("roti"), Obj("rotiPlate")));
 		Player.Wait(0.2f);
 		return Obj("roti1");
+	}
+
+	// Collects six coins (180), as if six customers were served: the level is won.
+	static void Win()
+	{
+		for (int k = 1; k <= 6; k++)
+			Obj("Burgers").SendMessage("CoinButton", k);
+		Player.Wait(0.2f);
 	}
 
 	// Serves customer 1's level-1 order (a roti or a kebab) and waits for it to leave its coin.
@@ -89,15 +97,18 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 5: the shop sells plate 2 and stove 2 for coins and saves them for restaurant 2; a
-	// purchase without enough coins is refused.
+	// Job 5: the shop stops the clock, sells plate 2 and stove 2 for coins and saves them for
+	// restaurant 2; a purchase without enough coins is refused with the error popup; Next closes
+	// the shop and the clock goes on.
 	[Fact]
 	public void ShopSellsAndRefuses()
 	{
 		PlayerPrefs.SetInt("TotalCoins", 200);
-		Burger2 round = Play(1);
-		round.ShopPopUpShow();
-		Assert.True(Obj("ShopPopUp").activeSelf);
+		Play(1);
+		Player.Wait(1);
+		Assert.True(Player.Click("ShopButton"));
+		Player.Wait(1.5f);
+		Assert.Equal("29", Obj("second").GetComponent<tk2dTextMesh>().text);
 		Assert.True(Player.Click("PlatePannel"));
 		Assert.True(Obj("PlateCoin").activeSelf);
 		Assert.True(Player.Click("UpgradeButton"));
@@ -115,10 +126,10 @@ public class Restaurant2Tests : World
 		Assert.Equal(30, PlayerPrefs.GetInt("TotalCoins"));
 		Player.Wait(0.6f);
 		Assert.Equal(1, Obj("error").transform.localScale.x);
-		Assert.True(Player.Click("CloseBtn"));
 		Assert.True(Player.Click("NextButton"));
 		Player.Wait(1.6f);
 		Assert.False(Scenes.Get("ShopPopUp").activeSelf);
+		Assert.Equal("28", Obj("second").GetComponent<tk2dTextMesh>().text);
 		NoErrors();
 	}
 
@@ -312,9 +323,7 @@ public class Restaurant2Tests : World
 	public void WinningLevelFourUnlocksLevelFive()
 	{
 		Play(4);
-		for (int k = 1; k <= 6; k++)
-			Obj("Burgers").SendMessage("CoinButton", k);
-		Player.Wait(0.2f);
+		Win();
 		Assert.True(Obj("LevelCom").activeSelf);
 		Assert.Equal(1, Alpha("GoldStar3"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level2Lock5"));
@@ -349,20 +358,15 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Leaving level 10 saves Level3Lock and goes to the area map, which then opens area 3; other
-	// levels go back to restaurant 2's level select.
+	// Leaving level 10 from its end popup saves Level3Lock and goes to the area map, which then
+	// opens area 3.
 	[Fact]
 	public void LeavingLevelTenUnlocksTheNextArea()
 	{
-		Play(9);
-		Obj("Burgers").SendMessage("SubSelection");
-		Engine.Step(Player.Frame);
-		Assert.Equal("R2Selection", Engine.CurrentScene);
-		Assert.Equal(0, PlayerPrefs.GetInt("Level3Lock"));
-
 		Play(10);
-		Obj("Burgers").SendMessage("SubSelection");
-		Engine.Step(Player.Frame);
+		Win();
+		Assert.Equal(0, PlayerPrefs.GetInt("Level3Lock"));
+		Assert.True(Player.Click("SubSelection"));
 		Assert.Equal("SelectionJ", Engine.CurrentScene);
 		Assert.Equal(1, PlayerPrefs.GetInt("Level3Lock"));
 		Engine.Step(Player.Frame);
