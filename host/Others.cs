@@ -38,23 +38,7 @@ public static partial class Scenes
 		foreach (string name in new[] { "EarningText", "SuccessText", "FailedText", "GoldStar1", "GoldStar2", "GoldStar3" })
 			Blank(name, Get("LevelPopUp"));
 
-		// A customer's children: 0 and 1 the body, 2 to 4 the calm, sad and angry faces, 5 the
-		// order bubble the items go under, 6 the patience bar (empty), 7 the coin it leaves.
-		for (int i = 1; i <= 6; i++)
-		{
-			GameObject character = Blank("Character" + i, null, -6, 0);
-			foreach (string part in new[] { "Body", "Head", "Face", "Sad", "Angry" })
-				Blank("Character" + i + part, character);
-			Get("Character" + i + "Sad").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("Character" + i + "Angry").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Blank("PopUp" + i, character, 0, 1.5f).transform.localScale = Vector3.zero;
-			Blank("timer" + i, character, 0, 1).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
-			GameObject coin = Blank("coin" + i, character);
-			coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			coin.GetComponent<BoxCollider>().enabled = false;
-			coin.GetComponent<tk2dButton>().enabled = false;
-			Wire("coin" + i, "Burgers", "CoinButton");
-		}
+		Customers(false);
 		Attach<CharacterMove1>("Character1");
 		Attach<CharacterMove2>("Character2");
 		Attach<CharacterMove3>("Character3");

@@ -57,27 +57,7 @@ public static partial class Scenes
 		foreach (string bar in new[] { "CoinBar2", "DiamondBar" })
 			Get(bar).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 
-		// The customers: the start button shows the set of the level (Set2 for levels 1 and 2, Set3
-		// for 3 and 4, ... Set1 for 9 and 10); each customer has its body, calm, sad and angry
-		// faces, the order bubble, the patience bar and the coin it leaves (children 0 to 7).
-		for (int i = 1; i <= 5; i++)
-			Blank("Set" + i).SetActive(false);
-		GameObject set = Get("Set" + ((GameManager.Instance.SelectionNumber + 1) / 2 % 5 + 1));
-		for (int i = 1; i <= 6; i++)
-		{
-			GameObject customer = Blank("Character" + i, set, -6);
-			foreach (string part in new[] { "Legs", "Body", "Face", "Sad", "Angry", "PopUp", "timer", "coin" })
-				Blank(part + i, customer);
-			Get("Sad" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("Angry" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("PopUp" + i).transform.localScale = new Vector3(0, 0, 0);
-			Get("timer" + i).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
-			Get("coin" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("coin" + i).GetComponent<BoxCollider>().enabled = false;
-			Get("coin" + i).GetComponent<tk2dButton>().enabled = false;
-			Wire("coin" + i, "Burgers", "CoinButton");
-			Blank("CoinP" + i);
-		}
+		Customers(true);
 		Attach<CharacterMove1>("Character1");
 		Attach<CharacterMove2>("Character2");
 		Attach<CharacterMove3>("Character3");

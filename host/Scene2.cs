@@ -21,13 +21,13 @@ public static partial class Scenes
 		}
 
 		// Sources, at the spots the stations send them back to.
-		Scene2Item("patti", "patti", -2.07f, -0.64f, "patti");
-		Scene2Item("kabab", "kabab", -0.95f, -2.4f, "kebab-2");
-		Scene2Item("kababFish", "kabab", -0.45f, -2.4f, "fish-1");
-		Scene2Item("kababVeg", "kabab", 0.05f, -2.4f, "kabaab1");
-		Scene2Item("roti", "roti", -3.47f, -2.03f, "roti");
-		Scene2Item("pizza", "pizza", 3.37f, -1.48f, "pizza");
-		Scene2Item("plate", "plate", -2.28f, -1.5f, "plate");
+		Source("patti", "patti", "patti", -2.07f, -0.64f);
+		Source("kabab", "kabab", "kebab-2", -0.95f, -2.4f);
+		Source("kababFish", "kabab", "fish-1", -0.45f, -2.4f);
+		Source("kababVeg", "kabab", "kabaab1", 0.05f, -2.4f);
+		Source("roti", "roti", "roti", -3.47f, -2.03f);
+		Source("pizza", "pizza", "pizza", 3.37f, -1.48f);
+		Source("plate", "plate", "plate", -2.28f, -1.5f);
 		Get("plate").AddComponent<patti_Drag1>();
 
 		// Stations: stove copies land 0.821 beside the stove, plates at x 2.05, 3.15 and 4.21.
@@ -83,41 +83,10 @@ public static partial class Scenes
 	}
 
 	// A draggable source: its tag, spot and the sprite name the stations compare.
-	static void Scene2Item(string name, string tag, float x, float y, string sprite)
-	{
-		GameObject o = Blank(name, null, x, y);
-		o.tag = tag;
-		o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
-	}
-
-	// The six customers stand in the set that Burger2's CloseBtn2 shows for the chosen level
-	// (levels 1-2 Set2, 3-4 Set3, 5-6 Set4, 7-8 Set5, 9-10 Set1); the sets start hidden, so the
-	// customers start with the round. Each customer's children: 0 and 1 the body, 2 to 4 the calm,
-	// sad and angry faces, 5 the order bubble, 6 the patience bar, 7 the coin it leaves.
+	// The six customers, in the set that Burger2's CloseBtn2 shows for the level.
 	static void Scene2Customers()
 	{
-		for (int i = 1; i <= 5; i++)
-			Blank("Set" + i).SetActive(false);
-		int level = GameManager.Instance.SelectionNumber;
-		GameObject set = Get("Set" + (level >= 9 ? 1 : (level + 3) / 2));
-		string[] parts = { "Body", "Head", "Calm", "Sad", "Angry" };
-		for (int k = 1; k <= 6; k++)
-		{
-			GameObject c = Blank("Character" + k, set, -6, 0);
-			foreach (string part in parts)
-			{
-				float alpha = part == "Sad" || part == "Angry" ? 0 : 1;
-				Blank("Character" + k + part, c).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, alpha);
-			}
-			Blank("PopUp" + k, c, 0, 1.5f).transform.localScale = new Vector3(0, 0, 0);
-			Blank("timer" + k, c, 0, 2.2f).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
-			GameObject coin = Blank("coin" + k, c, 0, -0.5f);
-			coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			coin.GetComponent<BoxCollider>().enabled = false;
-			coin.GetComponent<tk2dButton>().enabled = false;
-			Wire("coin" + k, "Burgers", "CoinButton");
-			Blank("CoinP" + k);
-		}
+		Customers(true);
 		Attach<Character2Move1>("Character1");
 		Attach<Character2Move2>("Character2");
 		Attach<Character2Move3>("Character3");

@@ -102,13 +102,7 @@ public static partial class Scenes
 			"FishCoin", "ColddrinkCoin", "StoveCoin" })
 			Blank(name, Get("ShopPopUp"));
 
-		// Customer sets: levels 1-2 show Set2, 3-4 Set3, 5-6 Set4, 7-8 Set5, 9-10 Set1; the six
-		// customers stand in the set of the chosen level.
-		for (int i = 1; i <= 5; i++)
-			Blank("Set" + i).SetActive(false);
-		GameObject set = Get("Set" + ((GameManager.Instance.SelectionNumber + 1) / 2 % 5 + 1));
-		for (int n = 1; n <= 6; n++)
-			Customer(n, set);
+		Customers(true);
 
 		Attach<Stove3Collider1>("stove1");
 		Attach<Stove3Collider2>("stove2");
@@ -125,34 +119,5 @@ public static partial class Scenes
 		Attach<Character3Move5>("Character5");
 		Attach<Character3Move6>("Character6");
 		Attach<Burger3>("Burgers");
-
-		// A source on the counter: its tag and the sprite the scripts compare.
-		static GameObject Source(string name, string tag, string sprite, float x, float y)
-		{
-			GameObject o = Blank(name, null, x, y);
-			o.tag = tag;
-			o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
-			return o;
-		}
-
-		// A customer off screen to the left: children 0-1 the body, 2-4 the calm, sad and angry faces,
-		// 5 the order bubble (PopUp{n}, shown by scaling), 6 the patience bar (empty), 7 the coin
-		// (hidden; a click sends CoinButton with n); the coin's sparkle CoinP{n} stays in the scene.
-		static void Customer(int n, GameObject set)
-		{
-			GameObject c = Blank("Character" + n, set, -6, 0);
-			foreach (string part in new[] { "Body", "Head", "Calm", "Sad", "Angry" })
-				Blank(part + n, c);
-			Get("Sad" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("Angry" + n).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Blank("PopUp" + n, c, 0, 2).transform.localScale = Vector3.zero;
-			Blank("timer" + n, c, 0, 2.6f).GetComponent<tk2dClippedSprite>().ClipRect.width = 0;
-			GameObject coin = Blank("coin" + n, c, 0, -1);
-			coin.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			coin.GetComponent<BoxCollider>().enabled = false;
-			coin.GetComponent<tk2dButton>().enabled = false;
-			Wire("coin" + n, "Burgers", "CoinButton");
-			Blank("CoinP" + n);
-		}
 	}
 }

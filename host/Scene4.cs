@@ -92,27 +92,7 @@ public static partial class Scenes
 		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 
-		// The customers: the Set that CloseBtn2 switches on for the level (1-2 Set2, 3-4 Set3, 5-6
-		// Set4, 7-8 Set5, 9-10 Set1) holds the six; the others stay empty.
-		int n = GameManager.Instance.SelectionNumber;
-		for (int s = 1; s <= 5; s++)
-			Blank("Set" + s).SetActive(false);
-		GameObject set = Get("Set" + (n >= 9 ? 1 : (n + 1) / 2 + 1));
-		for (int i = 1; i <= 6; i++)
-		{
-			GameObject customer = Blank("Character" + i, set, -6, 0);
-			foreach (string part in new[] { "Body", "Head", "Face", "Sad", "Angry", "PopUp", "timer", "coin" })
-				Blank(part + i, customer);
-			Get("Sad" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("Angry" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("PopUp" + i).transform.localScale = Vector3.zero;
-			Get("timer" + i).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
-			Get("coin" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-			Get("coin" + i).GetComponent<BoxCollider>().enabled = false;
-			Get("coin" + i).GetComponent<tk2dButton>().enabled = false;
-			Blank("CoinP" + i);
-			Wire("coin" + i, "Burgers", "CoinButton");
-		}
+		Customers(true);
 		Attach<Character4Move1>("Character1");
 		Attach<Character4Move2>("Character2");
 		Attach<Character4Move3>("Character3");

@@ -110,6 +110,48 @@ public static partial class Scenes
 		return null;
 	}
 
+	/// <summary>A source on the counter: its tag and the sprite the scripts compare.</summary>
+	static GameObject Source(string name, string tag, string sprite, float x, float y)
+	{
+		GameObject o = Blank(name, null, x, y);
+		o.tag = tag;
+		o.GetComponent<SpriteRenderer>().sprite = new Sprite(sprite);
+		return o;
+	}
+
+	/// <summary>The six customers Character1 to Character6, off screen to the left, with their
+	/// children as the scripts read them: 0 and 1 the body, 2 to 4 the calm, sad and angry faces
+	/// (Face, Sad, Angry), 5 the order bubble (PopUp, shrunk), 6 the patience bar (timer, empty), 7
+	/// the coin it leaves (hidden; a click sends CoinButton with its number to "Burgers"); and each
+	/// coin's sparkle CoinP. In a restaurant they stand in the customer set that the start button
+	/// shows for the level (levels 1-2 Set2, 3-4 Set3, 5-6 Set4, 7-8 Set5, 9-10 Set1); the sets
+	/// start hidden, so the customers come with the round.</summary>
+	static void Customers(bool inSets)
+	{
+		GameObject set = null;
+		if (inSets)
+		{
+			for (int i = 1; i <= 5; i++)
+				Blank("Set" + i).SetActive(false);
+			set = Get("Set" + ((GameManager.Instance.SelectionNumber + 1) / 2 % 5 + 1));
+		}
+		for (int i = 1; i <= 6; i++)
+		{
+			GameObject customer = Blank("Character" + i, set, -6);
+			foreach (string part in new[] { "Body", "Head", "Face", "Sad", "Angry", "PopUp", "timer", "coin" })
+				Blank(part + i, customer);
+			Get("Sad" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("Angry" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("PopUp" + i).transform.localScale = new Vector3(0, 0, 0);
+			Get("timer" + i).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
+			Get("coin" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+			Get("coin" + i).GetComponent<BoxCollider>().enabled = false;
+			Get("coin" + i).GetComponent<tk2dButton>().enabled = false;
+			Wire("coin" + i, "Burgers", "CoinButton");
+			Blank("CoinP" + i);
+		}
+	}
+
 	// The area map: four area buttons (Level1 to Level3 start locked, with lock1 to lock3 shown),
 	// the camera, the ship and the click sound.
 	static void SelectionJ()

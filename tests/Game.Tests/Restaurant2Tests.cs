@@ -144,12 +144,12 @@ public class Restaurant2Tests : World
 		Assert.Equal(-2.33f, customer.transform.position.x, 3);
 		Assert.Equal(1, GameManager.Instance.ItemInPopUp1);
 		Player.Wait(9);
-		Assert.Equal(1, Alpha("Character1Sad"));
+		Assert.Equal(1, Alpha("Sad1"));
 		Player.Wait(7.5f);
-		Assert.Equal(1, Alpha("Character1Angry"));
+		Assert.Equal(1, Alpha("Angry1"));
 		Assert.True(Player.WaitFor(() => GameManager.Instance.FailCharacter == 1, 8));
 		Assert.Equal(-6, customer.transform.position.x);
-		Assert.Equal(1, Alpha("Character1Calm"));
+		Assert.Equal(1, Alpha("Face1"));
 		Assert.Equal(0, Obj("timer1").GetComponent<tk2dClippedSprite>().ClipRect.width);
 		NoErrors();
 	}

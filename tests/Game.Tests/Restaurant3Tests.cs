@@ -125,14 +125,14 @@ public class Restaurant3Tests : World
 		Assert.True(Player.WaitFor(() => bar.ClipRect.width > 0.5f, 10));
 		Player.Wait(0.1f);
 		Assert.Equal(1, Alpha("Sad1"));
-		Assert.Equal(0, Alpha("Calm1"));
+		Assert.Equal(0, Alpha("Face1"));
 		Assert.True(Player.WaitFor(() => bar.ClipRect.width > 0.95f, 8));
 		Player.Wait(0.1f);
 		Assert.Equal(1, Alpha("Angry1"));
 		Assert.True(Player.WaitFor(() => GameManager.Instance.FailCharacter == 1, 10));
 		Assert.Equal(-6, Obj("Character1").transform.position.x);
 		Assert.Equal(0, bar.ClipRect.width);
-		Assert.Equal(1, Alpha("Calm1"));
+		Assert.Equal(1, Alpha("Face1"));
 		Assert.False(item.GetComponent<BoxCollider>().enabled);
 		Assert.Equal(0, GameManager.Instance.SuccessCharacter);
 		Assert.True(Player.WaitFor(() => item.GetComponent<BoxCollider>().enabled, 25));
