@@ -2,35 +2,38 @@ using UnityEngine;
 
 /// <summary>
 /// The example host: starts the game at the area map and plays from the start, printing each
-/// step as it happens. With an argument (popsecond, visitors or brush) it plays one of the
-/// scripts that no scene loads instead.
+/// step as it happens: restaurant 1, or the restaurant whose number is given (its area must be
+/// unlocked). Given popsecond, visitors or brush, it plays one of the scripts that no scene loads
+/// instead.
 /// </summary>
 public static class Program
 {
 	public static int Main(string[] args)
 	{
 		Scenes.Use();
-		if (args.Length > 0)
+		int n = 1;
+		if (args.Length > 0 && !int.TryParse(args[0], out n))
 			return Other(args[0]);
 		Engine.LoadScene("SelectionJ");
 		Player.Wait(1);
-		Player.Say("area map: choose restaurant 1");
-		Player.ChooseArea(1);
-		if (!Player.WaitFor(() => Engine.CurrentScene == "R1Selection", 30))
-			return Fail("the area map did not load R1Selection");
+		Player.Say("area map: choose restaurant " + n);
+		if (!Player.ChooseArea(n))
+			return Fail("area " + n + " opens when level 10 of restaurant " + (n - 1) + " is left");
+		if (!Player.WaitFor(() => Engine.CurrentScene == "R" + n + "Selection", 30))
+			return Fail("the area map did not load R" + n + "Selection");
 		Player.Say("level select: choose level 1");
-		Player.Press("L1", () => Scenes.Find<R1Selection>().LoadingSubScene(1));
-		if (!Player.WaitFor(() => Engine.CurrentScene == "scene1", 5))
-			return Fail("level 1 did not load scene1");
-		Player.Say("level 1 of restaurant 1 is loaded");
+		Player.Press("L1", () => GameObject.Find("R" + n + "Selection").SendMessage("LoadingSubScene", 1));
+		if (!Player.WaitFor(() => Engine.CurrentScene == "scene" + n, 5))
+			return Fail("level 1 did not load scene" + n);
+		Player.Say("level 1 of restaurant " + n + " is loaded");
 		Player.Wait(1);
 		Player.Say("press the start button: the clock starts and the customers come");
 		Player.Click("CloseBtn2");
-		CharacterMove1 customer = Scenes.Find<CharacterMove1>();
-		if (!Player.WaitFor(() => customer.Temp != null, 15))
+		GameObject order = null;
+		if (!Player.WaitFor(() => (order = GameObject.Find("CharacterItem1")) != null, 15))
 			return Fail("no customer ordered");
-		Player.Say("customer 1 orders " + customer.Temp.tag);
-		if (!Serve(customer.Temp) || !Player.WaitFor(() => GameManager.Instance.SuccessCharacter == 1, 1))
+		Player.Say("customer 1 orders " + order.tag);
+		if (!Serve(order) || !Player.WaitFor(() => GameManager.Instance.SuccessCharacter == 1, 1))
 			return Fail("the order was not served");
 		Player.Say("customer 1 is served and leaves a coin: collect it");
 		Player.Click("coin1", 1);
@@ -39,7 +42,7 @@ public static class Program
 		return Engine.Errors.Count == 0 ? 0 : Fail(Engine.Errors.Count + " script errors");
 	}
 
-	/// <summary>Cooks one item of a level-1 order of restaurant 1 on plate stand 1 and serves it
+	/// <summary>Cooks one item of a level-1 order on plate stand 1 and serves it
 	/// onto the order bubble, dragging as a player would: a plate to the stand, then a roti onto
 	/// the plate, or a kebab onto stove 1 and, once cooked, onto the plate.</summary>
 	public static bool Serve(GameObject order)
