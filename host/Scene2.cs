@@ -82,7 +82,6 @@ public static partial class Scenes
 		Wire("CoffeeOn2", "Burgers", "CoffeeButton1");
 	}
 
-	// A draggable source: its tag, spot and the sprite name the stations compare.
 	// The six customers, in the set that Burger2's CloseBtn2 shows for the level.
 	static void Scene2Customers()
 	{
