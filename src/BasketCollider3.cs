@@ -277,7 +277,9 @@ public class BasketCollider3 : MonoBehaviour
             }
             
                 // After a 0.75 s pause the item drops to world Y = -6 over 2 s, then is destroyed;
-                // for branches that already destroyed it, OnComplete still calls Destroy on it.
+                // for branches that already destroyed it, OnComplete still calls Destroy on it. The
+                // plated kebabs stay, reset above for the next plate.
+                if(other.transform.name!="kabab2"&&other.transform.name!="kabab3"&&other.transform.name!="kabab4")
                 other.transform.DOMoveY(-6f,2f,false).SetDelay(0.75f).OnComplete(()=> 
                 {
                             Destroy(other.gameObject);

@@ -244,6 +244,27 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
+	// A binned plated kebab is reset on its plate for the next kebab, as in the other baskets, not
+	// dropped out of the scene.
+	[Fact]
+	public void BinnedPlatedKebabStaysForTheNextOne()
+	{
+		Start(1);
+		Drop("plate", "PlateCollider1");
+		Drop("kabab", "stove1");
+		Player.Wait(4.1f);
+		Drop("kabab1", "PlateCollider1");
+		Drop("kabab2", "Basket");
+		Player.Wait(5);
+		Assert.Equal(0, Alpha("kabab2"));
+		Drop("plate", "PlateCollider1");
+		Drop("kabab", "stove1");
+		Player.Wait(4.1f);
+		Drop("kabab1", "PlateCollider1");
+		Assert.Equal(1, Alpha("kabab2"));
+		NoErrors();
+	}
+
 	// Job 12: a wrong item on the order bubble is ignored; the asked one counts, completes the
 	// one-item order (the coin shows) and re-arms its source.
 	[Fact]
