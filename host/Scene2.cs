@@ -37,9 +37,9 @@ public static partial class Scenes
 		Blank("PlateCollider1", null, 2.05f, -2.09f).AddComponent<Plate2Collider1>();
 		Blank("PlateCollider2", null, 3.15f, -2.09f).AddComponent<Plate2Collider2>();
 		Blank("PlateCollider3", null, 4.21f, -1.99f).AddComponent<Plate2Collider3>();
-		Blank("oven", null, 3.4f, 0.4f).AddComponent<Oven2Collider>();
-		Blank("rotiPlate", null, -3.4f, -1.2f).AddComponent<RotiPlate2Collider>();
-		Blank("basket", null, -4.19f, -2.5f).AddComponent<BasketCollider2>();
+		Blank("Oven", null, 3.4f, 0.4f).AddComponent<Oven2Collider>();
+		Blank("RotiPlate", null, -3.4f, -1.2f).AddComponent<RotiPlate2Collider>();
+		Blank("Basket", null, -4.19f, -2.5f).AddComponent<BasketCollider2>();
 		foreach (string closed in new[] { "stove2", "stove3", "PlateCollider2", "PlateCollider3" })
 			Get(closed).GetComponent<BoxCollider>().enabled = false;
 		// The plated dishes (drawn when full) and the burger and roti marks of each plate.

@@ -44,7 +44,7 @@ public class Restaurant2Tests : World
 	// A roti on the roti plate: the dish "roti1".
 	static GameObject Roti()
 	{
-		Assert.True(Player.Drag(Obj("roti"), Obj("rotiPlate")));
+		Assert.True(Player.Drag(Obj("roti"), Obj("RotiPlate")));
 		Player.Wait(0.2f);
 		return Obj("roti1");
 	}
@@ -200,7 +200,7 @@ public class Restaurant2Tests : World
 	{
 		PlayerPrefs.SetInt("pizza2", 1);
 		Play(1);
-		Assert.True(Player.Drag(Obj("pizza"), Obj("oven")));
+		Assert.True(Player.Drag(Obj("pizza"), Obj("Oven")));
 		GameObject pizza = Obj("pizza1");
 		Assert.Null(pizza.GetComponent<patti_Drag2>());
 		Assert.Equal(1, Alpha("oven-light"));
@@ -218,7 +218,7 @@ public class Restaurant2Tests : World
 		Play(1);
 		GameObject roti = Roti();
 		Assert.NotNull(roti.GetComponent<patti_Drag2>());
-		Assert.False(Player.Drag(Obj("roti"), Obj("rotiPlate")));
+		Assert.False(Player.Drag(Obj("roti"), Obj("RotiPlate")));
 		NoErrors();
 	}
 
@@ -231,7 +231,7 @@ public class Restaurant2Tests : World
 		Player.Wait(8.2f);
 		GameObject kebab = Obj("kabab1");
 		Assert.Equal("waste", kebab.tag);
-		Assert.True(Player.Drag(kebab, Obj("basket")));
+		Assert.True(Player.Drag(kebab, Obj("Basket")));
 		Assert.True(GameManager.Instance.StoveCollider1);
 		Assert.True(Collider("stove1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ArrowBlack2"));
