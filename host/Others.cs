@@ -38,13 +38,7 @@ public static partial class Scenes
 		foreach (string name in new[] { "EarningText", "SuccessText", "FailedText", "GoldStar1", "GoldStar2", "GoldStar3" })
 			Blank(name, Get("LevelPopUp"));
 
-		Customers(false);
-		Attach<CharacterMove1>("Character1");
-		Attach<CharacterMove2>("Character2");
-		Attach<CharacterMove3>("Character3");
-		Attach<CharacterMove4>("Character4");
-		Attach<CharacterMove5>("Character5");
-		Attach<CharacterMove6>("Character6");
+		Restaurant1Customers(false);
 
 		Wire("Burger", "Burgers", "BurgerButton");
 		Wire("CoffeeOn", "Burgers", "CoffeeButton");

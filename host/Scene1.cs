@@ -57,13 +57,7 @@ public static partial class Scenes
 		foreach (string bar in new[] { "CoinBar2", "DiamondBar" })
 			Get(bar).GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 
-		Customers(true);
-		Attach<CharacterMove1>("Character1");
-		Attach<CharacterMove2>("Character2");
-		Attach<CharacterMove3>("Character3");
-		Attach<CharacterMove4>("Character4");
-		Attach<CharacterMove5>("Character5");
-		Attach<CharacterMove6>("Character6");
+		Restaurant1Customers(true);
 
 		Attach<StoveCollider1>("stove1");
 		Attach<StoveCollider2>("stove2");
@@ -86,5 +80,18 @@ public static partial class Scenes
 		// A locked item's lock opens the shop.
 		for (int i = 1; i <= 10; i++)
 			Wire("lock" + i, "Burgers", "ShopPopUpShow");
+	}
+
+	// Restaurant 1's customers, CharacterMove1 to CharacterMove6 on Character1 to Character6, in
+	// the level's customer set or, for PopSecond's round, not.
+	static void Restaurant1Customers(bool inSets)
+	{
+		Customers(inSets);
+		Attach<CharacterMove1>("Character1");
+		Attach<CharacterMove2>("Character2");
+		Attach<CharacterMove3>("Character3");
+		Attach<CharacterMove4>("Character4");
+		Attach<CharacterMove5>("Character5");
+		Attach<CharacterMove6>("Character6");
 	}
 }
