@@ -41,14 +41,19 @@ public static partial class Scenes
 		Get("kababFish").GetComponent<SpriteRenderer>().sprite = new Sprite("fish-1");
 		Get("kababVeg").GetComponent<SpriteRenderer>().sprite = new Sprite("kabaab1");
 		Get("plate").AddComponent<patti_Drag1>();
+		// The error popup and the buy popup are shown by scale.
+		Get("error").transform.localScale = Vector3.zero;
+		Get("Buy").transform.localScale = Vector3.zero;
 
-		// The level popup, the shop and its prices, shown later.
+		// The level popup, the shop and its prices, shown later; no star lit.
 		Blank("LevelPopUp").SetActive(false);
 		foreach (string name in new[] { "LevelFail", "LevelCom", "EarningText", "SuccessText", "FailedText", "GoldStar1", "GoldStar2",
 			"GoldStar3", "CoinBar2", "DiamondBar", "Next", "Reply", "Home", "Shoping" })
 			Blank(name, Get("LevelPopUp"));
 		Get("LevelFail").SetActive(false);
 		Get("LevelCom").SetActive(false);
+		for (int i = 1; i <= 3; i++)
+			Get("GoldStar" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 		Blank("ShopPopUp").SetActive(false);
 		foreach (string name in new[] { "Move1", "ShopNext", "ShopBack", "PlatePannel", "StovePannel", "CoffeePannel", "BurgerPannel",
 			"PizzaPannel", "ColddrinkPannel", "FishPanel", "VegPanel", "UpgradeButton", "PannelPlate", "NextButton", "CoinPrice",

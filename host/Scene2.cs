@@ -108,6 +108,8 @@ public static partial class Scenes
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 		Get("LevelFail").SetActive(false);
 		Get("LevelCom").SetActive(false);
+		for (int i = 1; i <= 3; i++)
+			Get("GoldStar" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 		end.SetActive(false);
 		Wire("Next", "Burgers", "SubSelection");
 		Wire("SubSelection", "Burgers", "SubSelection");

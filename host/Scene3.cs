@@ -71,6 +71,8 @@ public static partial class Scenes
 			Blank(name, Get("LevelPopUp"));
 		Get("LevelFail").SetActive(false);
 		Get("LevelCom").SetActive(false);
+		for (int i = 1; i <= 3; i++)
+			Get("GoldStar" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect.width = 0;
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect.width = 0;
 		Wire("Next", "Burgers", "SubSelection");

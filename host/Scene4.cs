@@ -89,6 +89,8 @@ public static partial class Scenes
 			Blank(name, Get("LevelPopUp"));
 		Get("LevelFail").SetActive(false);
 		Get("LevelCom").SetActive(false);
+		for (int i = 1; i <= 3; i++)
+			Get("GoldStar" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 		Get("CoinBar2").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 		Get("DiamondBar").GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
 

@@ -75,6 +75,7 @@ public class Restaurant1Tests : World
 		Assert.True(Player.WaitFor(() => Obj("LevelPopUp") != null, 95));
 		Assert.True(Obj("LevelFail").activeSelf);
 		Assert.Equal("60", Text("EarningText"));
+		Assert.Equal(0, Alpha("GoldStar1") + Alpha("GoldStar2") + Alpha("GoldStar3"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level1Lock2"));
 		NoErrors();
 	}
@@ -133,6 +134,7 @@ public class Restaurant1Tests : World
 		Start(1);
 		Assert.True(Player.Click("lock5"));
 		Assert.True(Player.Click("BurgerPannel"));
+		Assert.Equal(0, Obj("error").transform.localScale.x);
 		Assert.True(Player.Click("UpgradeButton"));
 		Player.Wait(0.6f);
 		Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins"));

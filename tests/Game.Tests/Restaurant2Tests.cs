@@ -353,6 +353,7 @@ public class Restaurant2Tests : World
 		Obj("Burgers").SendMessage("CoinButton", 1);
 		Assert.True(Player.WaitFor(() => Obj("LevelPopUp") != null, 110));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level2Lock3"));
+		Assert.Equal(0, Alpha("GoldStar1") + Alpha("GoldStar2") + Alpha("GoldStar3"));
 		Assert.True(Player.Click("Home"));
 		Assert.Equal("SelectionJ", Engine.CurrentScene);
 		NoErrors();

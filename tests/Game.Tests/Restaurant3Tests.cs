@@ -369,6 +369,7 @@ public class Restaurant3Tests : World
 		GameManager.Instance.CoinCounter = 60;
 		Assert.True(Player.WaitFor(() => Obj("LevelPopUp") != null, 110));
 		Assert.NotNull(Obj("LevelFail"));
+		Assert.Equal(0, Alpha("GoldStar1") + Alpha("GoldStar2") + Alpha("GoldStar3"));
 		Assert.Equal("00:00", Text("minute") + ":" + Text("second"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level3Lock3"));
 		Assert.True(Player.Click("Reply"));

@@ -92,6 +92,7 @@ public class Restaurant4Tests : World
 		Assert.True(Player.WaitFor(() => Obj("LevelPopUp") != null, 95));
 		Player.Wait(0.2f);
 		Assert.True(Obj("LevelFail").activeSelf);
+		Assert.Equal(0, Alpha("GoldStar1") + Alpha("GoldStar2") + Alpha("GoldStar3"));
 		Assert.Equal("00:00", Text("minute") + ":" + Text("second"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level4Lock2"));
 		Assert.Null(Obj("Character1"));
