@@ -19,6 +19,8 @@ public class SelectionJ : MonoBehaviour {
 			
 	// Use this for initialization
 	void Start () {
+		// A result popup may have left the game paused with timeScale 0.
+		Time.timeScale = 1;
 		Mediation.Instance.HideBanner();
 		// The interstitial is requested on entry so one can be ready when a choice shows it.
 		Mediation.Instance.RequestInterstitial();

@@ -67,8 +67,10 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
+	// The results popup pauses the game; the area map that Home loads runs again, so an area can
+	// be chosen.
 	[Fact]
-	public void TimeUpBelow90CoinsFailsAndLeavesTheNextLevelLocked()
+	public void TimeUpBelow90CoinsFailsLeavesTheNextLevelLockedAndHomeOpensTheAreaMap()
 	{
 		Start(1);
 		GameManager.Instance.CoinCounter = 60;
@@ -77,6 +79,10 @@ public class Restaurant1Tests : World
 		Assert.Equal("60", Text("EarningText"));
 		Assert.Equal(0, Alpha("GoldStar1") + Alpha("GoldStar2") + Alpha("GoldStar3"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level1Lock2"));
+		Assert.True(Player.Click("Home"));
+		Engine.Step(Player.Frame);
+		Assert.True(Player.ChooseArea(1));
+		Assert.True(Player.WaitFor(() => Engine.CurrentScene == "R1Selection", 10));
 		NoErrors();
 	}
 
