@@ -113,6 +113,7 @@ public class BasketCollider2 : MonoBehaviour
                 {
                     GameManager.Instance.PizzaPicked = false;
                     GameObject.Find("Burgers").GetComponent<Burger2>().Add_Drag_Pizza();
+                    MoveDown(other.gameObject);
                 }
                 else if (other.transform.name == "Burger1")
                 {

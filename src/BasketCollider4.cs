@@ -121,6 +121,7 @@ public class BasketCollider4 : MonoBehaviour
             {
                 GameManager.Instance.PizzaPicked = false;
                 GameObject.Find("Burgers").GetComponent<Burger4>().Add_Drag_Pizza();
+                MoveDown(other.gameObject);
 
             }
             else if (other.transform.name == "roti1")

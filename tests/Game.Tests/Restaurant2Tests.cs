@@ -194,7 +194,8 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 9: a pizza in the oven bakes in 2 s, becomes draggable and opens the oven door.
+	// Job 9: a pizza in the oven bakes in 2 s, becomes draggable and opens the oven door; once
+	// binned it falls away, and the next pizza bakes to a draggable one.
 	[Fact]
 	public void OvenBakesAPizza()
 	{
@@ -208,6 +209,12 @@ public class Restaurant2Tests : World
 		Assert.NotNull(pizza.GetComponent<patti_Drag2>());
 		Assert.Equal(1, Alpha("oven-open-door"));
 		Assert.Equal("ArrowPizzaS2", Obj("ArrowPizzaS2").GetComponent<Animator>().state);
+		Assert.True(Player.Drag(pizza, Obj("Basket")));
+		Player.Wait(3);
+		Assert.True(pizza == null);
+		Assert.True(Player.Drag(Obj("pizza"), Obj("Oven")));
+		Player.Wait(2.1f);
+		Assert.NotNull(Obj("pizza1").GetComponent<patti_Drag2>());
 		NoErrors();
 	}
 

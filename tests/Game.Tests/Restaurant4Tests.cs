@@ -322,6 +322,7 @@ public class Restaurant4Tests : World
 	}
 
 	// Job 9: a bought pizza dropped in the oven bakes for 2 s and becomes draggable; the door opens.
+	// Once binned it falls away, and the next pizza bakes to a draggable one.
 	[Fact]
 	public void OvenBakesAPizza()
 	{
@@ -337,6 +338,12 @@ public class Restaurant4Tests : World
 		Assert.True(baking.GetComponent<BoxCollider>().enabled);
 		Assert.Equal(1, Alpha("oven-open-door"));
 		Assert.Equal(0, Alpha("oven-door"));
+		Assert.True(Player.Drag(baking, Obj("Basket")));
+		Player.Wait(3);
+		Assert.True(baking == null);
+		Assert.True(Player.Drag(Obj("pizza"), Obj("Oven")));
+		Player.Wait(2.1f);
+		Assert.NotNull(Obj("pizza1").GetComponent<patti_Drag2>());
 		NoErrors();
 	}
 
