@@ -1556,14 +1556,18 @@ public class Burger : MonoBehaviour
 	}
 	/// <summary>
 	/// Each shop tab sets its own flag and clears the others, shows only its own price and changes
-	/// the preview picture. UpgradeButton reads these flags in a fixed order, so a flag left true
-	/// by another tab can take precedence.
+	/// the preview picture. UpgradeButton reads these flags in a fixed order.
 	/// </summary>
 	public void PlateButton()
 	{
 		PannelPlate = true;
 		PannelStove = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (false);
@@ -1582,6 +1586,11 @@ public class Burger : MonoBehaviour
 		PannelStove = true;
 		PannelPlate = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (false);
@@ -1600,6 +1609,11 @@ public class Burger : MonoBehaviour
 		PannelCoffee = true;
 		PannelPlate = false;
 		PannelStove = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (false);
@@ -1620,6 +1634,9 @@ public class Burger : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = true;
 		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (true);
@@ -1640,6 +1657,9 @@ public class Burger : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = false;
 		PizzaUnlock = true;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (true);
 		BrugerCoin.SetActive (false);
@@ -1661,6 +1681,8 @@ public class Burger : MonoBehaviour
 		BurgerUnlock = false;
 		PizzaUnlock = false;
 		ColddrinkUnlock = true;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (false);
@@ -1683,6 +1705,7 @@ public class Burger : MonoBehaviour
 		PizzaUnlock = false;
 		ColddrinkUnlock = false;
 		FishUnlock = true;
+		VegUnlock = false;
 		CoinPrice.SetActive (false);
 		PizzaCoin.SetActive (false);
 		BrugerCoin.SetActive (false);

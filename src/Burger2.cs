@@ -1591,14 +1591,19 @@ public class Burger2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Panel selectors: each sets its own flag and shows only its price tag. UpgradeButton tests
-	/// the flags in a fixed order, so a flag not cleared here can take precedence.
+	/// Panel selectors: each sets its own flag, clears the others and shows only its price tag.
+	/// UpgradeButton tests the flags in a fixed order.
 	/// </summary>
 	public void PlateButton()
 	{
 		PannelPlate = true;
 		PannelStove = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1616,6 +1621,11 @@ public class Burger2 : MonoBehaviour
 		PannelStove = true;
 		PannelPlate = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1634,6 +1644,11 @@ public class Burger2 : MonoBehaviour
 		PannelCoffee = true;
 		PannelPlate = false;
 		PannelStove = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1653,6 +1668,9 @@ public class Burger2 : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = true;
 		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(true);
@@ -1672,6 +1690,9 @@ public class Burger2 : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = false;
 		PizzaUnlock = true;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(true);
 		BrugerCoin.SetActive(false);
@@ -1692,6 +1713,8 @@ public class Burger2 : MonoBehaviour
 		BurgerUnlock = false;
 		PizzaUnlock = false;
 		ColddrinkUnlock = true;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1713,6 +1736,7 @@ public class Burger2 : MonoBehaviour
 		PizzaUnlock = false;
 		ColddrinkUnlock = false;
 		FishUnlock = true;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);

@@ -1627,14 +1627,19 @@ public class Burger3 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Panel selectors: each sets its own flag and shows only its price tag. UpgradeButton tests
-	/// the flags in a fixed order, so a flag not cleared here can take precedence.
+	/// Panel selectors: each sets its own flag, clears the others and shows only its price tag.
+	/// UpgradeButton tests the flags in a fixed order.
 	/// </summary>
 	public void PlateButton()
 	{
 		PannelPlate = true;
 		PannelStove = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1652,6 +1657,11 @@ public class Burger3 : MonoBehaviour
 		PannelStove = true;
 		PannelPlate = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1670,6 +1680,11 @@ public class Burger3 : MonoBehaviour
 		PannelCoffee = true;
 		PannelPlate = false;
 		PannelStove = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1689,6 +1704,9 @@ public class Burger3 : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = true;
 		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(true);
@@ -1708,6 +1726,9 @@ public class Burger3 : MonoBehaviour
 		PannelCoffee = false;
 		BurgerUnlock = false;
 		PizzaUnlock = true;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(true);
 		BrugerCoin.SetActive(false);
@@ -1728,6 +1749,8 @@ public class Burger3 : MonoBehaviour
 		BurgerUnlock = false;
 		PizzaUnlock = false;
 		ColddrinkUnlock = true;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1749,6 +1772,7 @@ public class Burger3 : MonoBehaviour
 		PizzaUnlock = false;
 		ColddrinkUnlock = false;
 		FishUnlock = true;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);

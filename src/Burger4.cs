@@ -1787,7 +1787,7 @@ public class Burger4 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each category button sets its own selection flags and shows only its price tag.
+	/// Each category button sets its own selection flag, clears the others and shows only its price tag.
 	/// UpgradeButton reads these flags in a fixed order.
 	/// </summary>
 	public void PlateButton()
@@ -1795,6 +1795,11 @@ public class Burger4 : MonoBehaviour {
 		PannelPlate = true;
 		PannelStove = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1813,6 +1818,11 @@ public class Burger4 : MonoBehaviour {
 		PannelStove = true;
 		PannelPlate = false;
 		PannelCoffee = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1831,6 +1841,11 @@ public class Burger4 : MonoBehaviour {
 		PannelCoffee = true;
 		PannelPlate = false;
 		PannelStove = false;
+		BurgerUnlock = false;
+		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1852,6 +1867,9 @@ public class Burger4 : MonoBehaviour {
 		PannelCoffee = false;
 		BurgerUnlock = true;
 		PizzaUnlock = false;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(true);
@@ -1871,6 +1889,9 @@ public class Burger4 : MonoBehaviour {
 		PannelCoffee = false;
 		BurgerUnlock = false;
 		PizzaUnlock = true;
+		ColddrinkUnlock = false;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(true);
 		BrugerCoin.SetActive(false);
@@ -1891,6 +1912,8 @@ public class Burger4 : MonoBehaviour {
 		BurgerUnlock = false;
 		PizzaUnlock = false;
 		ColddrinkUnlock = true;
+		FishUnlock = false;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);
@@ -1912,6 +1935,7 @@ public class Burger4 : MonoBehaviour {
 		PizzaUnlock = false;
 		ColddrinkUnlock = false;
 		FishUnlock = true;
+		VegUnlock = false;
 		CoinPrice.SetActive(false);
 		PizzaCoin.SetActive(false);
 		BrugerCoin.SetActive(false);

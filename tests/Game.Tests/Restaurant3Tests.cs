@@ -72,17 +72,19 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 5: the shop sells plate 2, stove 2, the cold drink and the fish for coins, refuses the
-	// veg without enough, and Next brings the bought things into play and the clock back.
+	// Job 5: the shop sells plate 2, stove 2, the burger, the coffee machine, the cold drink and
+	// the fish for coins, each tab charging for its own item once, refuses the veg without enough,
+	// and Next brings the bought things into play and the clock back.
 	[Fact]
 	public void ShopSellsUpgradesAndRefusesWithoutEnoughCoins()
 	{
-		PlayerPrefs.SetInt("TotalCoins", 500);
+		PlayerPrefs.SetInt("TotalCoins", 730);
 		Start(1);
 		Assert.True(Player.Click("lock3"));
 		Assert.True(Scenes.Find<Burger3>().StopCoroutine1);
-		string[] buys = { "PlatePannel", "Plate3Lock2", "450", "StovePannel", "Stove3Lock2", "330",
-			"ColddrinkPannel", "Coffee3Lock1", "190", "FishPannel", "Fish3", "90" };
+		string[] buys = { "PlatePannel", "Plate3Lock2", "680", "StovePannel", "Stove3Lock2", "560",
+			"BurgerPannel", "Burger3", "460", "CoffeePannel", "coffee3", "330", "ColddrinkPannel", "Coffee3Lock1", "190",
+			"FishPannel", "Fish3", "90" };
 		for (int i = 0; i < buys.Length; i += 3)
 		{
 			Assert.True(Player.Click(buys[i]));
