@@ -18,6 +18,7 @@ public static partial class Scenes
 		{
 			Blank("KnowHow" + i).transform.localScale = new Vector3(0, 0, 0);
 			Blank("lock" + i);
+			Wire("lock" + i, "Burgers", "ShopPopUpShow");
 		}
 
 		// Sources, at the spots the stations send them back to.
@@ -141,6 +142,8 @@ public static partial class Scenes
 		Blank("error").transform.localScale = new Vector3(0, 0, 0);
 		Blank("CloseBtn", Get("error"));
 		Wire("OpenBuy", "Burgers", "OpenBuy");
+		Wire("Diamond", "Burgers", "OpenBuy");
+		Wire("Coin", "Burgers", "OpenBuy");
 		Wire("CloseShop", "Burgers", "CloseShop");
 		Wire("CloseBtn", "Burgers", "CloseBtn");
 	}

@@ -431,12 +431,10 @@ public class Burger2 : MonoBehaviour
 			GameObject.Find("PlateCollider3").GetComponent<BoxCollider>().enabled = true;
 			GameObject.Find("lock4").GetComponent<tk2dButton>().enabled = false;
 		}
-		// Buying stove 2 also starts particle 3 here, and stove 3 starts it again below.
 		if (PlayerPrefs.GetInt("Stove2Lock2") == 1)
 		{
 			GameObject.Find("stove2").GetComponent<BoxCollider>().enabled = true;
 			GameObject.Find("StoveParticle2").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("StoveParticle3").GetComponent<ParticleSystem>().Play();
 			GameObject.Find("lock1").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find("lock1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 
@@ -742,7 +740,6 @@ public class Burger2 : MonoBehaviour
 		{
 			GameObject.Find("stove2").GetComponent<BoxCollider>().enabled = true;
 			GameObject.Find("StoveParticle2").GetComponent<ParticleSystem>().Play();
-			GameObject.Find("StoveParticle3").GetComponent<ParticleSystem>().Play();
 			GameObject.Find("lock1").GetComponent<tk2dButton>().enabled = false;
 			GameObject.Find("lock1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 
@@ -1122,9 +1119,9 @@ public class Burger2 : MonoBehaviour
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().Play("ArrowBlack2");
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().enabled = true;
 				}
-				// The sprite was swapped to the cooked version when baking, so these raw names are
+				// The sprite was swapped to the cooked version when baking, so the cooked names are
 				// compared against the current sprite at burn time.
-				if (GameObject.Find("kabab1").GetComponent<SpriteRenderer>().sprite.name == "fish1s")
+				if (GameObject.Find("kabab1").GetComponent<SpriteRenderer>().sprite.name == "fish2s")
 				{
 					if (PlayerPrefs.GetInt("ArrowFishP22") == 0)
 					{
@@ -1132,7 +1129,7 @@ public class Burger2 : MonoBehaviour
 						GameObject.Find("ArrowFishP2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 					}
 				} 
-				else if (GameObject.Find("kabab1").GetComponent<SpriteRenderer>().sprite.name == "kabaab1s")
+				else if (GameObject.Find("kabab1").GetComponent<SpriteRenderer>().sprite.name == "kabaab2s")
                 {
 					if (PlayerPrefs.GetInt("ArrowVegP22") == 0)
 					{
@@ -1203,7 +1200,7 @@ public class Burger2 : MonoBehaviour
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().Play("ArrowBlack2");
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().enabled = true;
 				}
-				if (GameObject.Find("kabab12").GetComponent<SpriteRenderer>().sprite.name == "fish1s")
+				if (GameObject.Find("kabab12").GetComponent<SpriteRenderer>().sprite.name == "fish2s")
 				{
 					if (PlayerPrefs.GetInt("ArrowFishP22") == 0)
 					{
@@ -1211,7 +1208,7 @@ public class Burger2 : MonoBehaviour
 						GameObject.Find("ArrowFishP2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 					}
 				}
-				else if (GameObject.Find("kabab12").GetComponent<SpriteRenderer>().sprite.name == "kabaab1s")
+				else if (GameObject.Find("kabab12").GetComponent<SpriteRenderer>().sprite.name == "kabaab2s")
 				{
 					if (PlayerPrefs.GetInt("ArrowVegP22") == 0)
 					{
@@ -1283,7 +1280,7 @@ public class Burger2 : MonoBehaviour
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().Play("ArrowBlack2");
 					GameObject.Find("ArrowBlack2").GetComponent<Animator>().enabled = true;
 				}
-				if (GameObject.Find("kabab13").GetComponent<SpriteRenderer>().sprite.name == "fish1s")
+				if (GameObject.Find("kabab13").GetComponent<SpriteRenderer>().sprite.name == "fish2s")
 				{
 					if (PlayerPrefs.GetInt("ArrowFishP22") == 0)
 					{
@@ -1291,7 +1288,7 @@ public class Burger2 : MonoBehaviour
 						GameObject.Find("ArrowFishP2").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 					}
 				}
-				else if (GameObject.Find("kabab13").GetComponent<SpriteRenderer>().sprite.name == "kabaab1s")
+				else if (GameObject.Find("kabab13").GetComponent<SpriteRenderer>().sprite.name == "kabaab2s")
 				{
 					if (PlayerPrefs.GetInt("ArrowVegP22") == 0)
 					{

@@ -97,16 +97,17 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 5: the shop stops the clock, sells plate 2 and stove 2 for coins and saves them for
-	// restaurant 2; a purchase without enough coins is refused with the error popup; Next closes
-	// the shop and the clock goes on.
+	// Job 5: a lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
+	// and saves them for restaurant 2; a purchase without enough coins is refused with the error
+	// popup; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
+	// next start; the coin counter opens the buy popup.
 	[Fact]
 	public void ShopSellsAndRefuses()
 	{
 		PlayerPrefs.SetInt("TotalCoins", 200);
 		Play(1);
 		Player.Wait(1);
-		Assert.True(Player.Click("ShopButton"));
+		Assert.True(Player.Click("lock3"));
 		Player.Wait(1.5f);
 		Assert.Equal("29", Obj("second").GetComponent<tk2dTextMesh>().text);
 		Assert.True(Player.Click("PlatePannel"));
@@ -130,6 +131,14 @@ public class Restaurant2Tests : World
 		Player.Wait(1.6f);
 		Assert.False(Scenes.Get("ShopPopUp").activeSelf);
 		Assert.Equal("28", Obj("second").GetComponent<tk2dTextMesh>().text);
+		Assert.True(Obj("StoveParticle2").GetComponent<ParticleSystem>().isPlaying);
+		Assert.False(Obj("StoveParticle3").GetComponent<ParticleSystem>().isPlaying);
+		Assert.True(Player.Click("Coin"));
+		Player.Wait(0.4f);
+		Assert.Equal(1, Obj("Buy").transform.localScale.x);
+		Open("scene2");
+		Assert.True(Obj("StoveParticle2").GetComponent<ParticleSystem>().isPlaying);
+		Assert.False(Obj("StoveParticle3").GetComponent<ParticleSystem>().isPlaying);
 		NoErrors();
 	}
 
@@ -382,8 +391,8 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Saved purchases open at the next start: stove 3, plate 3, fish and veg; a kebab left on
-	// stove 3 burns to "waste" and plays the burnt hint.
+	// Saved purchases open at the next start: stove 3, plate 3, fish and veg; a fish left on
+	// stove 3 burns to "waste", plays the burnt hint and hides the fish hint, not the kebab's.
 	[Fact]
 	public void SavedPurchasesOpenAtStart()
 	{
@@ -402,6 +411,8 @@ public class Restaurant2Tests : World
 		Player.Wait(4);
 		Assert.Equal("waste", fish.tag);
 		Assert.Equal("ArrowBlack2", Obj("ArrowBlack2").GetComponent<Animator>().state);
+		Assert.Equal(0, Alpha("ArrowFishP2"));
+		Assert.Equal(1, Alpha("ArrowKababP2"));
 		Assert.True(Player.Drag(Obj("kababVeg"), Obj("stove1")));
 		Assert.Equal("kabaab1s", Sprite(Obj("kabab1")));
 		NoErrors();
