@@ -37,6 +37,8 @@ public static partial class Scenes
 		Blank("LevelPopUp").SetActive(false);
 		foreach (string name in new[] { "EarningText", "SuccessText", "FailedText", "GoldStar1", "GoldStar2", "GoldStar3" })
 			Blank(name, Get("LevelPopUp"));
+		for (int i = 1; i <= 3; i++)
+			Get("GoldStar" + i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
 
 		Restaurant1Customers(false);
 

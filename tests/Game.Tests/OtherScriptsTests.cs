@@ -116,6 +116,8 @@ public class OtherScriptsTests : World
 		Assert.Equal("0", Obj("EarningText").GetComponent<tk2dTextMesh>().text);
 		Assert.True(GameManager.Instance.FailCharacter > 0);
 		Assert.Equal(GameManager.Instance.FailCharacter.ToString(), Obj("FailedText").GetComponent<tk2dTextMesh>().text);
+		for (int i = 1; i <= 3; i++)
+			Assert.Equal(0, Alpha("GoldStar" + i));
 		for (int i = 1; i <= 6; i++)
 			Assert.Null(Obj("Character" + i));
 		NoErrors();
