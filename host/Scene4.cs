@@ -7,7 +7,7 @@ public static partial class Scenes
 	// patience bar and coin as children 0 to 7; the stove, plates, oven, roti plate and basket with
 	// their scripts; the raw items, the plated kebabs' places, the drink templates (coffee and cold
 	// drink with their children), the order templates PopItem1 to PopItem8, the shop (the locks
-	// open it), the level popup, the arrows, texts and sounds.
+	// open it), the buy popup, the level popup, the arrows, texts and sounds.
 	static void Scene4()
 	{
 		Blank("Camera").AddComponent<Camera>();
@@ -24,7 +24,7 @@ public static partial class Scenes
 		{
 			Blank("KnowHow" + i).transform.localScale = Vector3.zero;
 			Blank("lock" + i);
-			Wire("lock" + i, "Burgers", "OpenBuy");
+			Wire("lock" + i, "Burgers", "ShopPopUpShow");
 		}
 		for (int i = 1; i <= 3; i++)
 		{
@@ -64,23 +64,23 @@ public static partial class Scenes
 		for (int i = 1; i <= 8; i++)
 			Blank("PopItem" + i, null, 0, 5);
 
-		// The shop (Buy, shown by scale) with its panels and price tags, and the shop popup that
-		// the level popup opens.
+		// The buy popup (Buy, shown by scale; Diamond and Coin open it), and the shop popup with its
+		// panels, price tags and Next, which the locks and the level popup open.
 		Blank("Buy").transform.localScale = Vector3.zero;
+		Blank("CloseShop", Get("Buy"));
+		Blank("ShopPopUp").SetActive(false);
 		string[,] panels = { { "PlatePannel", "PlateButton" }, { "StovePannel", "StoveButton" }, { "CoffeePannel", "CoffeeButton2" },
 			{ "ColddrinkPannel", "ColddrinkButton" }, { "BurgerPannel", "BurgerUnlockButton" }, { "PizzaPannel", "PizzaUnlockButton" },
-			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "CloseShop", "CloseShop" } };
+			{ "FishPannel", "FishButton" }, { "VegPannel", "VegButton" }, { "UpgradeButton", "UpgradeButton" }, { "Next", "NextButton" } };
 		for (int i = 0; i < panels.GetLength(0); i++)
 		{
-			Blank(panels[i, 0], Get("Buy"));
+			Blank(panels[i, 0], Get("ShopPopUp"));
 			Wire(panels[i, 0], "Burgers", panels[i, 1]);
 		}
 		Get("UpgradeButton").GetComponent<BoxCollider>().enabled = false;
-		Blank("PannelPlate", Get("Buy"));
+		Blank("PannelPlate", Get("ShopPopUp"));
 		foreach (string price in new[] { "CoinPrice", "PizzaCoin", "BrugerCoin", "CoffeCoin", "PlateCoin", "FishCoin", "ColddrinkCoin", "StoveCoin" })
-			Blank(price, Get("Buy")).SetActive(false);
-		Blank("ShopPopUp").SetActive(false);
-		Blank("Next", Get("ShopPopUp"));
+			Blank(price, Get("ShopPopUp")).SetActive(false);
 
 		// The level popup: fail or complete, the texts, stars, bars and its buttons.
 		Blank("LevelPopUp").SetActive(false);
@@ -109,9 +109,9 @@ public static partial class Scenes
 		Attach<OvenCollider4>("Oven");
 		Attach<RotiPlate4Collider>("RotiPlate");
 		Attach<BasketCollider4>("Basket");
-		string[,] buttons = { { "CloseBtn2", "CloseBtn2" }, { "CloseBtn", "CloseBtn" }, { "ShopButton", "OpenBuy" }, { "Burger", "BurgerButton" },
-			{ "CoffeeOn", "CoffeeButton" }, { "CoffeeOn2", "CoffeeButton1" }, { "Next", "NextButton" }, { "Reply", "Reply" },
-			{ "Home", "Home" }, { "SubSelection", "SubSelection" }, { "Shoping", "Shoping" } };
+		string[,] buttons = { { "CloseBtn2", "CloseBtn2" }, { "CloseBtn", "CloseBtn" }, { "ShopButton", "ShopPopUpShow" }, { "Burger", "BurgerButton" },
+			{ "CoffeeOn", "CoffeeButton" }, { "CoffeeOn2", "CoffeeButton1" }, { "Diamond", "OpenBuy" }, { "Coin", "OpenBuy" },
+			{ "CloseShop", "CloseShop" }, { "Reply", "Reply" }, { "Home", "Home" }, { "SubSelection", "SubSelection" }, { "Shoping", "Shoping" } };
 		for (int i = 0; i < buttons.GetLength(0); i++)
 			Wire(buttons[i, 0], "Burgers", buttons[i, 1]);
 		Attach<Burger4>("Burgers");

@@ -126,16 +126,18 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 5: the shop pauses the round; plate, stove and cold drink upgrades are paid from the saved
-	// coins and saved as Plate4Lock2, Stove4Lock2 and Coffee4Lock1, which the next round applies.
+	// Job 5: a lock opens the shop and stops the clock; plate, stove and cold drink upgrades are
+	// paid from the saved coins and saved as Plate4Lock2, Stove4Lock2 and Coffee4Lock1; Next runs
+	// the clock again and hides the shop 1.5 s later, and the next round applies them.
 	[Fact]
 	public void ShopUpgradesAreSavedAndAppliedNextRound()
 	{
 		PlayerPrefs.SetInt("TotalCoins", 500);
 		Play(1);
-		Assert.True(Player.Click("ShopButton"));
-		Player.Wait(0.4f);
-		Assert.Equal(0, Time.timeScale);
+		Assert.True(Player.Click("lock3"));
+		string second = Text("second");
+		Player.Wait(2);
+		Assert.Equal(second, Text("second"));
 		Assert.True(Player.Click("PlatePannel"));
 		Assert.True(Obj("PlateCoin").activeSelf);
 		Assert.True(Player.Click("UpgradeButton"));
@@ -149,23 +151,32 @@ public class Restaurant4Tests : World
 		Assert.True(Player.Click("UpgradeButton"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Coffee4Lock1"));
 		Assert.Equal(500 - 50 - 120 - 140, PlayerPrefs.GetInt("TotalCoins"));
-		Assert.True(Player.Click("CloseShop"));
-		Assert.Equal(1, Time.timeScale);
+		Assert.True(Player.Click("Next"));
+		Player.Wait(1.4f);
+		Assert.NotNull(Obj("ShopPopUp"));
+		Assert.NotEqual(second, Text("second"));
+		Player.Wait(0.2f);
+		Assert.Null(Obj("ShopPopUp"));
 
 		Play(1);
 		Assert.True(On("PlateCollider2") && On("stove2") && On("CoffeeOn2"));
 		Assert.Equal(0, Alpha("lock3") + Alpha("lock1") + Alpha("lock10"));
 		Assert.False(On("PlateCollider3") || On("stove3"));
+		GameManager.Instance.CoinCounter = 180;
+		Player.Wait(0.2f);
+		Assert.True(Player.Click("Shoping"));
+		Assert.True(On("PlatePannel") && On("StovePannel") && On("CoffeePannel"));
 		NoErrors();
 	}
 
-	// Every price must be exceeded: 50 coins buy no 50-coin plate; the burger is paid from the
-	// round's coins, not the saved ones.
+	// Every price must be exceeded: 50 coins buy no 50-coin plate and the error popup scales in;
+	// the burger is paid from the round's coins, not the saved ones. Coin opens the buy popup.
 	[Fact]
 	public void ShopRefusesWithoutEnoughCoins()
 	{
 		PlayerPrefs.SetInt("TotalCoins", 50);
 		Play(1);
+		Assert.True(Player.Click("lock1"));
 		Assert.True(Player.Click("PlatePannel"));
 		Assert.True(Player.Click("UpgradeButton"));
 		Player.Wait(0.6f);
@@ -187,6 +198,10 @@ public class Restaurant4Tests : World
 		Assert.Equal(20, GameManager.Instance.CoinCounter);
 		Assert.Equal(500, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(On("Burger"));
+		Assert.True(Player.Click("Coin"));
+		Player.Wait(0.4f);
+		Assert.Equal(1, Obj("Buy").transform.localScale.x);
+		Assert.Equal(0, Time.timeScale);
 		NoErrors();
 	}
 
