@@ -107,6 +107,7 @@ public class BasketCollider4 : MonoBehaviour
                 GameObject.Find("stove2").GetComponent<BoxCollider>().enabled = true;
                 GameManager.Instance.PattiPicked12 = false;
                 GameObject.Find("OvenSound2").GetComponent<AudioSource>().Play();
+                MoveDown(other.gameObject);
             }
             else if (other.transform.name == "patti13")
             {
