@@ -77,6 +77,7 @@ public class Burger : MonoBehaviour
 	public int TCoins;
 
 	public bool StopCoroutine1;
+	private bool tickPending;
 
 	string naming;
 
@@ -475,14 +476,16 @@ public class Burger : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unpauses the game and starts a new countdown chain, since the old one ended when
-	/// StopCoroutine1 was set.
+	/// Unpauses the game and starts a new countdown chain, unless the old one is still waiting
+	/// for its next tick and simply continues.
 	/// </summary>
 	private void CloseShop()
 	{
 		Time.timeScale = 1;
 		StopCoroutine1 = false;
-		StartCoroutine (SecondPlus ());
+		if (!tickPending) {
+			StartCoroutine (SecondPlus ());
+		}
 		GameObject.Find("Buy").transform.DOScale(new Vector3(0,0,0),0.3f).OnComplete(
 			delegate{
 				return;
@@ -1014,7 +1017,9 @@ public class Burger : MonoBehaviour
 	{
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find ("kababFish").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("kababFish").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("kababFish").AddComponent<patti_Drag1> ();
+		}
 		GameObject.Find ("kababFish").GetComponent<BoxCollider> ().enabled = true;
 	}
 
@@ -1022,7 +1027,9 @@ public class Burger : MonoBehaviour
 	{
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find ("kababVeg").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("kababVeg").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("kababVeg").AddComponent<patti_Drag1> ();
+		}
 		GameObject.Find ("kababVeg").GetComponent<BoxCollider> ().enabled = true;
 	}
 	public void After_Kabab_Drag1()
@@ -1324,7 +1331,9 @@ public class Burger : MonoBehaviour
 	public void Add_Drag_Pizza()
 	{
 		GameManager.Instance.PizzaDrag = true;
-		GameObject.Find ("pizza").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("pizza").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("pizza").AddComponent<patti_Drag1> ();
+		}
 		GameObject.Find ("pizza").GetComponent<BoxCollider> ().enabled = true;
 	}
 
@@ -1497,7 +1506,9 @@ public class Burger : MonoBehaviour
 	/// </summary>
 	IEnumerator SecondPlus()
 	{
+		tickPending = true;
 		yield return new WaitForSeconds (1);
+		tickPending = false;
 		// When the flag is true the chain simply ends; resuming needs a fresh
 		// StartCoroutine(SecondPlus()), as CloseShop and NextButton do.
 		if (StopCoroutine1 == false) {
