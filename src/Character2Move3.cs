@@ -355,8 +355,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 
