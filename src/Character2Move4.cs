@@ -397,8 +397,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num == 8)
