@@ -280,8 +280,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed == 7) {
 			Temp.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed == 8) {
 			Temp.tag = "veg1";
@@ -408,8 +408,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed == 7) {
 			Temp.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed == 8) {
 			Temp.tag = "veg1";
@@ -464,8 +464,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed2 == 7) {
 			Temp2.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed2 == 8) {
 			Temp2.tag = "veg1";
@@ -633,8 +633,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed == 7) {
 			Temp.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed == 8) {
 			Temp.tag = "veg1";
@@ -744,8 +744,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed3 == 7) {
 			Temp3.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed3 == 8) {
 			Temp3.tag = "veg1";
