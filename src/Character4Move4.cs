@@ -1051,6 +1051,10 @@ public class Character4Move4 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk4)
+        {
+            return;
+        }
         // isOk4 is cleared first so Update cannot also start a timeout departure.
         isOk4 = false;
         OrderDone = false;
