@@ -254,9 +254,9 @@ public class Plate2Collider2 : MonoBehaviour
                         GameObject.Find("roti22").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                         other.transform.localPosition = new Vector3(-3.47f, -2.03f, 0);
 
-                        // Adds a second drag component only when one already exists; the log
-                        // messages describe the opposite case.
-                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                        // Adds a drag component only when the roti has none, so it stays
+                        // draggable without duplicates.
+                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                         {
                             GameManager.Instance.RotiDrag = true;
                             GameObject.Find("roti").AddComponent<patti_Drag1>();
