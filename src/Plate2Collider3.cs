@@ -256,8 +256,8 @@ public class Plate2Collider3 : MonoBehaviour
                         // Sends the shared source roti back to its home spot for the next order.
                         other.transform.localPosition = new Vector3(-3.47f, -2.03f, 0);
 
-                        // This branch adds a drag component only when one is already present.
-                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                        // This branch adds a drag component only when none is present.
+                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                         {
                             GameManager.Instance.RotiDrag = true;
                             GameObject.Find("roti").AddComponent<patti_Drag1>();
