@@ -96,7 +96,7 @@ public class Plate3Collider3 : MonoBehaviour
 
                         GameObject.Find("roti33").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                         other.transform.localPosition = new Vector3(4.15f, -1.84f, 0);
-                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                         {
                             GameManager.Instance.RotiDrag = true;
                             GameObject.Find("roti").AddComponent<patti_Drag1>();
