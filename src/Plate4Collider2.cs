@@ -225,9 +225,9 @@ public class Plate4Collider2 : MonoBehaviour
                                 GameObject.Find("roti22").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                                 // Sends the dragged source roti back to its pickup spot.
                                 other.transform.localPosition = new Vector3(2.87f, -1.87f, 0f);
-                                // Drag is added only when roti already has one. When it has none,
+                                // Drag is added only when roti has none. When it already has one,
                                 // nothing is added and the "already" message is logged.
-                                if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                                if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                                 {
                                     GameManager.Instance.RotiDrag = true;
                                     GameObject.Find("roti").AddComponent<patti_Drag1>();
