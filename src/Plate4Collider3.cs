@@ -209,9 +209,9 @@ public class Plate4Collider3 : MonoBehaviour
                                 // Returns the dragged source roti to the pickup spot.
                                 other.transform.localPosition = new Vector3(2.87f, -1.87f, 0f);
 
-                                // Drag is added only when roti already has one. Otherwise only the
+                                // Drag is added only when roti lacks one. Otherwise only the
                                 // message is logged.
-                                if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                                if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                                 {
                                     GameManager.Instance.RotiDrag = true;
                                     GameObject.Find("roti").AddComponent<patti_Drag1>();
