@@ -223,7 +223,7 @@ public class PlateCollider2 : MonoBehaviour
                         // The dragged source roti is sent back to its stack position for the next
                         // serving.
                         other.transform.localPosition = new Vector3(-3.57f, -1.44f, 0f);
-                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                         {
                             GameManager.Instance.RotiDrag = true;
                             GameObject.Find("roti").AddComponent<patti_Drag1>();
