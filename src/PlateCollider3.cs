@@ -211,7 +211,7 @@ public class PlateCollider3 : MonoBehaviour
                         GameObject.Find("roti33").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
                         // The source roti goes back to its stack position.
                         other.transform.localPosition = new Vector3(-3.57f, -1.44f, 0f);
-                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() != null)
+                        if (GameObject.Find("roti").GetComponent<patti_Drag1>() == null)
                         {
                             GameManager.Instance.RotiDrag = true;
                             GameObject.Find("roti").AddComponent<patti_Drag1>();
