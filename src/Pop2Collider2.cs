@@ -271,6 +271,10 @@ public class Pop2Collider2 : MonoBehaviour
                     GameObject.Find("PlateCollider3").GetComponent<BoxCollider>().enabled = true;
                     Destroy(GameObject.Find("plate3"));
                     GameManager.Instance.PlateNew3 = true;
+                    gameObject.transform.DOScale(new Vector3(0, 0, 0), 0.1f).OnComplete(() =>
+                    {
+
+                    });
                 }
                 else if (other.tag == "fish1")
                 {
@@ -488,6 +492,10 @@ public class Pop2Collider2 : MonoBehaviour
             {
                 Destroy(other.gameObject);
                 GameManager.Instance.CoffeButton2 = true;
+                gameObject.transform.DOScale(new Vector3(0, 0, 0), 0.1f).OnComplete(() =>
+                {
+
+                });
             }
             else if (other.transform.name == "colddrink1")
             {
