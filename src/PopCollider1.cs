@@ -440,6 +440,11 @@ public class PopCollider1 : MonoBehaviour {
 
 
 
+                    gameObject.transform.DOScale(new Vector3(0f, 0f, 0f), 0.3f).OnComplete(() =>
+                    {
+
+                    });
+
                     Destroy(GameObject.Find("plate3"));
                     GameManager.Instance.PlateNew3 = true;
                 }
