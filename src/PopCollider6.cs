@@ -485,7 +485,7 @@ public class PopCollider6 : MonoBehaviour
                     }
                 }
                 //Second Character after pop 1
-                else if (GameManager.Instance.ItemInPopUp1 == 2)
+                else if (GameManager.Instance.ItemInPopUp6 == 2)
                 {
                     if (GameManager.Instance.ItemCollideCount6 == 2)
                     {
