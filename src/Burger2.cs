@@ -1054,14 +1054,20 @@ public class Burger2 : MonoBehaviour
 	{
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find("kababFish").AddComponent<patti_Drag1>();
+		if (GameObject.Find("kababFish").GetComponent<patti_Drag1>() == null)
+		{
+			GameObject.Find("kababFish").AddComponent<patti_Drag1>();
+		}
 		GameObject.Find("kababFish").GetComponent<BoxCollider>().enabled = true;
 	}
 	public void Add_Drag_KababVeg()
 	{
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find("kababVeg").AddComponent<patti_Drag1>();
+		if (GameObject.Find("kababVeg").GetComponent<patti_Drag1>() == null)
+		{
+			GameObject.Find("kababVeg").AddComponent<patti_Drag1>();
+		}
 		GameObject.Find("kababVeg").GetComponent<BoxCollider>().enabled = true;
 	}
 	/// <summary>
@@ -1367,7 +1373,10 @@ public class Burger2 : MonoBehaviour
 	public void Add_Drag_Pizza()
 	{
 		GameManager.Instance.PizzaDrag = true;
-		GameObject.Find("pizza").AddComponent<patti_Drag1>();
+		if (GameObject.Find("pizza").GetComponent<patti_Drag1>() == null)
+		{
+			GameObject.Find("pizza").AddComponent<patti_Drag1>();
+		}
 		GameObject.Find("pizza").GetComponent<BoxCollider>().enabled = true;
 
 	}

@@ -1121,7 +1121,9 @@ public class Burger4 : MonoBehaviour {
 
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find ("kababFish").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("kababFish").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("kababFish").AddComponent<patti_Drag1> ();
+		}
 
 		GameObject.Find ("kababFish").GetComponent<BoxCollider> ().enabled = true;
 
@@ -1132,7 +1134,9 @@ public class Burger4 : MonoBehaviour {
 
 		GameManager.Instance.PattiDrag = true;
 		GameManager.Instance.KababDrag = true;
-		GameObject.Find ("kababVeg").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("kababVeg").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("kababVeg").AddComponent<patti_Drag1> ();
+		}
 
 		GameObject.Find ("kababVeg").GetComponent<BoxCollider> ().enabled = true;
 
@@ -1499,7 +1503,9 @@ public class Burger4 : MonoBehaviour {
 	{
 		
 		GameManager.Instance.PizzaDrag = true;
-		GameObject.Find ("pizza").AddComponent<patti_Drag1> ();
+		if (GameObject.Find ("pizza").GetComponent<patti_Drag1> () == null) {
+			GameObject.Find ("pizza").AddComponent<patti_Drag1> ();
+		}
 		GameObject.Find ("pizza").GetComponent<BoxCollider> ().enabled = true;
 
 	}
