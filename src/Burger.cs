@@ -82,15 +82,12 @@ public class Burger : MonoBehaviour
 	string naming;
 
 	/// <summary>
-	/// Sets up a fresh level. Coins earned in the previous level are added to the saved total
-	/// before CoinCounter is reset, so their order matters.
+	/// Sets up a fresh level.
 	/// </summary>
 	void Start ()
 	{
 		
 		Mediation.Instance.RequestInterstitial ();
-		// Must run before CoinCounter is zeroed below, or those coins are lost.
-		PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + GameManager.Instance.CoinCounter);
 		Debug.Log ("name is"+GameObject.Find ("Burger11").GetComponent<SpriteRenderer>().sprite.name);
 		TCoins = 0;
 		GameManager.Instance.CounterBandy = 0;
@@ -1374,8 +1371,7 @@ public class Burger : MonoBehaviour
 
 	/// <summary>
 	/// Collecting coin number num adds 30 both to this level's earnings and straight to the saved
-	/// total. Start adds CoinCounter to the saved total again in the next scene, so the saved total
-	/// grows by both.
+	/// total.
 	/// </summary>
 	public void CoinButton(int num)
 	{

@@ -72,10 +72,6 @@ public class Burger2 : MonoBehaviour
 	{
 		Mediation.Instance.RequestInterstitial();
 
-        // Must run before CoinCounter is zeroed further down. It folds whatever counter value is
-        // still in GameManager into the saved total.
-        PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + GameManager.Instance.CoinCounter);
-
 		// GameObject.Find throws here if "Burger11" is absent from the scene, before any of the
 		// setup below runs.
 		Debug.Log("name is" + GameObject.Find("Burger11").GetComponent<SpriteRenderer>().sprite.name);

@@ -74,9 +74,6 @@ public class Burger4 : MonoBehaviour {
 
 	void Start () {
 		Mediation.Instance.RequestInterstitial ();
-		// Folds the previous session's CoinCounter into the saved balance before it is reset to 0
-		// further down. This must stay above the reset, or those coins are lost.
-		PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + GameManager.Instance.CoinCounter);
 		Debug.Log("name is" + GameObject.Find ("Burger11").GetComponent<SpriteRenderer> ().sprite.name );
 		TCoins = 0;
 		GameManager.Instance.CounterBandy = 0;
