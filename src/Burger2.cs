@@ -20,6 +20,7 @@ public class Burger2 : MonoBehaviour
     public tk2dTextMesh minute;
     public tk2dTextMesh second;
     private int m, s;
+    private int tickId;
     public bool mb;
     public GameObject LevelPopUp;
     public tk2dTextMesh EarningText;
@@ -674,6 +675,7 @@ public class Burger2 : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		StopCoroutine1 = false;
+		tickId++;
 		StartCoroutine(SecondPlus());
 		GameObject.Find("Buy").transform.DOScale(new Vector3(0, 0, 0), .3f).OnComplete(delegate ()
 		{
@@ -1528,8 +1530,9 @@ public class Burger2 : MonoBehaviour
 	/// </summary>
 	IEnumerator SecondPlus()
 	{
+		int id = tickId;
 		yield return new WaitForSeconds(1);
-		if (!StopCoroutine1)
+		if (!StopCoroutine1 && id == tickId)
 		{
 			// Counting down from 1:30: s runs 30..0, then the next tick sets s to 60 and m to 0,
 			// and so on. After the 0:00 tick m becomes -1, which Update detects as time up.

@@ -22,6 +22,7 @@ public class Burger4 : MonoBehaviour {
 	public tk2dTextMesh second;
 	int m;
 	int s;
+	int tickId;
 	public bool mb=true;
 
 	int unix;
@@ -657,6 +658,7 @@ public class Burger4 : MonoBehaviour {
 	{
 		Time.timeScale = 1f;
 		StopCoroutine1=false;
+		tickId++;
 		StartCoroutine(SecondPlus());
 		GameObject.Find ("Buy").transform.DOScale (new Vector3 (0f, 0f, 0f), 0.3f).OnComplete (() => {
 		});
@@ -1711,6 +1713,7 @@ public class Burger4 : MonoBehaviour {
 	/// </summary>
 	IEnumerator SecondPlus()
 	{
+		int id = tickId;
 
 
 
@@ -1720,7 +1723,7 @@ public class Burger4 : MonoBehaviour {
 		yield return new WaitForSeconds (1f);
 		// The flag is read after the wait. Setting it during a wait still ends the chain at the
 		// next tick, without stopping the coroutine directly.
-		if (StopCoroutine1 == false) {
+		if (StopCoroutine1 == false && id == tickId) {
 			if (s > 0) {
 				s--;
 				second.text = s.ToString ();
