@@ -1113,6 +1113,10 @@ public class Character2Move1 : MonoBehaviour
 	/// </summary>
 	public void After_Pop_Collide()
 	{
+		if (!isOk1)
+		{
+			return;
+		}
 		isOk1 = false;
 		// False here keeps CharacterMoveOut1 from counting a failure and scheduling a return.
 		OrderDone = false;

@@ -1001,6 +1001,10 @@ public class Character2Move2 : MonoBehaviour
 	/// </summary>
 	public void After_Pop_Collide ()
 	{
+		if (!isOk2)
+		{
+			return;
+		}
 		isOk2 = false;
 		// Clearing OrderDone makes the walk-out skip the fail count and the return Invoke. After a
 		// successful serve this customer is never scheduled to come back.

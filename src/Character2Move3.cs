@@ -1102,6 +1102,10 @@ public class Character2Move3 : MonoBehaviour {
 	public void After_Pop_Collide()
 	
 	{
+		if (!isOk3)
+		{
+			return;
+		}
 
 		isOk3 = false;
 		OrderDone = false;

@@ -1219,6 +1219,10 @@ public class Character2Move4 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
 	{
+		if (!isOk4)
+		{
+			return;
+		}
 		isOk4 = false;
 		OrderDone = false;
 		GameManager.Instance.SuccessCharacter++;

@@ -780,6 +780,9 @@ public class Character2Move5 : MonoBehaviour {
 	/// schedule a return.
 	/// </summary>
 	public void After_Pop_Collide () {
+		if (!isOk5) {
+			return;
+		}
 		isOk5 = false;
 		OrderDone = false;
 		GameManager.Instance.SuccessCharacter++;

@@ -1126,6 +1126,10 @@ public class Character2Move6 : MonoBehaviour {
 	/// </summary>
 	public void After_Pop_Collide()
 	{
+		if (!isOk6)
+		{
+			return;
+		}
 		isOk6 = false;
 		OrderDone = false;
 

@@ -1055,6 +1055,10 @@ public class Character3Move1 : MonoBehaviour {
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk1)
+        {
+            return;
+        }
         isOk1 = false;
         OrderDone = false;
         GameManager.Instance.SuccessCharacter++;

@@ -685,6 +685,9 @@ public class Character3Move2 : MonoBehaviour
 	}
 
 	public void After_Pop_Collide(){
+		if (!isOk2) {
+			return;
+		}
 		// Stopping the timer here keeps Update from also scheduling a leave in the same window.
 		this.isOk2 = false;
 		// Clearing OrderDone makes the following CharacterMoveOut1 skip the failure count and the

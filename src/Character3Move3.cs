@@ -1151,6 +1151,10 @@ public class Character3Move3 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk3)
+        {
+            return;
+        }
         isOk3 = false;
         OrderDone = false;
 

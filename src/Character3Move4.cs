@@ -1103,6 +1103,10 @@ public class Character3Move4 : MonoBehaviour {
 	
 	public void After_Pop_Collide()
 	{
+		if (!isOk4)
+		{
+			return;
+		}
 		isOk4 = false;
 		// OrderDone false marks the visit as served. CharacterMoveOut1 then neither counts a
 		// failure nor schedules a return.

@@ -1041,6 +1041,10 @@ public class Character3Move5 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk5)
+        {
+            return;
+        }
         isOk5 = false;
         OrderDone = false;
         GameManager.Instance.SuccessCharacter++;

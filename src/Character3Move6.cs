@@ -1274,6 +1274,10 @@ public class Character3Move6 : MonoBehaviour
 	/// </summary>
 	public void After_Pop_Collide()
 	{
+		if (!isOk6)
+		{
+			return;
+		}
 		isOk6 = false;
 		// Marks the visit as served so CharacterMoveOut1 skips counting a failure.
 		OrderDone = false;

@@ -1142,6 +1142,10 @@ public class Character4Move1 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk1)
+        {
+            return;
+        }
         isOk1 = false;
         OrderDone = false;
         GameManager.Instance.SuccessCharacter++;

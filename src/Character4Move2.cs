@@ -1062,6 +1062,10 @@ public class Character4Move2 : MonoBehaviour
     /// </summary>
     public void After_Pop_Collide()
     {
+        if (!isOk2)
+        {
+            return;
+        }
         isOk2 = false;
         OrderDone = false;
         GameManager.Instance.SuccessCharacter++;

@@ -659,6 +659,10 @@ public class Character4Move3 : MonoBehaviour
 
     public void After_Pop_Collide()
     {
+        if (!isOk3)
+        {
+            return;
+        }
         // Stopping isOk3 first freezes the patience bar so Update cannot also start the unserved
         // exit.
         isOk3 = false;

@@ -1303,6 +1303,10 @@ public class Character4Move5 : MonoBehaviour
 	/// </summary>
 	public void After_Pop_Collide()
 	{
+		if (!isOk5)
+		{
+			return;
+		}
 			 
 		isOk5 = false;
 		// Clearing OrderDone stops the exit animation from counting a failure and from scheduling

@@ -548,6 +548,9 @@ public class Character4Move6 : MonoBehaviour {
 	
 	
 	public void  After_Pop_Collide(){
+		if (!isOk6) {
+			return;
+		}
 		
 		// Stopping the timer first keeps Update from calling CharacterMoveOut1 a second time
 		// during this exit.

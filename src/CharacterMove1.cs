@@ -1139,6 +1139,10 @@ public class CharacterMove1 : MonoBehaviour {
 	
 	public void After_Pop_Collide()
 	{
+		if (!isOk1)
+		{
+			return;
+		}
 		// Stop the timer first so Update cannot also start a timed-out leave for this visit.
 		isOk1=false;
 		// Marks this visit as served, so CharacterMoveOut1 skips the failure count.

@@ -1119,6 +1119,10 @@ public class CharacterMove2 : MonoBehaviour {
 	/// </summary>
 	public void After_Pop_Collide() // this call from popCollider2.cs
 	{
+		if (!isOk2)
+		{
+			return;
+		}
 		
 		isOk2 = false;
 

@@ -884,6 +884,9 @@ public class CharacterMove3 : MonoBehaviour {
 	/// leaving counts neither as a failure nor schedules a return. It also counts a success.
 	/// </summary>
 	public void After_Pop_Collide(){//if the popop is collide "this function is called.
+		if (!isOk3) {
+			return;
+		}
 		
 		isOk3 = false;
 		OrderDone = false;

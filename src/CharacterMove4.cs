@@ -982,6 +982,10 @@ public class CharacterMove4 : MonoBehaviour
 	/// </summary>
 	public void After_Pop_Collide()
 	{
+		if (!isOk4)
+		{
+			return;
+		}
 		// Clearing isOk4 first stops Update from also sending the customer out on timeout in the
 		// same frame. Clearing OrderDone skips the failure branch in CharacterMoveOut1.
 		isOk4 = false;				

@@ -872,6 +872,9 @@ public class CharacterMove5 : MonoBehaviour{
 	/// the failure count and the 75 s return.
 	/// </summary>
 	public void After_Pop_Collide(){
+		if (!isOk5) {
+			return;
+		}
 		isOk5=false;
 		OrderDone=false;
 		

@@ -844,6 +844,9 @@ public class CharacterMove6 : MonoBehaviour
     /// CharacterMoveOut1 skip the failure count and the 85-second return.
     /// </summary>
     public void After_Pop_Collide() {
+        if (!isOk6) {
+            return;
+        }
         isOk6 = false;
         OrderDone = false;
         GameManager.Instance.SuccessCharacter += 1;
