@@ -66,7 +66,7 @@ public static partial class Scenes
 
 		Blanks("BurgerSound", "CoffeePouring", "OvenSound", "OvenSound2", "BurningSound", "StovePlace",
 			"PlatePlace", "PopSound", "BasketSound", "MaleHmm", "FemaleHmm", "Breath", "click2");
-		Blanks("ArrowBlack2", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFish2", "ArrowFishP2",
+		Blanks("ArrowBlack2", "ArrowCoffee1", "ArrowColddrink1", "ArrowFish1", "ArrowFishP2",
 			"ArrowFishS2", "ArrowKababP2", "ArrowKbab1", "ArrowKbabS2", "ArrowPatti1", "ArrowPatti2", "ArrowPizza1",
 			"ArrowPizzaS2", "ArrowPlate2", "ArrowRoti", "ArrowRotiS2", "ArrowVeg1", "ArrowVegP2", "ArrowVegS2");
 		for (int i = 1; i <= 8; i++)

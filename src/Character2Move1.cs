@@ -558,8 +558,8 @@ public class Character2Move1 : MonoBehaviour
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled =true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled =true;
 				
 			}
 			
@@ -655,8 +655,8 @@ public class Character2Move1 : MonoBehaviour
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled =true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled =true;
 				
 			}
 			
@@ -882,8 +882,8 @@ public class Character2Move1 : MonoBehaviour
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled =true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled =true;
 				
 			}
 			
@@ -972,8 +972,8 @@ public class Character2Move1 : MonoBehaviour
 			Temp2.tag = "fish1";
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled =true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled =true;
 				
 			}
 			
@@ -1061,8 +1061,8 @@ public class Character2Move1 : MonoBehaviour
 			Temp3.tag = "fish1";
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled =true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled =true;
 				
 			}
 			

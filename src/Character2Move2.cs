@@ -328,8 +328,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop22 == 8)
 		{
@@ -505,8 +505,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop22 == 8)
 		{
@@ -578,8 +578,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp2.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop23 == 8)
 		{
@@ -816,8 +816,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop22 == 8)
 		{
@@ -888,8 +888,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp2.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop23 == 8)
 		{
@@ -962,8 +962,8 @@ public class Character2Move2 : MonoBehaviour
 			Temp3.tag = "fish1";
 			//For Fish Hints
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");	
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (pop24 == 8)
 		{

@@ -550,8 +550,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 
@@ -635,8 +635,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp2.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 
@@ -895,8 +895,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 
@@ -980,8 +980,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp2.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 
@@ -1062,8 +1062,8 @@ public class Character2Move3 : MonoBehaviour {
 			Temp3.tag = "fish1";
 			if(PlayerPrefs.GetInt("ArrowFish2")==0)
 			{
-				GameObject.Find("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled=true;
+				GameObject.Find("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled=true;
 			}
 		}
 

@@ -619,8 +619,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num == 8)
@@ -709,8 +709,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num2 == 8)
@@ -995,8 +995,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num == 8)
@@ -1086,8 +1086,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num2 == 8)
@@ -1175,8 +1175,8 @@ public class Character2Move4 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ArrowFish2") == 0)
             {
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().Play("ArrowFish2");
-                GameObject.Find("ArrowFish2").GetComponent<Animator>().enabled = true;
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().Play("ArrowFish2");
+                GameObject.Find("ArrowFish1").GetComponent<Animator>().enabled = true;
             }
         }
         else if (num3 == 8)

@@ -689,8 +689,8 @@ public class Character2Move5 : MonoBehaviour {
 		} else if (RandomItemsUsed2 == 7) {
 			Temp2.tag = "fish1";
 			if  (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (RandomItemsUsed2 == 8) {
 			Temp2.tag = "veg1";

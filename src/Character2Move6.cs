@@ -374,8 +374,8 @@ public class Character2Move6 : MonoBehaviour {
 				Temp.tag = "fish1";
 
 				if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-					GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-					GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+					GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+					GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 				}
 			}else if (ValueI == 8) { //ok
 				Temp.tag = "veg1";
@@ -576,8 +576,8 @@ public class Character2Move6 : MonoBehaviour {
 			Temp.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 
 		}else if (ValueI == 8) { //ok
@@ -658,8 +658,8 @@ public class Character2Move6 : MonoBehaviour {
 			Temp2.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		}else if (ValueFinal == 8) { //ok
 			Temp2.tag = "veg1";
@@ -927,8 +927,8 @@ public class Character2Move6 : MonoBehaviour {
 			Temp.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 
 		}else if (ValueI == 8) { //ok
@@ -1005,8 +1005,8 @@ public class Character2Move6 : MonoBehaviour {
 			Temp2.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		}else if (ValueFinal == 8) { //ok
 			Temp2.tag = "veg1";
@@ -1081,8 +1081,8 @@ public class Character2Move6 : MonoBehaviour {
 			Temp3.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().Play ("ArrowFish2");
-				GameObject.Find ("ArrowFish2").GetComponent<Animator> ().enabled = true;
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
+				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 		}else if (ValueFinal2 == 8) { //ok
 			Temp3.tag = "veg1";
