@@ -711,10 +711,14 @@ public class PopCollider1 : MonoBehaviour {
 
             else if (other.transform.name == "coffee12")
             {
-                // Unlike the other drinks, this branch does not shrink the bubble.
                 Destroy(other.gameObject);
                 
                 GameManager.Instance.CoffeButton2 = true;
+
+                gameObject.transform.DOScale(new Vector3(0, 0, 0), 0.3f).OnComplete(() =>
+                {
+
+                });
 
             }
 

@@ -406,10 +406,10 @@ public class PopCollider4 : MonoBehaviour {
                 });
             }
             else if (other.transform.name == "coffee12") {
-                // coffee12 does not scale the bubble down and retires no arrow, so the bubble
-                // stays visible even though its collider is already disabled.
                 Destroy(other.gameObject);
                 GameManager.Instance.CoffeButton2 = true;
+                this.gameObject.transform.DOScale(new Vector3(0, 0, 0), 0.1f).OnComplete(delegate {
+                });
             }
             else if (other.transform.name == "colddrink1") {
                 Destroy(other.gameObject);

@@ -645,10 +645,13 @@ public class PopCollider5 : MonoBehaviour
 
             else if (other.transform.name == "coffee12")
             {
-                // coffee12 does not shrink the bubble and hides no arrow. Only the item is removed
-                // and the flag set.
+                // coffee12 hides no arrow.
                 Destroy(other.gameObject);
                 GameManager.Instance.CoffeButton2 = true;
+                transform.DOScale(new Vector3(0f, 0f, 0f), 0.1f).OnComplete(() =>
+                {
+
+                });
 
             }
 

@@ -447,10 +447,11 @@ public class PopCollider6 : MonoBehaviour
             }
             else if (other.transform.name == "coffee12")
             {
-                // This branch sets CoffeButton2 but does not shrink the pop-up. The pop-up stays
-                // visible with its collider already off.
                 Destroy(other.gameObject);
                 GameManager.Instance.CoffeButton2 = true;
+                gameObject.transform.DOScale(new Vector3(0, 0, 0), 0.1f).OnComplete(() =>
+                {
+                });
             }
             else if (other.transform.name == "colddrink1")
             {
