@@ -206,7 +206,8 @@ public class Restaurant4Tests : World
 	}
 
 	// Job 6: a customer walks in and orders, the patience bar fills through sad and angry faces,
-	// and unserved they leave, count as failed and come back later with the same order.
+	// and unserved they leave, count as failed and come back later with the same order. A dish
+	// served while the bubble shrinks after the timeout does not count.
 	[Fact]
 	public void UnservedCustomerTurnsSadAngryLeavesAndReturns()
 	{
@@ -221,8 +222,20 @@ public class Restaurant4Tests : World
 		Assert.Equal(1, Alpha("Sad1"));
 		Assert.Equal(0, Alpha("Face1"));
 		Assert.True(Obj("MaleHmm").GetComponent<AudioSource>().isPlaying);
+		GameObject dish = order.tag == "roti1" ? null : PlatedKebab("kabab");
+		if (dish == null)
+		{
+			Assert.True(Player.Drag(Obj("plate"), Obj("PlateCollider1")));
+			Assert.True(Player.Drag(Obj("roti"), Obj("PlateCollider1")));
+			Player.Wait(0.2f);
+			dish = Obj("roti1");
+		}
 		Assert.True(Player.WaitFor(() => timer.ClipRect.width > 0.96f, 10));
 		Assert.Equal(1, Alpha("Angry1"));
+		Assert.True(Player.WaitFor(() => timer.ClipRect.width > 1, 2));
+		Player.Wait(0.1f);
+		Assert.True(Player.Drag(dish, order));
+		Assert.Equal(0, GameManager.Instance.SuccessCharacter);
 		Assert.True(Player.WaitFor(() => GameManager.Instance.FailCharacter == 1, 10));
 		Assert.Equal(1, GameManager.Instance.CounterBandy);
 		Assert.Equal(0, timer.ClipRect.width);
