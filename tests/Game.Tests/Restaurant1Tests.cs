@@ -302,7 +302,7 @@ public class Restaurant1Tests : World
 	}
 
 	// Job 12: the ordered item dropped on the bubble serves the customer, who leaves happy and
-	// leaves a coin worth 30.
+	// leaves a coin worth 30, saved to the total once, also when the next level opens.
 	[Fact]
 	public void ServedCustomerLeavesHappyWithACoinWorth30()
 	{
@@ -319,6 +319,8 @@ public class Restaurant1Tests : World
 		Assert.False(Player.Click("coin1", 1));
 		Player.Wait(7);
 		Assert.Equal(0, GameManager.Instance.FailCharacter);
+		Open("scene1");
+		Assert.Equal(30, PlayerPrefs.GetInt("TotalCoins"));
 		NoErrors();
 	}
 
