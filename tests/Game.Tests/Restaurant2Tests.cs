@@ -100,7 +100,8 @@ public class Restaurant2Tests : World
 	// Job 5: a lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
 	// and saves them for restaurant 2; a purchase without enough coins is refused with the error
 	// popup; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
-	// next start; the coin counter opens the buy popup.
+	// next start; the coin counter opens the buy popup, and closing it lets the clock run on at
+	// its own pace.
 	[Fact]
 	public void ShopSellsAndRefuses()
 	{
@@ -136,6 +137,9 @@ public class Restaurant2Tests : World
 		Assert.True(Player.Click("Coin"));
 		Player.Wait(0.4f);
 		Assert.Equal(1, Obj("Buy").transform.localScale.x);
+		Assert.True(Player.Click("CloseShop"));
+		Player.Wait(3.5f);
+		Assert.Equal("25", Obj("second").GetComponent<tk2dTextMesh>().text);
 		Open("scene2");
 		Assert.True(Obj("StoveParticle2").GetComponent<ParticleSystem>().isPlaying);
 		Assert.False(Obj("StoveParticle3").GetComponent<ParticleSystem>().isPlaying);
