@@ -263,11 +263,21 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 10: a roti on the roti plate becomes a draggable "roti1".
+	// Job 10: a roti on the roti plate becomes a draggable "roti1"; the rotis laid on plates 2 and
+	// 3 take only their serving drag.
 	[Fact]
 	public void RotiOnTheRotiPlateBecomesDraggable()
 	{
-		Start(1);
+		Start(1, "PlateLock2", "PlateLock3");
+		foreach (string plate in new[] { "PlateCollider2", "PlateCollider3" })
+		{
+			Player.Drag(Obj("plate"), Obj(plate));
+			Assert.True(Player.Drag(Obj("roti"), Obj(plate)));
+		}
+		Player.Wait(0.2f);
+		Assert.NotNull(Obj("roti3").GetComponent<patti_Drag2>());
+		Assert.Null(Obj("roti3").GetComponent<patti_Drag1>());
+
 		Assert.True(Player.Drag(Obj("roti"), Obj("RotiPlate")));
 		Assert.Equal("roti1", Obj("roti1").tag);
 		Assert.False(Player.Drag(Obj("roti"), Obj("RotiPlate")));
