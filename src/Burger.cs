@@ -777,7 +777,7 @@ public class Burger : MonoBehaviour
 		if(GameManager.Instance.BurgerClick1 && !GameManager.Instance.PlateNew1 && GameObject.Find ("roti11").GetComponent<SpriteRenderer> ().color.a < 1){
 			// The copy is cloned from the shop button, so its button component is removed to keep
 			// it from spawning more burgers.
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (1.09f, -1.59f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (1.09f, -1.59f, 0), Quaternion.identity);
 			Temp.name = "Burger1";
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
 			Destroy (Temp.GetComponent<tk2dButton> ());
@@ -785,7 +785,7 @@ public class Burger : MonoBehaviour
 			GameObject.Find ("Burger11").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 			Invoke ("AddDragPatti", .01f);
 		}else if(GameManager.Instance.BurgerClick2 && !GameManager.Instance.PlateNew2 && GameObject.Find ("roti22").GetComponent<SpriteRenderer> ().color.a < 1){
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (0, -1.59f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (0, -1.59f, 0), Quaternion.identity);
 			Temp.name = "Burger2";
 
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
@@ -794,7 +794,7 @@ public class Burger : MonoBehaviour
 			GameObject.Find ("Burger22").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 			Invoke ("AddDragPatti", .01f);
 		}else if(GameManager.Instance.BurgerClick3 && !GameManager.Instance.PlateNew3 && GameObject.Find ("roti33").GetComponent<SpriteRenderer> ().color.a < 1){
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-1.12f, -1.59f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-1.12f, -1.59f, 0), Quaternion.identity);
 			Temp.name = "Burger3";
 
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
@@ -814,7 +814,7 @@ public class Burger : MonoBehaviour
 	public void CoffeeButton()
 	{
 		if (GameManager.Instance.CoffeButton) {
-			Temp = Instantiate (GameObject.Find ("Coffee"), new Vector3 (3.95f, -0.83f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Coffee"), new Vector3 (3.95f, -0.83f, 0), Quaternion.identity);
 			Temp.name = "coffee1";
 			Temp.tag = "coffee1";
 			Debug.Log (" Instantiate Coffee is = " + Temp.name);
@@ -831,7 +831,7 @@ public class Burger : MonoBehaviour
 	public void CoffeeButton1()
 	{
 		if (GameManager.Instance.CoffeButton2) {
-			Temp = Instantiate (GameObject.Find ("colddrink"), new Vector3 (2.587f, -0.697f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("colddrink"), new Vector3 (2.587f, -0.697f, 0), Quaternion.identity);
 			Temp.name = "colddrink1";
 			Temp.tag = "colddrink";
 			Debug.Log (" Instantiate Colddrink is = " + Temp.name);
@@ -1045,21 +1045,21 @@ public class Burger : MonoBehaviour
 	public void Kabab_Baked1()
 	{
 		if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
-			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s") as Sprite;
+			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s");
 			if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = true;
 			}
 
 		} else if (GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
-			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s") as Sprite;
+			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s");
 			if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = true;
 			}
 		} else {
 			Debug.Log ("Arha hy yshsn bhi");
-			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1") as Sprite;
+			GameObject.Find ("kabab1").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1");
 			if (PlayerPrefs.GetInt ("ArrowKababP2") == 0) {
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().enabled = true;
@@ -1118,20 +1118,20 @@ public class Burger : MonoBehaviour
 	public void Kabab_Baked2()
 	{
 		if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
-			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s") as Sprite;
+			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s");
 			if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
-			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s") as Sprite;
+			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s");
 			if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = true;
 			}
 		} else {
 			Debug.Log ("Arha hy yshsn bhi");
-			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1") as Sprite;
+			GameObject.Find ("kabab12").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1");
 			if (PlayerPrefs.GetInt ("ArrowKababP2") == 0) {
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().enabled = true;
@@ -1190,20 +1190,20 @@ public class Burger : MonoBehaviour
 	public void Kabab_Baked3()
 	{
 		if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "fish1s") {
-			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s") as Sprite;
+			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/fish2s");
 			if (PlayerPrefs.GetInt ("ArrowFishP2") == 0) {
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowFishP2").GetComponent<Animator> ().enabled = true;
 			}
 		} else if (GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite.name == "kabaab1s") {
-			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s") as Sprite;
+			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kabaab2s");
 			if (PlayerPrefs.GetInt ("ArrowVegP2") == 0) {
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowVegP2").GetComponent<Animator> ().enabled = true;
 			}
 		} else {
 			Debug.Log ("Arha hy yshsn bhi");
-			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1") as Sprite;
+			GameObject.Find ("kabab13").GetComponent<SpriteRenderer> ().sprite = Resources.Load <Sprite>("Restaurent1/kebab-1");
 			if (PlayerPrefs.GetInt ("ArrowKababP2") == 0) {
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().Play ("ArrowKbabP2");
 				GameObject.Find ("ArrowKababP2").GetComponent<Animator> ().enabled = true;
@@ -1585,7 +1585,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelPlate") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelPlate");
 	}
 
 	public void StoveButton()
@@ -1608,7 +1608,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (true);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelStove") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelStove");
     }
 
 	public void CoffeeButton2()
@@ -1631,7 +1631,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelCoffee") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/PannelCoffee");
 	}
 
 	public void BurgerUnlockButton()
@@ -1654,7 +1654,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/burger1") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/burger1");
 	}
 
 	public void PizzaUnlockButton()
@@ -1677,7 +1677,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/pizza1") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/pizza1");
 	}
 
 	public void ColddrinkButton()
@@ -1700,7 +1700,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/cold") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/cold");
 	}
 
 	public void FishButton()
@@ -1723,7 +1723,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/fish2s") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/fish2s");
 	}
 
 	public void VegButton()
@@ -1746,7 +1746,7 @@ public class Burger : MonoBehaviour
 		StoveCoin.SetActive (false);
 		GameObject.Find ("UpgradeButton").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find ("UpgradeButton").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/kabaab2") as Sprite;
+		GameObject.Find ("PannelPlate").GetComponent<SpriteRenderer>().sprite =  Resources.Load <Sprite>("Restaurent1/kabaab2");
 	}
 
 	/// <summary>

@@ -805,7 +805,7 @@ public class Burger2 : MonoBehaviour
 			{
 				// The on-screen "Burger" button is cloned, and its tk2dButton removed from the
 				// copy, so the clone cannot spawn further burgers.
-				Temp = Instantiate(GameObject.Find("Burger"), new Vector3(2.05f, -1.91f, 0f), Quaternion.identity) as GameObject;
+				Temp = Instantiate(GameObject.Find("Burger"), new Vector3(2.05f, -1.91f, 0f), Quaternion.identity);
 				Temp.name = "Burger1";
 				Debug.Log(" Instantiate Burger is = " + Temp.name);
 				Destroy(Temp.GetComponent<tk2dButton>());
@@ -819,7 +819,7 @@ public class Burger2 : MonoBehaviour
 		{
 			if (GameObject.Find("roti22").GetComponent<SpriteRenderer>().color.a < 1f)
 			{
-				Temp = Instantiate(GameObject.Find("Burger"), new Vector3(3.15f, -1.91f, 0f), Quaternion.identity) as GameObject;
+				Temp = Instantiate(GameObject.Find("Burger"), new Vector3(3.15f, -1.91f, 0f), Quaternion.identity);
 				Temp.name = "Burger2";
 				Debug.Log(" Instantiate Burger is = " + Temp.name);
 				GameObject.Find("Burger22").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
@@ -833,7 +833,7 @@ public class Burger2 : MonoBehaviour
 		{
 			if (GameObject.Find("roti33").GetComponent<SpriteRenderer>().color.a < 1f)
 			{
-                Temp = Instantiate(GameObject.Find("Burger"), new Vector3(4.21f, -1.81f, 0f), Quaternion.identity) as GameObject;
+                Temp = Instantiate(GameObject.Find("Burger"), new Vector3(4.21f, -1.81f, 0f), Quaternion.identity);
 				Temp.name = "Burger3";
 				Debug.Log(" Instantiate Burger is = " + Temp.name);
 				GameObject.Find("Burger33").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
@@ -851,7 +851,7 @@ public class Burger2 : MonoBehaviour
 	{
 		if (GameManager.Instance.CoffeButton)
 		{
-            Temp = Instantiate(GameObject.Find("Coffee"), new Vector3(-4.054f, -1.85f, 0f), Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("Coffee"), new Vector3(-4.054f, -1.85f, 0f), Quaternion.identity);
 			Temp.name = "coffee1";
 			Temp.tag = "coffee1";
 			Debug.Log(" Instantiate Coffee is = " + Temp.name);
@@ -869,7 +869,7 @@ public class Burger2 : MonoBehaviour
 	{
 		if (GameManager.Instance.CoffeButton2)
 		{
-            Temp = Instantiate(GameObject.Find("colddrink"), new Vector3(-3.06f, -0.98f, 0), Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("colddrink"), new Vector3(-3.06f, -0.98f, 0), Quaternion.identity);
 			Temp.name = "colddrink1";
 			Temp.tag = "colddrink";
 			Debug.Log(" Instantiate Colddrink is = " + Temp.name);

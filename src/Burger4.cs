@@ -826,7 +826,7 @@ public class Burger4 : MonoBehaviour {
 		if (GameManager.Instance.BurgerClick1 == true && GameManager.Instance.PlateNew1 == false && GameObject.Find ("roti11").GetComponent<SpriteRenderer> ().color.a < 1f) {
 
 			//INSTANTIATING BURGER
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-1.84f , -1.83f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-1.84f , -1.83f, 0), Quaternion.identity);
 			Temp.name = "Burger1";
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
 			GameObject.Find ("Burger11").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 1f);
@@ -836,7 +836,7 @@ public class Burger4 : MonoBehaviour {
 		}
 
 		else if (GameManager.Instance.BurgerClick2 == true && GameManager.Instance.PlateNew2 == false && GameObject.Find ("roti22").GetComponent<SpriteRenderer> ().color.a < 1f) {
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-2.95f , -1.85f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-2.95f , -1.85f, 0), Quaternion.identity);
 			Temp.name = "Burger2";
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
 			GameObject.Find ("Burger22").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 1f);
@@ -847,7 +847,7 @@ public class Burger4 : MonoBehaviour {
 
 		else if (GameManager.Instance.BurgerClick3 == true && GameManager.Instance.PlateNew3 == false && GameObject.Find ("roti33").GetComponent<SpriteRenderer> ().color.a < 1f) {
 
-			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-4.05f , -1.87f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Burger"), new Vector3 (-4.05f , -1.87f, 0), Quaternion.identity);
 			Temp.name = "Burger3";
 			Debug.Log (" Instantiate Burger is = " + Temp.name);
 			GameObject.Find ("Burger33").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 1f);
@@ -866,7 +866,7 @@ public class Burger4 : MonoBehaviour {
 	public void CoffeeButton()
 	{
 		if (GameManager.Instance.CoffeButton) {
-			Temp = Instantiate (GameObject.Find ("Coffee"), new Vector3 (4.36f , 0.33f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("Coffee"), new Vector3 (4.36f , 0.33f, 0), Quaternion.identity);
 			Temp.name = "coffee1";
 			Temp.tag = "coffee1";
 			Debug.Log (" Instantiate Coffee is = " + Temp.name);
@@ -888,7 +888,7 @@ public class Burger4 : MonoBehaviour {
 	{
 
 		if (GameManager.Instance.CoffeButton2) {
-			Temp = Instantiate (GameObject.Find ("colddrink"), new Vector3 (1.31f , -0.72f, 0), Quaternion.identity) as GameObject;
+			Temp = Instantiate (GameObject.Find ("colddrink"), new Vector3 (1.31f , -0.72f, 0), Quaternion.identity);
 			Temp.name = "colddrink1";
 			Temp.tag = "colddrink";
 			Debug.Log (" Instantiate Colddrink is = " + Temp.name);

@@ -326,7 +326,7 @@ public class Character2Move1 : MonoBehaviour
 		}
 
 		// A level outside 1 to 10 leaves rand1 at 0 and looks for "PopItem0".
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem1";
 
 		// The tag names the dish; serving checks are expected to compare against these tags, so
@@ -503,7 +503,7 @@ public class Character2Move1 : MonoBehaviour
 		}
 		
 
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem1";
 
 		if (rand1 == 1) {
@@ -600,7 +600,7 @@ public class Character2Move1 : MonoBehaviour
 		// Two dishes sit side by side at -0.2 and +0.2 in the bubble.
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0, 0);
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+rand2), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem"+rand2), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem11";
 
 		if (rand2 == 1) {
@@ -828,7 +828,7 @@ public class Character2Move1 : MonoBehaviour
 			}
 		}
 
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+rand1), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem1";
 
 		if (rand1 == 1) {
@@ -919,7 +919,7 @@ public class Character2Move1 : MonoBehaviour
 		GameObject.Find(Temp.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0, 0);
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+rand2), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem"+rand2), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem11";
 
 		if (rand2 == 1) {
@@ -1009,7 +1009,7 @@ public class Character2Move1 : MonoBehaviour
 		GameObject.Find(Temp2.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f, 0, 0);
 		
-		Temp3 = (GameObject)Instantiate(GameObject.Find("PopItem"+rand3), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp3 = Instantiate(GameObject.Find("PopItem"+rand3), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp3.name = "CharacterItem111";
 
 		if (rand3 == 1) {

@@ -279,7 +279,7 @@ public class Character2Move2 : MonoBehaviour
 
 		// GameObject.Find only sees active objects, so every PopItem source has to be active in
 		// the scene.
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 
 		// The copy is renamed so it can be found again just below and reparented. Two objects with
 		// the same name would make that Find ambiguous.
@@ -460,7 +460,7 @@ public class Character2Move2 : MonoBehaviour
 			}	
 		}			
 					
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem2";
 		if (pop22 == 1)
 		{
@@ -533,7 +533,7 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem22";
 		if (pop23 == 1)
 		{
@@ -771,7 +771,7 @@ public class Character2Move2 : MonoBehaviour
 				
 						
 					
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem2";
 		if (pop22 == 1)
 		{
@@ -843,7 +843,7 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem22";
 		if (pop23 == 1)
 		{
@@ -916,7 +916,7 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp3 = Instantiate (GameObject.Find ("PopItem" + pop24), new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+		Temp3 = Instantiate (GameObject.Find ("PopItem" + pop24), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		// Each icon gets its own name so the Find-by-name reparenting picks the right copy.
 		Temp3.name = "CharacterItem222";
 		if (pop24 == 1)

@@ -300,7 +300,7 @@ public class Character2Move3 : MonoBehaviour {
 
 		// The item is named "CharacterItem3" so that it can be found by name just below.
 		// GameObject.Find returns the first active match, so the name must be unique in the scene.
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
 		Temp.name = "CharacterItem3";
 		if(random == 1)
 		{
@@ -495,7 +495,7 @@ public class Character2Move3 : MonoBehaviour {
 		}
 
 
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
 		Temp.name = "CharacterItem3";
 		if(random == 1)
 		{
@@ -580,7 +580,7 @@ public class Character2Move3 : MonoBehaviour {
 
 
 
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+random2), new Vector3(0,0,0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem"+random2), new Vector3(0,0,0), Quaternion.identity);
 		Temp2.name = "CharacterItem33";
 		if(random2 == 1)
 		{
@@ -840,7 +840,7 @@ public class Character2Move3 : MonoBehaviour {
 		}
 
 
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem"+random), new Vector3(0,0,0), Quaternion.identity);
 		Temp.name = "CharacterItem3";
 		if(random == 1)
 		{
@@ -925,7 +925,7 @@ public class Character2Move3 : MonoBehaviour {
 
 
 
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+random2), new Vector3(0,0,0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem"+random2), new Vector3(0,0,0), Quaternion.identity);
 		Temp2.name = "CharacterItem33";
 		if(random2 == 1)
 		{
@@ -1007,7 +1007,7 @@ public class Character2Move3 : MonoBehaviour {
 		GameObject.Find(Temp2.name).transform.localPosition=new Vector3(0f,0f,0f);
 
 
-		Temp3 = (GameObject)Instantiate(GameObject.Find("PopItem"+random3), new Vector3(0,0,0), Quaternion.identity);
+		Temp3 = Instantiate(GameObject.Find("PopItem"+random3), new Vector3(0,0,0), Quaternion.identity);
 		Temp3.name = "CharacterItem333";
 		if(random3 == 1)
 		{

@@ -294,7 +294,7 @@ public class Character3Move1 : MonoBehaviour {
         // The dish is cloned from a scene object named "PopItem" plus its id, so objects PopItem1
         // to PopItem8 must exist in the scene. An id of 0, left when SelectionNumber is outside 1
         // to 10, looks up "PopItem0".
-        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = ("CharacterItem1");
         // The tag names the dish type. For dishes that have a tutorial arrow, the arrow starts
         // playing while its PlayerPrefs flag is 0.
@@ -482,7 +482,7 @@ public class Character3Move1 : MonoBehaviour {
         }
 
 
-        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = ("CharacterItem1");
         if (item1 == 1)
         {
@@ -564,7 +564,7 @@ public class Character3Move1 : MonoBehaviour {
         
         
         
-        Temp2=Instantiate(GameObject.Find("PopItem" + item2), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp2=Instantiate(GameObject.Find("PopItem" + item2), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = ("CharacterItem11");
         if (item2 == 1)
         {
@@ -809,7 +809,7 @@ public class Character3Move1 : MonoBehaviour {
         }
 
 
-        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + item1), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = ("CharacterItem1");
         if (item1 == 1)
         {
@@ -888,7 +888,7 @@ public class Character3Move1 : MonoBehaviour {
 
         
         
-        Temp2=Instantiate(GameObject.Find("PopItem" + item2), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp2=Instantiate(GameObject.Find("PopItem" + item2), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = ("CharacterItem11");
         if (item2 == 1)
         {
@@ -968,7 +968,7 @@ public class Character3Move1 : MonoBehaviour {
         
         
         
-        Temp3= Instantiate(GameObject.Find("PopItem" + item3), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp3= Instantiate(GameObject.Find("PopItem" + item3), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp3.name = ("CharacterItem111");
         if (item3 == 1)
         {

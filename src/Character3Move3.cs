@@ -311,7 +311,7 @@ public class Character3Move3 : MonoBehaviour
 
         // The item is cloned from a scene object named "PopItem" plus its number, so objects
         // PopItem1 to PopItem8 must exist in the scene.
-        Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp = Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
 
         Temp.name = "CharacterItem3";
 
@@ -527,7 +527,7 @@ public class Character3Move3 : MonoBehaviour
             }
         }
 
-        Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp = Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = "CharacterItem3";
         if (answer == 1)
         {
@@ -612,7 +612,7 @@ public class Character3Move3 : MonoBehaviour
         // The two items sit at x = -0.2 and 0.2 under the pop-up. The earlier DOScale is then
         // overridden so both show at 0.35.
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0f, 0f);
-        Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem" + answer1), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp2 = Instantiate(GameObject.Find("PopItem" + answer1), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = "CharacterItem33";
         if (answer1 == 1)
         {
@@ -887,7 +887,7 @@ public class Character3Move3 : MonoBehaviour
             }
         }
 
-        Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp = Instantiate(GameObject.Find("PopItem" + answer), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = "CharacterItem3";
         if (answer == 1)
         {
@@ -972,7 +972,7 @@ public class Character3Move3 : MonoBehaviour
         // The three items sit at x = -0.25, 0 and 0.25, and the final scale of 0.28 overrides the
         // 0.33 tween so all three fit.
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0f, 0f);
-        Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem" + answer1), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp2 = Instantiate(GameObject.Find("PopItem" + answer1), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = "CharacterItem33";
         if (answer1 == 1)
         {
@@ -1055,7 +1055,7 @@ public class Character3Move3 : MonoBehaviour
         Debug.Log(" Instantiate is  = " + Temp2.name);
         GameObject.Find(Temp2.name).transform.parent = gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f, 0f, 0f);
-        Temp3 = (GameObject)Instantiate(GameObject.Find("PopItem" + answer2), new Vector3(0f, 0f, 0f), Quaternion.identity);
+        Temp3 = Instantiate(GameObject.Find("PopItem" + answer2), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp3.name = "CharacterItem333";
         if (answer2 == 1)
         {

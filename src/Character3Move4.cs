@@ -286,7 +286,7 @@ public class Character3Move4 : MonoBehaviour {
 
 		// The prefab is found by name ("PopItem" + number), so a scene object with that name must
 		// exist for each number in the range.
-		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity);		 
 		// The name is fixed because the lookups below find the copy by this name.
 		Temp.name = "CharacterItem4";
 		
@@ -492,7 +492,7 @@ public class Character3Move4 : MonoBehaviour {
 		
 	
 		
-		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity);		 
 		// Distinct names let each copy be found by name and parented separately.
 		Temp.name = "CharacterItem4";
 		
@@ -577,7 +577,7 @@ public class Character3Move4 : MonoBehaviour {
 		
 		
 		
-		Temp2 = Instantiate(GameObject.Find("PopItem" + itemNo2), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp2 = Instantiate(GameObject.Find("PopItem" + itemNo2), new Vector3(0,0,0), Quaternion.identity);		 
 		Temp2.name = "CharacterItem44";
 		
 			if(itemNo2 == 1)
@@ -846,7 +846,7 @@ public class Character3Move4 : MonoBehaviour {
 		
 	
 		
-		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp = Instantiate(GameObject.Find("PopItem" + itemNo1), new Vector3(0,0,0), Quaternion.identity);		 
 		Temp.name = "CharacterItem4";
 		
 			if(itemNo1 == 1)
@@ -930,7 +930,7 @@ public class Character3Move4 : MonoBehaviour {
 		
 		
 		
-		Temp2 = Instantiate(GameObject.Find("PopItem" + itemNo2), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp2 = Instantiate(GameObject.Find("PopItem" + itemNo2), new Vector3(0,0,0), Quaternion.identity);		 
 		Temp2.name = "CharacterItem44";
 		
 			if(itemNo2 == 1)
@@ -1012,7 +1012,7 @@ public class Character3Move4 : MonoBehaviour {
 		GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0,0,0);
 		
 		
-		Temp3 = Instantiate(GameObject.Find("PopItem" + itemNo3), new Vector3(0,0,0), Quaternion.identity) as GameObject;		 
+		Temp3 = Instantiate(GameObject.Find("PopItem" + itemNo3), new Vector3(0,0,0), Quaternion.identity);		 
 		Temp3.name = "CharacterItem444";
 		
 			if(itemNo3 == 1)

@@ -350,7 +350,7 @@ public class Character3Move5 : MonoBehaviour
 		}
         // Clones a scene object named "PopItem" plus the id as the template. Each id from 1 to 8
         // needs such an object in the scene, or Instantiate gets null.
-        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         // The fixed name lets GameObject.Find locate the clone below. The names CharacterItem5, 55
         // and 555 must stay distinct, both across slots and within one order.
         Temp.name = "CharacterItem5";
@@ -529,7 +529,7 @@ public class Character3Move5 : MonoBehaviour
 			}
 		}
 
-        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         Temp.name = "CharacterItem5";
 		if (temp == 1) {
 			Temp.tag = "roti1";
@@ -598,7 +598,7 @@ public class Character3Move5 : MonoBehaviour
         GameObject.Find(Temp.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0, 0);
 
-        Temp2 = Instantiate(GameObject.Find("PopItem" + temp2.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp2 = Instantiate(GameObject.Find("PopItem" + temp2.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         Temp2.name = "CharacterItem55";
 		if (temp2 == 1) {
 			Temp2.tag = "roti1";
@@ -823,7 +823,7 @@ public class Character3Move5 : MonoBehaviour
 				temp3 = Random.Range (1, 9);
 			}
 		}
-        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + temp.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         Temp.name = "CharacterItem5";
 		if (temp == 1) {
 			Temp.tag = "roti1";
@@ -892,7 +892,7 @@ public class Character3Move5 : MonoBehaviour
         GameObject.Find(Temp.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0, 0);
 
-        Temp2 = Instantiate(GameObject.Find("PopItem" + temp2.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp2 = Instantiate(GameObject.Find("PopItem" + temp2.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         Temp2.name = "CharacterItem55";
 		if (temp2 == 1) {
 			Temp2.tag = "roti1";
@@ -961,7 +961,7 @@ public class Character3Move5 : MonoBehaviour
         GameObject.Find(Temp2.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f, 0, 0);
 
-        Temp3 = Instantiate(GameObject.Find("PopItem" + temp3.ToString()), new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+        Temp3 = Instantiate(GameObject.Find("PopItem" + temp3.ToString()), new Vector3(0, 0, 0), Quaternion.identity);
         Temp3.name = "CharacterItem555";
 		if (temp3 == 1) {
 			Temp3.tag = "roti1";

@@ -367,7 +367,7 @@ public class Character3Move6 : MonoBehaviour
 
 		// The template must exist in the scene as "PopItem" plus the dish number; dish numbers 1
 		// to 8 match the tags below.
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
 		// The fixed name is how the object is found again just below, so it must be unique in the
 		// scene.
 		Temp.name = "CharacterItem6";
@@ -597,7 +597,7 @@ public class Character3Move6 : MonoBehaviour
 
 			}
 		}
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem6";
 		if (ItemCount == 1)
 		{
@@ -687,7 +687,7 @@ public class Character3Move6 : MonoBehaviour
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0, 0);
 
 
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount2), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem" + ItemCount2), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem66";
 		if (ItemCount2 == 1)
 		{
@@ -987,7 +987,7 @@ public class Character3Move6 : MonoBehaviour
 
 			}
 		}
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find("PopItem" + ItemCount), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem6";
 		if (ItemCount == 1)
 		{
@@ -1079,7 +1079,7 @@ public class Character3Move6 : MonoBehaviour
 
 
 
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount2), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find("PopItem" + ItemCount2), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem66";
 		if (ItemCount2 == 1)
 		{
@@ -1170,7 +1170,7 @@ public class Character3Move6 : MonoBehaviour
 
 
 
-		Temp3 = (GameObject)Instantiate(GameObject.Find("PopItem" + ItemCount3), new Vector3(0, 0, 0), Quaternion.identity);
+		Temp3 = Instantiate(GameObject.Find("PopItem" + ItemCount3), new Vector3(0, 0, 0), Quaternion.identity);
 		Temp3.name = "CharacterItem666";
 		if (ItemCount3 == 1)
 		{

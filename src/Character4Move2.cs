@@ -310,7 +310,7 @@ public class Character4Move2 : MonoBehaviour
 
         // The template is found by name, so a "PopItemN" object must exist for every n the level
         // can roll.
-        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity);
         // The copy gets a fixed name so it can be found again by GameObject.Find a few lines
         // below.
         Temp.name = "CharacterItem2";
@@ -498,7 +498,7 @@ public class Character4Move2 : MonoBehaviour
 
         // The left item keeps the name "CharacterItem2" and the right one gets "CharacterItem22".
         // The names must differ because each is looked up by name right after it is made.
-        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = "CharacterItem2";
         if (n == 1)
             Temp.tag = "roti1";
@@ -574,7 +574,7 @@ public class Character4Move2 : MonoBehaviour
         GameObject.Find(Temp.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0f, 0f);
 
-        Temp2 = Instantiate(GameObject.Find("PopItem" + m), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp2 = Instantiate(GameObject.Find("PopItem" + m), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = "CharacterItem22";
 
 
@@ -810,7 +810,7 @@ public class Character4Move2 : MonoBehaviour
 
 
 
-        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp = Instantiate(GameObject.Find("PopItem" + n), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp.name = "CharacterItem2";
         if (n == 1)
             Temp.tag = "roti1";
@@ -888,7 +888,7 @@ public class Character4Move2 : MonoBehaviour
         GameObject.Find(Temp.name).transform.parent = this.gameObject.transform.GetChild(5).transform;
         GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0f, 0f);
 
-        Temp2 = Instantiate(GameObject.Find("PopItem" + m), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp2 = Instantiate(GameObject.Find("PopItem" + m), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp2.name = "CharacterItem22";
 
 
@@ -970,7 +970,7 @@ public class Character4Move2 : MonoBehaviour
 
         // The third item is named "CharacterItem222", distinct from the other two, for the name
         // lookup below.
-        Temp3 = Instantiate(GameObject.Find("PopItem" + k), new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        Temp3 = Instantiate(GameObject.Find("PopItem" + k), new Vector3(0f, 0f, 0f), Quaternion.identity);
         Temp3.name = "CharacterItem222";
 
         if (k == 1)

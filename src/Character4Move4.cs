@@ -50,7 +50,7 @@ public class Character4Move4 : MonoBehaviour
                         // The int overload of Random.Range excludes its upper bound, so Range(1,
                         // 2) always gives 1. At level 1 the bubble therefore always holds one
                         // dish.
-                        int iRandom = (int)UnityEngine.Random.Range(1, 2);
+                        int iRandom = UnityEngine.Random.Range(1, 2);
                         // ItemInPopUp4 records the dish count. Update reads it to choose how fast
                         // the patience bar fills, so it must be set before isOk4 turns true.
                         GameManager.Instance.ItemInPopUp4 = iRandom;
@@ -67,7 +67,7 @@ public class Character4Move4 : MonoBehaviour
                     else if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4)
                     {
                         // Range(1, 3) gives 1 or 2, so levels 2 to 4 ask for one or two dishes.
-                        int iRandom = (int)UnityEngine.Random.Range(1, 3);
+                        int iRandom = UnityEngine.Random.Range(1, 3);
                         GameManager.Instance.ItemInPopUp4 = iRandom;
 
                         if (iRandom == 1)
@@ -82,7 +82,7 @@ public class Character4Move4 : MonoBehaviour
                     else if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6)
                     {
                         // Range(1, 4) gives 1 to 3 dishes at levels 5 and 6.
-                        int iRandom = (int)UnityEngine.Random.Range(1, 4);
+                        int iRandom = UnityEngine.Random.Range(1, 4);
                         GameManager.Instance.ItemInPopUp4 = iRandom;
 
                         if (iRandom == 1)
@@ -101,7 +101,7 @@ public class Character4Move4 : MonoBehaviour
                     else if (GameManager.Instance.SelectionNumber >= 7 && GameManager.Instance.SelectionNumber <= 8)
                     {
                         // Range(2, 4) gives 2 or 3, so levels 7 and 8 never ask for a single dish.
-                        int iRandom = (int)UnityEngine.Random.Range(2, 4);
+                        int iRandom = UnityEngine.Random.Range(2, 4);
                         GameManager.Instance.ItemInPopUp4 = iRandom;
 
                         if (iRandom == 2)

@@ -334,7 +334,7 @@ public class Character4Move5 : MonoBehaviour
 
 			// The clone is named "CharacterItem5" and is found again by that name below, so the
 			// name must be unique in the scene at that moment.
-			Temp = Instantiate (GameObject.Find ("PopItem" + num5) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+			Temp = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
 			Temp.name = "CharacterItem5";
 
 		if (num5 == 1)
@@ -581,7 +581,7 @@ public class Character4Move5 : MonoBehaviour
 
 		// The first item is named "CharacterItem5" and the second "CharacterItem55", so the
 		// GameObject.Find calls resolve each clone by its own name.
-		Temp = Instantiate (GameObject.Find ("PopItem" + num55) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + num55), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem5";
 
 		if (num55 == 1)
@@ -680,7 +680,7 @@ public class Character4Move5 : MonoBehaviour
 
  
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + num5) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem55";
 
 		if (num5 == 1)
@@ -997,7 +997,7 @@ public class Character4Move5 : MonoBehaviour
 
 		}
 
-		Temp = Instantiate (GameObject.Find ("PopItem" + num555) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + num555), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem5";
 
 		if (num555 == 1)
@@ -1096,7 +1096,7 @@ public class Character4Move5 : MonoBehaviour
 		GameObject.Find (Temp.name).transform.localPosition = new Vector3 (-0.25f, 0, 0);
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + num55) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + num55), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem55";
 
 		if (num55 == 1)
@@ -1194,7 +1194,7 @@ public class Character4Move5 : MonoBehaviour
 		GameObject.Find (Temp2.name).transform.parent = gameObject.transform.GetChild (5).transform;
 		GameObject.Find (Temp2.name).transform.localPosition = new Vector3 (0f, 0, 0);
 
-		Temp3 = Instantiate (GameObject.Find ("PopItem" + num5) as GameObject, new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp3 = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp3.name = "CharacterItem555";
 
 		if (num5 == 1)

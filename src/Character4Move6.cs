@@ -209,7 +209,7 @@ public class Character4Move6 : MonoBehaviour {
 		// Only GameManager.SelectionNumber values 1 to 10 set trainer11; any other value leaves it
 		// 0 and the lookup is for "PopItem0". With int arguments Random.Range excludes the upper
 		// bound, so Range(1, 9) gives dishes 1 to 8.
-		Temp = (GameObject)Instantiate(GameObject.Find ("PopItem"+trainer11), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+trainer11), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
 			// The tag names the dish for whatever is served against it. Dishes with a tutorial
 			// arrow start it playing while that arrow's PlayerPrefs flag is still 0.
@@ -308,7 +308,7 @@ public class Character4Move6 : MonoBehaviour {
 			while(trainer77==HoldItems){HoldItems = Random.Range(1, 9);}
 		}
 		
-		Temp = (GameObject)Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
 			if(trainer77==1){Temp.tag = "roti1";
 			}else if(trainer77==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
@@ -333,7 +333,7 @@ public class Character4Move6 : MonoBehaviour {
 		
 		
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find ("PopItem"+HoldItems), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find ("PopItem"+HoldItems), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp2.name = "CharacterItem66" ;
 		{
 			if(HoldItems==1){Temp2.tag = "roti1";
@@ -464,7 +464,7 @@ public class Character4Move6 : MonoBehaviour {
 		
 		
 		
-		Temp = (GameObject)Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
 			if(trainer77==1){Temp.tag = "roti1";
 			}else if(trainer77==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
@@ -489,7 +489,7 @@ public class Character4Move6 : MonoBehaviour {
 		
 		
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find ("PopItem"+HoldItems), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp2 = Instantiate(GameObject.Find ("PopItem"+HoldItems), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp2.name = "CharacterItem66" ;{
 			if(HoldItems==1){Temp2.tag = "roti1";
 			}else if(HoldItems==2){Temp2.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
@@ -517,7 +517,7 @@ public class Character4Move6 : MonoBehaviour {
 		
 		
 		
-		Temp3 = (GameObject)Instantiate(GameObject.Find ("PopItem"+HoldItems2), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp3 = Instantiate(GameObject.Find ("PopItem"+HoldItems2), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp3.name = "CharacterItem666" ;{
 			if(HoldItems2==1){Temp3.tag = "roti1";
 			}else if(HoldItems2==2){Temp3.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}

@@ -310,7 +310,7 @@ public class CharacterMove1 : MonoBehaviour {
 
 		// The template is looked up by name, so a scene object "PopItem1" to "PopItem8" must exist
 		// and be active for each value that can be rolled.
-		Temp=(GameObject)Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp=Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		// The clone is renamed so it can be found again by name below and by other scripts.
 		Temp.name="CharacterItem1";
 		
@@ -517,7 +517,7 @@ public class CharacterMove1 : MonoBehaviour {
 		
 		//************************* Selecrtion 1 one pop coliider ************************
 		
-		Temp=(GameObject)Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp=Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		Temp.name="CharacterItem1";
 		
 		if(Random1==1)
@@ -599,7 +599,7 @@ public class CharacterMove1 : MonoBehaviour {
 		
 		
 		
-		Temp2=(GameObject)Instantiate(GameObject.Find("PopItem"+Random2),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp2=Instantiate(GameObject.Find("PopItem"+Random2),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		Temp2.name="CharacterItem11";
 		
 		
@@ -874,7 +874,7 @@ public class CharacterMove1 : MonoBehaviour {
 		
 		//************************* Selecrtion 1 one pop coliider ************************
 		
-		Temp=(GameObject)Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp=Instantiate(GameObject.Find("PopItem"+Random1),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		Temp.name="CharacterItem1";
 		
 		
@@ -958,7 +958,7 @@ public class CharacterMove1 : MonoBehaviour {
 		
 		
 		
-		Temp2=(GameObject)Instantiate(GameObject.Find("PopItem"+Random2),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp2=Instantiate(GameObject.Find("PopItem"+Random2),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		Temp2.name="CharacterItem11";
 		
 		
@@ -1043,7 +1043,7 @@ public class CharacterMove1 : MonoBehaviour {
 		
 		
 		
-		Temp3=(GameObject)Instantiate(GameObject.Find("PopItem"+Random3),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
+		Temp3=Instantiate(GameObject.Find("PopItem"+Random3),new Vector3(0.0f,0.0f,0.0f),Quaternion.identity);
 		Temp3.name="CharacterItem111";
 		
 		

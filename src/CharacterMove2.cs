@@ -308,7 +308,7 @@ public class CharacterMove2 : MonoBehaviour {
 		
 		// The scene object "PopItemN" is cloned, and the clone is renamed to a fixed name. That
 		// fixed name is what the GameObject.Find calls further down use to locate it.
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp = Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp.name = "CharacterItem2";
 		
@@ -510,7 +510,7 @@ public class CharacterMove2 : MonoBehaviour {
 			}
 		}
 		
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp = Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp.name = "CharacterItem2";
 		
@@ -594,7 +594,7 @@ public class CharacterMove2 : MonoBehaviour {
 		// 0.33/0.34 tween scale.
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0, 0);
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+count2), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp2 = Instantiate(GameObject.Find("PopItem"+count2), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp2.name = "CharacterItem22";
 		
@@ -857,7 +857,7 @@ public class CharacterMove2 : MonoBehaviour {
 		}
 		
 		
-		Temp = (GameObject)Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp = Instantiate(GameObject.Find("PopItem"+count), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp.name = "CharacterItem2";
 		
@@ -942,7 +942,7 @@ public class CharacterMove2 : MonoBehaviour {
 		// the popup.
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0, 0);
 		
-		Temp2 = (GameObject)Instantiate(GameObject.Find("PopItem"+count2), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp2 = Instantiate(GameObject.Find("PopItem"+count2), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp2.name = "CharacterItem22";
 		
@@ -1024,7 +1024,7 @@ public class CharacterMove2 : MonoBehaviour {
 		GameObject.Find(Temp2.name).transform.parent = gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f, 0, 0);
 		
-		Temp3 = (GameObject)Instantiate(GameObject.Find("PopItem"+count3), new Vector3(0,0,0), Quaternion.identity) ;
+		Temp3 = Instantiate(GameObject.Find("PopItem"+count3), new Vector3(0,0,0), Quaternion.identity) ;
 		
 		Temp3.name = "CharacterItem222";
 		

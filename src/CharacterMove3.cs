@@ -276,7 +276,7 @@ public class CharacterMove3 : MonoBehaviour {
 		
 		// The template is found by name, so a PopItem object with each used number from 1 to 8
 		// must exist in the scene.
-		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity);
 		// The name is later used by GameObject.Find, and the tag is what the serving side matches
 		// against.
 		Temp.name = "CharacterItem3";
@@ -426,7 +426,7 @@ public class CharacterMove3 : MonoBehaviour {
 		}
 		
 		// The first item sits at x = -0.2 and the second at x = 0.2 inside the popup.
-		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity);
 		Temp.name = "CharacterItem3";
 		if(randomNo == 1){
 			Temp.tag = "roti1";
@@ -489,7 +489,7 @@ public class CharacterMove3 : MonoBehaviour {
 		GameObject.Find(Temp.name).transform.parent = gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f,0f,0f);
 		
-		Temp2 = Instantiate(GameObject.Find("PopItem"+randomNo2),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp2 = Instantiate(GameObject.Find("PopItem"+randomNo2),new Vector3(0f,0f,0f), Quaternion.identity);
 		// This uses a different name from the first item, so the Find by name below picks up this
 		// object.
 		Temp2.name = "CharacterItem33";
@@ -682,7 +682,7 @@ public class CharacterMove3 : MonoBehaviour {
 			}
 		}
 		
-		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem"+randomNo),new Vector3(0f,0f,0f), Quaternion.identity);
 		Temp.name = "CharacterItem3";
 		if(randomNo == 1){
 			Temp.tag = "roti1";
@@ -745,7 +745,7 @@ public class CharacterMove3 : MonoBehaviour {
 		GameObject.Find(Temp.name).transform.parent = gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f,0f,0f);
 		
-		Temp2 = Instantiate(GameObject.Find("PopItem"+randomNo2),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp2 = Instantiate(GameObject.Find("PopItem"+randomNo2),new Vector3(0f,0f,0f), Quaternion.identity);
 		Temp2.name = "CharacterItem33";
 		if(randomNo2 == 1){
 			Temp2.tag = "roti1";
@@ -809,7 +809,7 @@ public class CharacterMove3 : MonoBehaviour {
 		GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f,0f,0f);
 		
 		
-		Temp3 = Instantiate(GameObject.Find("PopItem"+randomNo3),new Vector3(0f,0f,0f), Quaternion.identity)as GameObject;
+		Temp3 = Instantiate(GameObject.Find("PopItem"+randomNo3),new Vector3(0f,0f,0f), Quaternion.identity);
 		// Each slot has a distinct name, CharacterItem3, CharacterItem33 or CharacterItem333, so
 		// each Find by name resolves to the right slot.
 		Temp3.name = "CharacterItem333";

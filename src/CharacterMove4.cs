@@ -286,7 +286,7 @@ public class CharacterMove4 : MonoBehaviour
 			R1 = Random.Range(1, 9);
 		// The shown item is a copy of the scene object "PopItem" plus the id, for example
 		// "PopItem3" for id 3. The tag set below is what identifies the item, not the sprite.
-		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem4";			
 		if (R1 == 1)
 		Temp.tag = "roti1";
@@ -454,7 +454,7 @@ public class CharacterMove4 : MonoBehaviour
 						R2 = Random.Range(1, 9);						
 					}
 		}
-		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem4";
 		if (R1 == 1)
 		Temp.tag = "roti1";
@@ -528,7 +528,7 @@ public class CharacterMove4 : MonoBehaviour
 		// The two items sit 0.2 to either side of the centre of the holder.
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.2f, 0.0f, 0.0f);
 		///////////// 2 nd items
-		Temp2 = Instantiate(GameObject.Find("PopItem" + R2), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp2 = Instantiate(GameObject.Find("PopItem" + R2), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem44";
 		if (R2 == 1)
 		Temp2.tag = "roti1";
@@ -752,7 +752,7 @@ public class CharacterMove4 : MonoBehaviour
 						R3 = Random.Range(1, 9);						
 					}
 		}
-		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp = Instantiate(GameObject.Find("PopItem" + R1), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem4";
 		if (R1 == 1)
 		Temp.tag = "roti1";
@@ -827,7 +827,7 @@ public class CharacterMove4 : MonoBehaviour
 		// CharacterItem44 and CharacterItem444 keep the lookups by name apart.
 		GameObject.Find(Temp.name).transform.localPosition = new Vector3(-0.25f, 0.0f, 0.0f);
 		///////////// 2 nd items
-		Temp2 = Instantiate(GameObject.Find("PopItem" + R2), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp2 = Instantiate(GameObject.Find("PopItem" + R2), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem44";
 		if (R2 == 1)
 		Temp2.tag = "roti1";
@@ -900,7 +900,7 @@ public class CharacterMove4 : MonoBehaviour
 		GameObject.Find(Temp2.name).transform.parent = gameObject.transform.GetChild(5).transform;
 		GameObject.Find(Temp2.name).transform.localPosition = new Vector3(0f, 0.0f, 0.0f);
 		//////////// 3 rd item
-		Temp3 = Instantiate(GameObject.Find("PopItem" + R3), new Vector3(0, 0f, 0f), Quaternion.identity)as GameObject;
+		Temp3 = Instantiate(GameObject.Find("PopItem" + R3), new Vector3(0, 0f, 0f), Quaternion.identity);
 		Temp3.name = "CharacterItem444"; 
 		if (R3 == 1)
 		Temp3.tag = "roti1";        

@@ -26,7 +26,7 @@ public class OvenCollider : MonoBehaviour {
             // The copy is made from the scene's "pizza" object after its collider is off, so the
             // oven copy starts with no active collider.
             GameObject.Find("pizza").GetComponent<BoxCollider>().enabled = false;
-            Temp = Instantiate(GameObject.Find("pizza"), new Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("pizza"), new Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), Quaternion.identity);
             Temp.name = "pizza1";
             Temp.tag = "pizza1";
             Destroy(Temp.GetComponent<patti_Drag1>());

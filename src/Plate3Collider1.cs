@@ -40,7 +40,7 @@ public class Plate3Collider1 : MonoBehaviour
                             Destroy(other.gameObject);
                             // The plate trigger is switched off so it accepts one item only.
                             gameObject.GetComponent<BoxCollider>().enabled = false;
-                            GameObject.Find("Burger1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/burger") as Sprite;
+                            GameObject.Find("Burger1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/burger");
 
                             // The dragged item's name tells which stove it came from, so that
                             // stove is reopened for cooking.
@@ -133,7 +133,7 @@ public class Plate3Collider1 : MonoBehaviour
                                 GameObject.Find("ArrowFishS33").GetComponent<Animator>().enabled = true;
                             }
 
-                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/fish-1") as Sprite;
+                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/fish-1");
                         }
                         else if (other.GetComponent<SpriteRenderer>().sprite.name == "kabaab2s")
                         {
@@ -151,13 +151,13 @@ public class Plate3Collider1 : MonoBehaviour
                                 GameObject.Find("ArrowVegS33").GetComponent<Animator>().Play("ArrowVegS33");
                             }
 
-                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2") as Sprite;
+                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kabaab2");
 
                         }
                         else if (other.GetComponent<SpriteRenderer>().sprite.name == "kebab-1")
                         {
                             Debug.Log("Arrow for sewrve");
-                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3") as Sprite;
+                            GameObject.Find("kabab2").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Restaurent1/kebab-3");
                         }
 
                         if (PlayerPrefs.GetInt("ArrowKababP33") == 0)

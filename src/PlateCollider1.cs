@@ -161,7 +161,7 @@ public class PlateCollider1 : MonoBehaviour {
                         GameObject.Find("roti").GetComponent<BoxCollider>().enabled = false;
                         // A copy is placed on the stand at a fixed spot, and the dragged original
                         // goes back to its shelf spot.
-                        Temp = Instantiate(GameObject.Find("roti"), new Vector3(1.05f, -1.67f, 0), Quaternion.identity) as GameObject;
+                        Temp = Instantiate(GameObject.Find("roti"), new Vector3(1.05f, -1.67f, 0), Quaternion.identity);
                         Temp.name = "roti1";
                         Temp.tag = "roti1";
                         // Sorting order 38 draws the roti over the plate, which uses 36.
@@ -207,7 +207,7 @@ public class PlateCollider1 : MonoBehaviour {
 				// At most one "plate1" copy exists; a later drop reuses it rather than making
 				// another.
 				if (!GameObject.Find("plate1")) {
-						Temp = Instantiate(GameObject.Find("plate"), new Vector3(1.09f, -1.7f, 0), Quaternion.identity) as GameObject;
+						Temp = Instantiate(GameObject.Find("plate"), new Vector3(1.09f, -1.7f, 0), Quaternion.identity);
 						Temp.name = "plate1";
 						Destroy(Temp.GetComponent<patti_Drag1>());
 						// The stand copy loses its drag script and collider so it cannot be picked

@@ -33,7 +33,7 @@ public class RotiPlate2Collider : MonoBehaviour
             // too; the copy itself can then no longer trigger this plate.
             GameObject.Find("roti").GetComponent<BoxCollider>().enabled = false;
 
-            Temp = Instantiate(GameObject.Find("roti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("roti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             Temp.name = "roti1";
             Temp.tag = "roti1";
             Temp.GetComponent<SpriteRenderer>().sortingOrder = 35;

@@ -22,7 +22,7 @@ public class RotiPlate3Collider : MonoBehaviour {
 			GameObject.Find ("roti").GetComponent<BoxCollider> ().enabled = false;
 			// The copy is made before the dragged roti is moved away, so it takes its look from
 			// the roti in its dropped state.
-			Temp =(GameObject) Instantiate (GameObject.Find ("roti"), new Vector3 (gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
+			Temp =Instantiate (GameObject.Find ("roti"), new Vector3 (gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
 			Temp.name = "roti1";
 			Temp.tag = "roti1";
 			Temp.GetComponent <SpriteRenderer> ().sortingOrder = 35;

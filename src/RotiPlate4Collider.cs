@@ -21,7 +21,7 @@ public class RotiPlate4Collider : MonoBehaviour
             // Turned off before cloning so the copy left on the plate also starts with its
             // collider off.
             GameObject.Find("roti").GetComponent<BoxCollider>().enabled = false;
-            Temp = GameObject.Instantiate(GameObject.Find("roti"), new Vector3(gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0), Quaternion.identity) as GameObject;
+            Temp = GameObject.Instantiate(GameObject.Find("roti"), new Vector3(gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0), Quaternion.identity);
             Temp.name = ("roti1");
             Temp.tag = "roti1";
             Temp.GetComponent<SpriteRenderer>().sortingOrder = 35;

@@ -40,7 +40,7 @@ public class Stove2Collider1 : MonoBehaviour
             // The copy is cloned from whatever object is named "patti", which is the dragged
             // original, so it keeps the collider state set just above. For example, a spot at x =
             // 1.0 puts the copy at x = 1.821, z = 0.
-            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x + 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x + 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             // The name and tag change keeps the copy from matching the "patti" tag check or
             // GameObject.Find("patti") on later drops.
             Temp.name = "patti1";
@@ -80,7 +80,7 @@ public class Stove2Collider1 : MonoBehaviour
 
             // Unlike the patti branch, only the dragged object's own collider is turned off before
             // cloning.
-            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x + 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x + 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             Temp.name = "kabab1";
             Temp.tag = "kabab1";
             Destroy(Temp.GetComponent<patti_Drag1>());

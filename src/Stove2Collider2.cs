@@ -37,7 +37,7 @@ public class Stove2Collider2 : MonoBehaviour
 
             // The clone takes the "patti" name lookup, which must still resolve to the dragged
             // original, since copies are renamed.
-            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             // A distinct name ("patti12") keeps the copies on the three spots apart, while the
             // shared tag "patti1" groups them.
             Temp.name = "patti12";
@@ -69,7 +69,7 @@ public class Stove2Collider2 : MonoBehaviour
             other.GetComponent<BoxCollider>().enabled = false;
 
 
-            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             // The name "kabab12" must be unique because the sprite swap below finds the copy by
             // it.
             Temp.name = "kabab12";

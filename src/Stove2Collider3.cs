@@ -36,7 +36,7 @@ public class Stove2Collider3 : MonoBehaviour
 
 
             // For example, a spot at x = 2.0 puts the copy at x = 1.179, z = 0.
-            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("patti"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             // "patti13" keeps it separate from the copies on the other spots. The tag "patti1" is
             // shared by all cooking patties.
             Temp.name = "patti13";
@@ -68,7 +68,7 @@ public class Stove2Collider3 : MonoBehaviour
             other.GetComponent<BoxCollider>().enabled = false;
 
 
-            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity) as GameObject;
+            Temp = Instantiate(GameObject.Find("kabab"), new UnityEngine.Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), UnityEngine.Quaternion.identity);
             // The sprite swap below relies on GameObject.Find("kabab13") returning this copy.
             Temp.name = "kabab13";
             Temp.tag = "kabab1";

@@ -25,7 +25,7 @@ public class Stove3Collider1 : MonoBehaviour {
 			GameObject.Find ("patti").GetComponent<BoxCollider> ().enabled = false;
 			// The copy sits 0.821 units to the right of the stove's local x, so a stove at x = 1.0
 			// puts it at x = 1.821.
-			Temp =(GameObject) Instantiate (GameObject.Find ("patti"), new Vector3 (gameObject.transform.localPosition.x+0.821f, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
+			Temp =Instantiate (GameObject.Find ("patti"), new Vector3 (gameObject.transform.localPosition.x+0.821f, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
 			Temp.name = "patti1";
 			Temp.tag = "patti1";
 			Destroy (Temp.GetComponent <patti_Drag1> ());
@@ -49,7 +49,7 @@ public class Stove3Collider1 : MonoBehaviour {
 			GameManager.Instance.StoveCollider1 = false;
 			other.GetComponent<BoxCollider> ().enabled = false;
 			other.GetComponent<BoxCollider> ().enabled = false;
-			Temp =(GameObject) Instantiate (GameObject.Find ("kabab"), new Vector3 (gameObject.transform.localPosition.x+0.821f, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
+			Temp =Instantiate (GameObject.Find ("kabab"), new Vector3 (gameObject.transform.localPosition.x+0.821f, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
 			Temp.name = "kabab1";
 			Temp.tag = "kabab1";
 			Destroy (Temp.GetComponent <patti_Drag1> ());

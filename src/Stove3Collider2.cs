@@ -22,7 +22,7 @@ public class Stove3Collider2 : MonoBehaviour {
 			GameObject.Find ("patti").GetComponent<BoxCollider> ().enabled = false;
 			// Unlike slot one, this copy has no x offset, and it is named "patti12" while keeping
 			// the tag "patti1", so tag lookups see both stove patties.
-			Temp =(GameObject) Instantiate (GameObject.Find ("patti"), new Vector3 (gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
+			Temp =Instantiate (GameObject.Find ("patti"), new Vector3 (gameObject.transform.localPosition.x, gameObject.transform.localPosition.y, 0f), Quaternion.identity);
 			Temp.name = "patti12";
 			Temp.tag = "patti1";
 			Destroy (Temp.GetComponent <patti_Drag1> ());
@@ -43,7 +43,7 @@ public class Stove3Collider2 : MonoBehaviour {
 			other.GetComponent<BoxCollider> ().enabled = false;
 			// This kebab goes to a fixed point instead of a spot relative to this collider, so
 			// moving the stove does not move the cooked kebab.
-			Temp =(GameObject) Instantiate (GameObject.Find ("kabab"),  new Vector3 (-0.46f,-2.03f,0f), Quaternion.identity);
+			Temp =Instantiate (GameObject.Find ("kabab"),  new Vector3 (-0.46f,-2.03f,0f), Quaternion.identity);
 			// The unique name lets the Find calls below change this copy's sprite and not the
 			// kebab on stove one.
 			Temp.name = "kabab12";

@@ -25,7 +25,7 @@ public class Stove4Collider1 : MonoBehaviour
             other.GetComponent<BoxCollider>().enabled = false;
             // Turned off before Instantiate so the copy cooking on the stove is not a drag target.
             GameObject.Find("patti").GetComponent<BoxCollider>().enabled = false;
-            Temp = GameObject.Instantiate(GameObject.Find("patti"), new Vector3(gameObject.transform.localPosition.x - 0.2f, gameObject.transform.localPosition.y + 0.15f, 0), Quaternion.identity) as GameObject;
+            Temp = GameObject.Instantiate(GameObject.Find("patti"), new Vector3(gameObject.transform.localPosition.x - 0.2f, gameObject.transform.localPosition.y + 0.15f, 0), Quaternion.identity);
             Temp.name = ("patti1");
             Temp.tag = "patti1";
             Destroy(Temp.GetComponent<patti_Drag1>());
@@ -51,7 +51,7 @@ public class Stove4Collider1 : MonoBehaviour
             GameManager.Instance.StoveCollider1 = false;
             other.GetComponent<BoxCollider>().enabled = false;
             other.GetComponent<BoxCollider>().enabled = false;
-            Temp = GameObject.Instantiate(GameObject.Find("kabab"), new Vector3(0.13f, -1.81f, 0), Quaternion.identity) as GameObject;
+            Temp = GameObject.Instantiate(GameObject.Find("kabab"), new Vector3(0.13f, -1.81f, 0), Quaternion.identity);
             Temp.name = ("kabab1");
             Temp.tag = "kabab1";
             Destroy(Temp.GetComponent<patti_Drag1>());

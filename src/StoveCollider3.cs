@@ -39,7 +39,7 @@ public class StoveCollider3 : MonoBehaviour {
                 GameObject.Find("patti").GetComponent<BoxCollider>().enabled = false;
                 // The copy sits 0.821 units left of the stove's local x, at the stove's y and z 0.
                 // For example, a stove at local x 1.5 puts the copy at x 0.679.
-                Temp = Instantiate(GameObject.Find("patti"), new Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), Quaternion.identity) as GameObject;
+                Temp = Instantiate(GameObject.Find("patti"), new Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), Quaternion.identity);
                 // BasketCollider2 releases this stove by the name "patti13", and the bin accepts
                 // the tag "patti1", so neither may change alone.
                 Temp.name = "patti13";
@@ -66,7 +66,7 @@ public class StoveCollider3 : MonoBehaviour {
                 other.GetComponent<BoxCollider>().enabled = false;
                 // The cooking copy is cloned from the object named "kabab", which may not be the
                 // dragged one. The look is set afterwards from the dragged item's sprite.
-                Temp = Instantiate(GameObject.Find("kabab"), new Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), Quaternion.identity) as GameObject;
+                Temp = Instantiate(GameObject.Find("kabab"), new Vector3(this.gameObject.transform.localPosition.x - 0.821f, this.gameObject.transform.localPosition.y, 0), Quaternion.identity);
                 Temp.name = "kabab13";
                 Temp.tag = "kabab1";
                 Destroy(Temp.GetComponent<patti_Drag1>());
