@@ -1768,8 +1768,7 @@ public class Burger : MonoBehaviour
 					if (PlayerPrefs.GetInt ("PlateLock2") == 0) {
 						GameObject.Find ("PlateCollider2").GetComponent<BoxCollider> ().enabled = true;
 						GameObject.Find ("lock3").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-						int change1 = (PlayerPrefs.GetInt ("TotalCoins") - 50);
-						PlayerPrefs.SetInt ("TotalCoins", change1);
+						PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 50);
 						if (PlayerPrefs.GetInt ("PlateLock2") == 0) {
 							PlayerPrefs.SetInt ("PlateLock2", 1);
 						}
@@ -1779,8 +1778,7 @@ public class Burger : MonoBehaviour
 					if (PlayerPrefs.GetInt ("PlateLock3") == 0) {
 						GameObject.Find ("PlateCollider3").GetComponent<BoxCollider> ().enabled = true;
 						GameObject.Find ("lock4").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-						int change2 = (PlayerPrefs.GetInt ("TotalCoins") - 50);
-						PlayerPrefs.SetInt ("TotalCoins", change2);
+						PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 50);
 						if (PlayerPrefs.GetInt ("PlateLock3") == 0) {
 							PlayerPrefs.SetInt ("PlateLock3", 1);
 						}
@@ -1806,8 +1804,7 @@ public class Burger : MonoBehaviour
 					if (PlayerPrefs.GetInt ("StoveLock2") == 0) {
 						GameObject.Find ("stove22").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 						GameObject.Find ("stove2").GetComponent<BoxCollider> ().enabled = true;
-						int change1 = (PlayerPrefs.GetInt ("TotalCoins") - 120);
-						PlayerPrefs.SetInt ("TotalCoins", change1);
+						PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 120);
 						if (PlayerPrefs.GetInt ("StoveLock2") == 0) {
 							PlayerPrefs.SetInt ("StoveLock2", 1);
 						}
@@ -1817,8 +1814,7 @@ public class Burger : MonoBehaviour
 					if (PlayerPrefs.GetInt ("StoveLock3") == 0) {
 						GameObject.Find ("stove33").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 						GameObject.Find ("stove3").GetComponent<BoxCollider> ().enabled = true;
-						int change2 = (PlayerPrefs.GetInt ("TotalCoins") - 120);
-						PlayerPrefs.SetInt ("TotalCoins", change2);
+						PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 120);
 						if (PlayerPrefs.GetInt ("StoveLock3") == 0) {
 							PlayerPrefs.SetInt ("StoveLock3", 1);
 						}
@@ -1837,8 +1833,7 @@ public class Burger : MonoBehaviour
 				GameObject.Find ("Burger").GetComponent<tk2dButton> ().enabled = true;
 				GameObject.Find ("Burger").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("lock5").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 100);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 100);
 				if (PlayerPrefs.GetInt ("Burger1") == 0) {
 					PlayerPrefs.SetInt ("Burger1", 1);
 				}
@@ -1856,8 +1851,7 @@ public class Burger : MonoBehaviour
 			// purchase saves the unlock and makes the item draggable.
 			if (PlayerPrefs.GetInt ("TotalCoins") > 100) {
 				GameObject.Find ("lock9").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 100);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 100);
 				if (PlayerPrefs.GetInt ("Fish1") == 0) {
 					PlayerPrefs.SetInt ("Fish1", 1);
 					Invoke ("Add_Drag_KababFish", 0.01f);
@@ -1873,8 +1867,7 @@ public class Burger : MonoBehaviour
 		else if (VegUnlock) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 90) {
 				GameObject.Find ("lock8").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 90);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 90);
 				if (PlayerPrefs.GetInt ("kbaab1") == 0) {
 					PlayerPrefs.SetInt ("kbaab1", 1);
 					Invoke ("Add_Drag_KababVeg", 0.01f);
@@ -1890,8 +1883,7 @@ public class Burger : MonoBehaviour
 		else if (PizzaUnlock) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 120) {
 				GameObject.Find ("lock6").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 120);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 120);
 				GameManager.Instance.PizzaDrag = true;
 				if (PlayerPrefs.GetInt ("pizza1") == 0) {
 					PlayerPrefs.SetInt ("pizza1", 1);
@@ -1909,8 +1901,7 @@ public class Burger : MonoBehaviour
 			if (PlayerPrefs.GetInt ("TotalCoins") > 140) {
 				GameObject.Find ("ColddrinkPannel").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("ColddrinkPannel").GetComponent<tk2dButton> ().enabled = false;
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 140);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 140);
 				Debug.Log (" Colddrink unlocked");
 				GameManager.Instance.CoffeButton2 = true;
 				GameObject.Find ("CoffeeOn2").GetComponent<tk2dButton> ().enabled = true;
@@ -1935,8 +1926,7 @@ public class Burger : MonoBehaviour
 				GameObject.Find ("CoffeePannel").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("CoffeePannel").GetComponent<tk2dButton> ().enabled = false;
 				GameManager.Instance.CoffeButton = true;
-				int change = (PlayerPrefs.GetInt ("TotalCoins") - 130);
-				PlayerPrefs.SetInt ("TotalCoins", change);
+				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 130);
 				GameObject.Find ("CoffeeOn").GetComponent<tk2dButton> ().enabled = true;
 				GameObject.Find ("CoffeeOn").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("lock7").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
