@@ -1031,9 +1031,9 @@ public class Burger : MonoBehaviour
 	}
 	public void After_Kabab_Drag1()
 	{
-		StartCoroutine (Tryingfn ());
+		StartCoroutine (Kabab_Baking1 ());
 	}
-	IEnumerator Tryingfn()
+	IEnumerator Kabab_Baking1()
 	{
 		yield return new WaitForSeconds (4f);
 		Kabab_Baked1 ();

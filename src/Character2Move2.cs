@@ -66,41 +66,41 @@ public class Character2Move2 : MonoBehaviour
 					{
 						// Random.Range with int arguments leaves out the upper bound. Here (1, 2)
 						// always gives 1, so level 1 always orders one dish.
-						int pop11=Random.Range (1, 2);		
+						int ItemCount=Random.Range (1, 2);		
 						// ItemInPopUp2 keeps the dish count, which Update uses to choose the bar
 						// fill rate.
-						GameManager.Instance.ItemInPopUp2 = pop11;
-						if (pop11 == 1)
+						GameManager.Instance.ItemInPopUp2 = ItemCount;
+						if (ItemCount == 1)
 						{
 							PopItemsShow ();
-						} else if (pop11 == 2)
+						} else if (ItemCount == 2)
 						{
 							PopItemsShow2 ();
 						}
 					} else if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4)
 					{
 						// At levels 2 to 4 the order has one or two dishes.
-						int pop11=Random.Range (1, 3);							
-						GameManager.Instance.ItemInPopUp2 = pop11;
-						if (pop11 == 1)
+						int ItemCount=Random.Range (1, 3);							
+						GameManager.Instance.ItemInPopUp2 = ItemCount;
+						if (ItemCount == 1)
 						{
 							PopItemsShow ();
-						} else if (pop11 == 2)
+						} else if (ItemCount == 2)
 						{
 							PopItemsShow2 ();
 						}
 					}else if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6)
 					{
 						// At levels 5 and 6 the order has one to three dishes.
-						int pop11=Random.Range (1, 4);							
-						GameManager.Instance.ItemInPopUp2 = pop11;
-						if (pop11 == 1)
+						int ItemCount=Random.Range (1, 4);							
+						GameManager.Instance.ItemInPopUp2 = ItemCount;
+						if (ItemCount == 1)
 						{
 							PopItemsShow ();
-						} else if (pop11 == 2)
+						} else if (ItemCount == 2)
 						{
 							PopItemsShow2 ();
-						} else if (pop11 == 3)
+						} else if (ItemCount == 3)
 						{
 							PopItemsShow3 ();
 						}
@@ -108,12 +108,12 @@ public class Character2Move2 : MonoBehaviour
 					{
 						// At levels 7 and 8 the order has two or three dishes. At levels 9 and 10
 						// it always has three.
-						int pop11=Random.Range (2, 4);							
-						GameManager.Instance.ItemInPopUp2 = pop11;
-						if (pop11 == 2)
+						int ItemCount=Random.Range (2, 4);							
+						GameManager.Instance.ItemInPopUp2 = ItemCount;
+						if (ItemCount == 2)
 						{
 							PopItemsShow2 ();
-						} else if (pop11 == 3)
+						} else if (ItemCount == 3)
 						{
 							PopItemsShow3 ();
 						}
@@ -248,47 +248,47 @@ public class Character2Move2 : MonoBehaviour
 
 		// The upper bound is left out, so level 1 picks dishes 1 and 2, levels 2 and 3 pick 1 to
 		// 3, levels 4 and 5 pick 1 to 4, levels 6 and 7 pick 1 to 7, and levels 8 to 10 pick 1 to
-		// 8. At any other level pop22 stays 0 and "PopItem0" is looked up.
-		int pop22 = 0;
+		// 8. At any other level item1 stays 0 and "PopItem0" is looked up.
+		int item1 = 0;
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop22 = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop22 = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}			
 
 		// GameObject.Find only sees active objects, so every PopItem source has to be active in
 		// the scene.
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 
 		// The copy is renamed so it can be found again just below and reparented. Two objects with
 		// the same name would make that Find ambiguous.
 		Temp.name = "CharacterItem2";
 
-		if (pop22 == 1)
+		if (item1 == 1)
 		{
 			Temp.tag = "roti1";
-		} else if (pop22 == 2)
+		} else if (item1 == 2)
 		{
 			Temp.tag = "kabab2";
 		//For Kbab Hints
@@ -296,7 +296,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 3)
+		} else if (item1 == 3)
 		{
 			Temp.tag = "coffee1";
 		//For Coffee Hints
@@ -304,10 +304,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 4)
+		} else if (item1 == 4)
 		{
 			Temp.tag = "burger1";
-		} else if (pop22 == 5)
+		} else if (item1 == 5)
 		{
 			Temp.tag = "colddrink";
 		//For ColdDrink Hints
@@ -315,7 +315,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 6)
+		} else if (item1 == 6)
 		{
 			Temp.tag = "pizza1";
 			//For Pizza Hints
@@ -323,7 +323,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 7)
+		} else if (item1 == 7)
 		{
 			Temp.tag = "fish1";
 			//For Fish Hints
@@ -331,7 +331,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 8)
+		} else if (item1 == 8)
 		{
 			Temp.tag = "veg1";
 			//For Veg Hints
@@ -371,101 +371,101 @@ public class Character2Move2 : MonoBehaviour
 
 		round = false;
 
-		int pop22 = 0;
+		int item1 = 0;
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop22 = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop22 = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}			
 				
 		// The loop draws again until the second dish differs from the first, so the two dishes are
 		// always different. The pool always has at least two values, so the loop ends.
-		int pop23 = 0;					
+		int item2 = 0;					
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop23 = Random.Range (1, 3);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 3);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 3);	
+				item2 = Random.Range (1, 3);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop23 = Random.Range (1, 4);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 4);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 4);	
+				item2 = Random.Range (1, 4);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop23 = Random.Range (1, 4);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 4);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 4);	
+				item2 = Random.Range (1, 4);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop23 = Random.Range (1, 5);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 5);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 5);	
+				item2 = Random.Range (1, 5);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop23 = Random.Range (1, 5);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 5);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 5);	
+				item2 = Random.Range (1, 5);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop23 = Random.Range (1, 8);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 8);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 8);	
+				item2 = Random.Range (1, 8);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop23 = Random.Range (1, 9);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 9);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 9);	
+				item2 = Random.Range (1, 9);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop23 = Random.Range (1, 7);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 7);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 7);	
+				item2 = Random.Range (1, 7);	
 			}	
 		}			
 					
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem2";
-		if (pop22 == 1)
+		if (item1 == 1)
 		{
 			Temp.tag = "roti1";
-		} else if (pop22 == 2)
+		} else if (item1 == 2)
 		{
 			Temp.tag = "kabab2";
 		//For Kbab Hints
@@ -473,7 +473,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 3)
+		} else if (item1 == 3)
 		{
 			Temp.tag = "coffee1";
 		//For Coffee Hints
@@ -481,10 +481,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 4)
+		} else if (item1 == 4)
 		{
 			Temp.tag = "burger1";
-		} else if (pop22 == 5)
+		} else if (item1 == 5)
 		{
 			Temp.tag = "colddrink";
 		//For ColdDrink Hints
@@ -492,7 +492,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 6)
+		} else if (item1 == 6)
 		{
 			Temp.tag = "pizza1";
 			//For Pizza Hints
@@ -500,7 +500,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 7)
+		} else if (item1 == 7)
 		{
 			Temp.tag = "fish1";
 			//For Fish Hints
@@ -508,7 +508,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 8)
+		} else if (item1 == 8)
 		{
 			Temp.tag = "veg1";
 			//For Veg Hints
@@ -533,12 +533,12 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem22";
-		if (pop23 == 1)
+		if (item2 == 1)
 		{
 			Temp2.tag = "roti1";
-		} else if (pop23 == 2)
+		} else if (item2 == 2)
 		{
 			Temp2.tag = "kabab2";
 		//For Kbab Hints
@@ -546,7 +546,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 3)
+		} else if (item2 == 3)
 		{
 			Temp2.tag = "coffee1";
 		//For Coffee Hints
@@ -554,10 +554,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;		
 			}
-		} else if (pop23 == 4)
+		} else if (item2 == 4)
 		{
 			Temp2.tag = "burger1";
-		} else if (pop23 == 5)
+		} else if (item2 == 5)
 		{
 			Temp2.tag = "colddrink";
 		//For ColdDrink Hints
@@ -565,7 +565,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 6)
+		} else if (item2 == 6)
 		{
 			Temp2.tag = "pizza1";
 			//For Pizza Hints
@@ -573,7 +573,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 7)
+		} else if (item2 == 7)
 		{
 			Temp2.tag = "fish1";
 			//For Fish Hints
@@ -581,7 +581,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 8)
+		} else if (item2 == 8)
 		{
 			Temp2.tag = "veg1";
 			//For Veg Hints
@@ -621,162 +621,162 @@ public class Character2Move2 : MonoBehaviour
 
 		round = false;
 
-		int pop22 = 0;
+		int item1 = 0;
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop22 = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop22 = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop22 = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop22 = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop22 = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}			
 				
-		int pop23 = 0;					
+		int item2 = 0;					
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop23 = Random.Range (1, 3);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 3);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 3);	
+				item2 = Random.Range (1, 3);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop23 = Random.Range (1, 4);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 4);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 4);	
+				item2 = Random.Range (1, 4);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop23 = Random.Range (1, 4);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 4);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 4);	
+				item2 = Random.Range (1, 4);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop23 = Random.Range (1, 5);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 5);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 5);	
+				item2 = Random.Range (1, 5);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop23 = Random.Range (1, 5);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 5);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 5);	
+				item2 = Random.Range (1, 5);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop23 = Random.Range (1, 8);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 8);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 8);	
+				item2 = Random.Range (1, 8);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop23 = Random.Range (1, 9);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 9);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 9);	
+				item2 = Random.Range (1, 9);	
 			}	
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop23 = Random.Range (1, 9);
-			while (pop22 == pop23)
+			item2 = Random.Range (1, 9);
+			while (item1 == item2)
 			{
-				pop23 = Random.Range (1, 9);	
+				item2 = Random.Range (1, 9);	
 			}	
 		}			
 					
 								
 		// The third dish must differ from both earlier dishes. The pool needs at least three
 		// values for the loop to end.
-		int pop24 = 0;					
+		int item3 = 0;					
 		// Level 1 has only two dishes, so this branch skips the uniqueness loop and repeats one of
 		// the first two. CharacterMove11 never asks for three dishes at level 1.
 		if (GameManager.Instance.SelectionNumber == 1)
 		{
-			pop24 = Random.Range (1, 3);
+			item3 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2)
 		{
-			pop24 = Random.Range (1, 4);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 4);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 4);
+				item3 = Random.Range (1, 4);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 3)
 		{
-			pop24 = Random.Range (1, 4);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 4);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 4);
+				item3 = Random.Range (1, 4);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 4)
 		{
-			pop24 = Random.Range (1, 5);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 5);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 5);
+				item3 = Random.Range (1, 5);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 5)
 		{
-			pop24 = Random.Range (1, 5);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 5);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 5);
+				item3 = Random.Range (1, 5);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7)
 		{
-			pop24 = Random.Range (1, 8);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 8);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 8);
+				item3 = Random.Range (1, 8);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9)
 		{
-			pop24 = Random.Range (1, 9);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 9);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 9);
+				item3 = Random.Range (1, 9);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 10)
 		{
-			pop24 = Random.Range (1, 9);
-			while (pop24 == pop22 || pop24 == pop23)
+			item3 = Random.Range (1, 9);
+			while (item3 == item1 || item3 == item2)
 			{
-				pop24 = Random.Range (1, 9);
+				item3 = Random.Range (1, 9);
 			}
 		}	
 				
 						
 					
-		Temp = Instantiate (GameObject.Find ("PopItem" + pop22), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp.name = "CharacterItem2";
-		if (pop22 == 1)
+		if (item1 == 1)
 		{
 			Temp.tag = "roti1";
-		} else if (pop22 == 2)
+		} else if (item1 == 2)
 		{
 			Temp.tag = "kabab2";
 		//For Kbab Hints
@@ -784,7 +784,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 3)
+		} else if (item1 == 3)
 		{
 			Temp.tag = "coffee1";
 		//For Coffee Hints
@@ -792,10 +792,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;		
 			}
-		} else if (pop22 == 4)
+		} else if (item1 == 4)
 		{
 			Temp.tag = "burger1";
-		} else if (pop22 == 5)
+		} else if (item1 == 5)
 		{
 			Temp.tag = "colddrink";
 		//For ColdDrink Hints
@@ -803,7 +803,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 6)
+		} else if (item1 == 6)
 		{
 			Temp.tag = "pizza1";
 			//For Pizza Hints
@@ -811,7 +811,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 7)
+		} else if (item1 == 7)
 		{
 			Temp.tag = "fish1";
 			//For Fish Hints
@@ -819,7 +819,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop22 == 8)
+		} else if (item1 == 8)
 		{
 			Temp.tag = "veg1";
 		//For Veg Hints
@@ -843,12 +843,12 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + pop23), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		Temp2.name = "CharacterItem22";
-		if (pop23 == 1)
+		if (item2 == 1)
 		{
 			Temp2.tag = "roti1";
-		} else if (pop23 == 2)
+		} else if (item2 == 2)
 		{
 			Temp2.tag = "kabab2";
 		//For Kbab Hints
@@ -856,7 +856,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 3)
+		} else if (item2 == 3)
 		{
 			Temp2.tag = "coffee1";
 		//For Coffee Hints
@@ -864,10 +864,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;		
 			}
-		} else if (pop23 == 4)
+		} else if (item2 == 4)
 		{
 			Temp2.tag = "burger1";
-		} else if (pop23 == 5)
+		} else if (item2 == 5)
 		{
 			Temp2.tag = "colddrink";
 		//For ColdDrink Hints
@@ -875,7 +875,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 6)
+		} else if (item2 == 6)
 		{
 			Temp2.tag = "pizza1";
 			//For Pizza Hints
@@ -883,7 +883,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 7)
+		} else if (item2 == 7)
 		{
 			Temp2.tag = "fish1";
 			//For Fish Hints
@@ -891,7 +891,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop23 == 8)
+		} else if (item2 == 8)
 		{
 			Temp2.tag = "veg1";
 			//For Veg Hints
@@ -916,13 +916,13 @@ public class Character2Move2 : MonoBehaviour
 
 
 
-		Temp3 = Instantiate (GameObject.Find ("PopItem" + pop24), new Vector3 (0f, 0f, 0f), Quaternion.identity);
+		Temp3 = Instantiate (GameObject.Find ("PopItem" + item3), new Vector3 (0f, 0f, 0f), Quaternion.identity);
 		// Each icon gets its own name so the Find-by-name reparenting picks the right copy.
 		Temp3.name = "CharacterItem222";
-		if (pop24 == 1)
+		if (item3 == 1)
 		{
 			Temp3.tag = "roti1";
-		} else if (pop24 == 2)
+		} else if (item3 == 2)
 		{
 			Temp3.tag = "kabab2";
 		//For Kbab Hints
@@ -930,7 +930,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");	
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop24 == 3)
+		} else if (item3 == 3)
 		{
 			Temp3.tag = "coffee1";
 		//For Coffee Hints
@@ -938,10 +938,10 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop24 == 4)
+		} else if (item3 == 4)
 		{
 			Temp3.tag = "burger1";
-		} else if (pop24 == 5)
+		} else if (item3 == 5)
 		{
 			Temp3.tag = "colddrink";
 			//For ColdDrink Hints
@@ -949,7 +949,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");	
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop24 == 6)
+		} else if (item3 == 6)
 		{
 			Temp3.tag = "pizza1";
 			//For Pizza Hints
@@ -957,7 +957,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");	
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop24 == 7)
+		} else if (item3 == 7)
 		{
 			Temp3.tag = "fish1";
 			//For Fish Hints
@@ -965,7 +965,7 @@ public class Character2Move2 : MonoBehaviour
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");	
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (pop24 == 8)
+		} else if (item3 == 8)
 		{
 			Temp3.tag = "veg1";
 			//For Veg Hints

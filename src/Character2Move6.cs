@@ -287,45 +287,45 @@ public class Character2Move6 : MonoBehaviour {
 	/// <summary>
 	/// Shows a one-item order. The highest item number allowed grows with the level: 2 on level 1,
 	/// 3 on levels 2 and 3, 4 on levels 4 and 5, 7 on levels 6 and 7, and 8 on levels 8 to 10. Any
-	/// other level leaves ValueI at 0.
+	/// other level leaves item1 at 0.
 	/// </summary>
 	public void PopItemsShow()
 	{
 		round = false;
 
-			int ValueI = 0;
+			int item1 = 0;
 		
 		if (GameManager.Instance.SelectionNumber == 1) {
 			
-			ValueI = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 		
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 			
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 			
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 			
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 			
-			ValueI = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 			
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 			
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}
 
 			
 
 			// The template is looked up by the name "PopItem" plus a number, so objects named
 			// PopItem1 to PopItem8 must exist and be active for GameObject.Find to return them.
-			Temp = Instantiate (GameObject.Find ("PopItem" + ValueI), new Vector3 (0, 0, 0), Quaternion.identity );
+			Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity );
 			// Later lookups go through GameObject.Find on this name, which returns the first
 			// active match. The name has to be unique in the scene for the right object to be
 			// moved.
@@ -335,9 +335,9 @@ public class Character2Move6 : MonoBehaviour {
 
 			// The tag records which food the item is. Items 2, 3 and 5 to 8 may also turn on their
 			// arrow hint; item 1 (roti1) and item 4 (burger1) have none.
-			if (ValueI == 1) { //ok
+			if (item1 == 1) { //ok
 				Temp.tag = "roti1";
-			} else if (ValueI == 2) { //ok
+			} else if (item1 == 2) { //ok
 
 				Temp.tag = "kabab2";
 
@@ -346,7 +346,7 @@ public class Character2Move6 : MonoBehaviour {
 					GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 				}
 
-			} else if (ValueI == 3) { //ok
+			} else if (item1 == 3) { //ok
 				Temp.tag = "coffee1";
 
 
@@ -354,30 +354,30 @@ public class Character2Move6 : MonoBehaviour {
 					GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 					GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 				}
-			} else if (ValueI == 4) {  //ok
+			} else if (item1 == 4) {  //ok
 				Temp.tag = "burger1";
-			}else if (ValueI == 5) { //ok
+			}else if (item1 == 5) { //ok
 				Temp.tag = "colddrink";
 
 				if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
 					GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");
 					GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 				}
-			}else if (ValueI == 6) { //ok
+			}else if (item1 == 6) { //ok
 				Temp.tag = "pizza1";
 
 				if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
 					GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");
 					GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 				}
-			}else if (ValueI == 7) { //ok
+			}else if (item1 == 7) { //ok
 				Temp.tag = "fish1";
 
 				if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 					GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
 					GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 				}
-			}else if (ValueI == 8) { //ok
+			}else if (item1 == 8) { //ok
 				Temp.tag = "veg1";
 
 				if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {
@@ -416,110 +416,110 @@ public class Character2Move6 : MonoBehaviour {
 
 
 	/// <summary>
-	/// Shows two items that are always different. ValueI is rolled as in PopItemsShow, and
-	/// ValueFinal is re-rolled until it differs. Every range holds at least two values, so the loop
+	/// Shows two items that are always different. item1 is rolled as in PopItemsShow, and
+	/// item2 is re-rolled until it differs. Every range holds at least two values, so the loop
 	/// ends; on level 1 the only possible pair is 1 and 2.
 	/// </summary>
 	public void PopItemsShow2()
 	{
 		round = false;
 
-		int ValueI = 0;
-		int ValueFinal = 0;
+		int item1 = 0;
+		int item2 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
-			ValueI = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			ValueI = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}
 
 
 
 		if (GameManager.Instance.SelectionNumber == 1) {
-			ValueFinal = Random.Range (1, 3);
+			item2 = Random.Range (1, 3);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 3);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 3);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueFinal = Random.Range (1, 4);
+			item2 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 4);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
-			ValueFinal = Random.Range (1, 4);
+			item2 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 4);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 4);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
-			ValueFinal = Random.Range (1, 5);
+			item2 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 5);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
-			ValueFinal = Random.Range (1, 5);
+			item2 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 5);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
-			ValueFinal = Random.Range (1, 8);
+			item2 = Random.Range (1, 8);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 8);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 8);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
-			ValueFinal = Random.Range (1, 9);
+			item2 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 9);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 9);
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
-			ValueFinal = Random.Range (1, 9);
+			item2 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 9);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 9);
 			}
 
 
@@ -527,7 +527,7 @@ public class Character2Move6 : MonoBehaviour {
 
 		// The first item sits at x = -0.2 and the second at x = 0.2 inside the bubble, and both
 		// end at scale 0.35.
-		Temp = Instantiate (GameObject.Find ("PopItem" + ValueI), new Vector3 (0, 0, 0), Quaternion.identity );
+		Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity );
 		Temp.name = "CharacterItem6";
 
 
@@ -535,9 +535,9 @@ public class Character2Move6 : MonoBehaviour {
 	
 
 
-		if (ValueI == 1) { //ok
+		if (item1 == 1) { //ok
 			Temp.tag = "roti1";
-		} else if (ValueI == 2) { //ok
+		} else if (item1 == 2) { //ok
 
 			Temp.tag = "kabab2";
 
@@ -546,7 +546,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
 
-		} else if (ValueI == 3) { //ok
+		} else if (item1 == 3) { //ok
 			Temp.tag = "coffee1";
 
 
@@ -554,9 +554,9 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueI == 4) {  //ok
+		} else if (item1 == 4) {  //ok
 			Temp.tag = "burger1";
-		}else if (ValueI == 5) { //ok
+		}else if (item1 == 5) { //ok
 			Temp.tag = "colddrink";
 
 			if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
@@ -564,7 +564,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 6) { //ok
+		}else if (item1 == 6) { //ok
 			Temp.tag = "pizza1";
 
 			if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
@@ -572,7 +572,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 7) { //ok
+		}else if (item1 == 7) { //ok
 			Temp.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
@@ -580,7 +580,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 8) { //ok
+		}else if (item1 == 8) { //ok
 			Temp.tag = "veg1";
 
 			if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {
@@ -615,14 +615,14 @@ public class Character2Move6 : MonoBehaviour {
 		////----
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + ValueFinal), new Vector3 (0, 0, 0), Quaternion.identity );
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0, 0, 0), Quaternion.identity );
 		// The names differ by suffix (6, 66, 666) so each GameObject.Find locates its own copy.
 		Temp2.name = "CharacterItem66";
 
 
-		if (ValueFinal == 1) { //ok
+		if (item2 == 1) { //ok
 			Temp2.tag = "roti1";
-		} else if (ValueFinal == 2) { //ok
+		} else if (item2 == 2) { //ok
 
 			Temp2.tag = "kabab2";
 
@@ -630,7 +630,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal == 3) { //ok
+		} else if (item2 == 3) { //ok
 			Temp2.tag = "coffee1";
 
 
@@ -638,30 +638,30 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal == 4) {  //ok
+		} else if (item2 == 4) {  //ok
 			Temp2.tag = "burger1";
-		}else if (ValueFinal == 5) { //ok
+		}else if (item2 == 5) { //ok
 			Temp2.tag = "colddrink";
 
 			if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 6) { //ok
+		}else if (item2 == 6) { //ok
 			Temp2.tag = "pizza1";
 
 			if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 7) { //ok
+		}else if (item2 == 7) { //ok
 			Temp2.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 8) { //ok
+		}else if (item2 == 8) { //ok
 			Temp2.tag = "veg1";
 
 			if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {
@@ -706,103 +706,103 @@ public class Character2Move6 : MonoBehaviour {
 	{
 		round = false;
 
-		int ValueI = 0;
-		int ValueFinal = 0;
-		int ValueFinal2 = 0;
+		int item1 = 0;
+		int item2 = 0;
+		int item3 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
-			ValueI = Random.Range (1, 3);
+			item1 = Random.Range (1, 3);
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			ValueI = Random.Range (1, 4);
+			item1 = Random.Range (1, 4);
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			ValueI = Random.Range (1, 5);
+			item1 = Random.Range (1, 5);
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			ValueI = Random.Range (1, 8);
+			item1 = Random.Range (1, 8);
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 
-			ValueI = Random.Range (1, 9);
+			item1 = Random.Range (1, 9);
 		}
 
 
 
 		if (GameManager.Instance.SelectionNumber == 1) {
-			ValueFinal = Random.Range (1, 3);
+			item2 = Random.Range (1, 3);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 3);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 3);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueFinal = Random.Range (1, 4);
+			item2 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 4);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
-			ValueFinal = Random.Range (1, 4);
+			item2 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 4);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 4);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
-			ValueFinal = Random.Range (1, 5);
+			item2 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 5);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
-			ValueFinal = Random.Range (1, 5);
+			item2 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 5);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
-			ValueFinal = Random.Range (1, 8);
+			item2 = Random.Range (1, 8);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 8);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 8);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
-			ValueFinal = Random.Range (1, 9);
+			item2 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 9);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 9);
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
-			ValueFinal = Random.Range (1, 9);
+			item2 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal) {
-				ValueFinal = Random.Range (1, 9);
+			while (item1 == item2) {
+				item2 = Random.Range (1, 9);
 			}
 
 
@@ -814,66 +814,66 @@ public class Character2Move6 : MonoBehaviour {
 		if (GameManager.Instance.SelectionNumber == 1) {
 			// The level 1 branch has no re-roll loop. The callers reach this method only from
 			// levels 5 to 10.
-			ValueFinal2 = Random.Range (1, 3);
+			item3 = Random.Range (1, 3);
 
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			ValueFinal2 = Random.Range (1, 4);
+			item3 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 4);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
-			ValueFinal2 = Random.Range (1, 4);
+			item3 = Random.Range (1, 4);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 4);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 4);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
-			ValueFinal2 = Random.Range (1, 5);
+			item3 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 5);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
-			ValueFinal2 = Random.Range (1, 5);
+			item3 = Random.Range (1, 5);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 5);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 5);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
-			ValueFinal2 = Random.Range (1, 8);
+			item3 = Random.Range (1, 8);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 8);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 8);
 
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
-			ValueFinal2 = Random.Range (1, 9);
+			item3 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 9);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 9);
 			}
 
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
-			ValueFinal2 = Random.Range (1, 9);
+			item3 = Random.Range (1, 9);
 
-			while (ValueI == ValueFinal2 || ValueFinal == ValueFinal2) {
-				ValueFinal2 = Random.Range (1, 9);
+			while (item1 == item3 || item2 == item3) {
+				item3 = Random.Range (1, 9);
 			}
 
 
@@ -881,15 +881,15 @@ public class Character2Move6 : MonoBehaviour {
 
 
 
-		Temp = Instantiate (GameObject.Find ("PopItem" + ValueI), new Vector3 (0, 0, 0), Quaternion.identity );
+		Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity );
 		Temp.name = "CharacterItem6";
 
 
 
 
-		if (ValueI == 1) { //ok
+		if (item1 == 1) { //ok
 			Temp.tag = "roti1";
-		} else if (ValueI == 2) { //ok
+		} else if (item1 == 2) { //ok
 
 			Temp.tag = "kabab2";
 
@@ -897,7 +897,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueI == 3) { //ok
+		} else if (item1 == 3) { //ok
 			Temp.tag = "coffee1";
 
 
@@ -905,9 +905,9 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueI == 4) {  //ok
+		} else if (item1 == 4) {  //ok
 			Temp.tag = "burger1";
-		}else if (ValueI == 5) { //ok
+		}else if (item1 == 5) { //ok
 			Temp.tag = "colddrink";
 
 			if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
@@ -915,7 +915,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 6) { //ok
+		}else if (item1 == 6) { //ok
 			Temp.tag = "pizza1";
 
 			if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
@@ -923,7 +923,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 7) { //ok
+		}else if (item1 == 7) { //ok
 			Temp.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
@@ -931,7 +931,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
 
-		}else if (ValueI == 8) { //ok
+		}else if (item1 == 8) { //ok
 			Temp.tag = "veg1";
 
 			if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {
@@ -963,13 +963,13 @@ public class Character2Move6 : MonoBehaviour {
 
 
 		////---
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + ValueFinal), new Vector3 (0, 0, 0), Quaternion.identity );
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0, 0, 0), Quaternion.identity );
 		Temp2.name = "CharacterItem66";
 
 
-		if (ValueFinal == 1) { //ok
+		if (item2 == 1) { //ok
 			Temp2.tag = "roti1";
-		} else if (ValueFinal == 2) { //ok
+		} else if (item2 == 2) { //ok
 
 			Temp2.tag = "kabab2";
 
@@ -977,7 +977,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal == 3) { //ok
+		} else if (item2 == 3) { //ok
 			Temp2.tag = "coffee1";
 
 
@@ -985,30 +985,30 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal == 4) {  //ok
+		} else if (item2 == 4) {  //ok
 			Temp2.tag = "burger1";
-		}else if (ValueFinal == 5) { //ok
+		}else if (item2 == 5) { //ok
 			Temp2.tag = "colddrink";
 
 			if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 6) { //ok
+		}else if (item2 == 6) { //ok
 			Temp2.tag = "pizza1";
 
 			if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 7) { //ok
+		}else if (item2 == 7) { //ok
 			Temp2.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal == 8) { //ok
+		}else if (item2 == 8) { //ok
 			Temp2.tag = "veg1";
 
 			if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {
@@ -1039,13 +1039,13 @@ public class Character2Move6 : MonoBehaviour {
 
 		///--3rd
 
-		Temp3 = Instantiate (GameObject.Find ("PopItem" + ValueFinal2), new Vector3 (0, 0, 0), Quaternion.identity );
+		Temp3 = Instantiate (GameObject.Find ("PopItem" + item3), new Vector3 (0, 0, 0), Quaternion.identity );
 		Temp3.name = "CharacterItem666";
 
 
-		if (ValueFinal2 == 1) { //ok
+		if (item3 == 1) { //ok
 			Temp3.tag = "roti1";
-		} else if (ValueFinal2 == 2) { //ok
+		} else if (item3 == 2) { //ok
 
 			Temp3.tag = "kabab2";
 
@@ -1053,7 +1053,7 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().Play ("ArrowKbab2");
 				GameObject.Find ("ArrowKbab1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal2 == 3) { //ok
+		} else if (item3 == 3) { //ok
 			Temp3.tag = "coffee1";
 
 
@@ -1061,30 +1061,30 @@ public class Character2Move6 : MonoBehaviour {
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().Play ("ArrowCoffee2");
 				GameObject.Find ("ArrowCoffee1").GetComponent<Animator> ().enabled = true;
 			}
-		} else if (ValueFinal2 == 4) {  //ok
+		} else if (item3 == 4) {  //ok
 			Temp3.tag = "burger1";
-		}else if (ValueFinal2 == 5) { //ok
+		}else if (item3 == 5) { //ok
 			Temp3.tag = "colddrink";
 
 			if (PlayerPrefs.GetInt ("ArrowColddrink2") == 0) {
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().Play ("ArrowColddrink2");
 				GameObject.Find ("ArrowColddrink1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal2 == 6) { //ok
+		}else if (item3 == 6) { //ok
 			Temp3.tag = "pizza1";
 
 			if (PlayerPrefs.GetInt ("ArrowPizza2") == 0) {
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().Play ("ArrowPizza2");
 				GameObject.Find ("ArrowPizza1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal2 == 7) { //ok
+		}else if (item3 == 7) { //ok
 			Temp3.tag = "fish1";
 
 			if (PlayerPrefs.GetInt ("ArrowFish2") == 0) {
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().Play ("ArrowFish2");
 				GameObject.Find ("ArrowFish1").GetComponent<Animator> ().enabled = true;
 			}
-		}else if (ValueFinal2 == 8) { //ok
+		}else if (item3 == 8) { //ok
 			Temp3.tag = "veg1";
 
 			if (PlayerPrefs.GetInt ("ArrowVeg2") == 0) {

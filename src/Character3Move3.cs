@@ -62,69 +62,69 @@ public class Character3Move3 : MonoBehaviour
                 {
                     if (GameManager.Instance.SelectionNumber == 1)
                     {
-                        int abc;
+                        int ItemCount;
                         // Random.Range with int arguments excludes the upper bound, so (1, 2)
                         // always gives 1, (1, 3) gives 1 or 2, (1, 4) gives 1 to 3, and (2, 4)
                         // gives 2 or 3. Level 1 always orders one item, levels 2–4 order one or
                         // two, levels 5–6 one to three, levels 7–8 two or three, and levels 9–10
                         // always three.
-                        abc = Random.Range(1, 2);
-                        GameManager.Instance.ItemInPopUp3 = abc;
+                        ItemCount = Random.Range(1, 2);
+                        GameManager.Instance.ItemInPopUp3 = ItemCount;
 
-                        if (abc == 1)
+                        if (ItemCount == 1)
                         {
                             PopItemsShow();
                         }
-                        else if (abc == 2)
+                        else if (ItemCount == 2)
                         {
                             PopItemsShow2();
                         }
                     }
                     else if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4)
                     {
-                        int abc;
-                        abc = Random.Range(1, 3);
-                        GameManager.Instance.ItemInPopUp3 = abc;
+                        int ItemCount;
+                        ItemCount = Random.Range(1, 3);
+                        GameManager.Instance.ItemInPopUp3 = ItemCount;
 
-                        if (abc == 1)
+                        if (ItemCount == 1)
                         {
                             PopItemsShow();
                         }
-                        else if (abc == 2)
+                        else if (ItemCount == 2)
                         {
                             PopItemsShow2();
                         }
                     }
                     else if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6)
                     {
-                        int abc;
-                        abc = Random.Range(1, 4);
-                        GameManager.Instance.ItemInPopUp3 = abc;
+                        int ItemCount;
+                        ItemCount = Random.Range(1, 4);
+                        GameManager.Instance.ItemInPopUp3 = ItemCount;
 
-                        if (abc == 1)
+                        if (ItemCount == 1)
                         {
                             PopItemsShow();
                         }
-                        else if (abc == 2)
+                        else if (ItemCount == 2)
                         {
                             PopItemsShow2();
                         }
-                        else if (abc == 3)
+                        else if (ItemCount == 3)
                         {
                             PopItemsShow3();
                         }
                     }
                     else if (GameManager.Instance.SelectionNumber >= 7 && GameManager.Instance.SelectionNumber <= 8)
                     {
-                        int abc;
-                        abc = Random.Range(2, 4);
-                        GameManager.Instance.ItemInPopUp3 = abc;
+                        int ItemCount;
+                        ItemCount = Random.Range(2, 4);
+                        GameManager.Instance.ItemInPopUp3 = ItemCount;
 
-                        if (abc == 2)
+                        if (ItemCount == 2)
                         {
                             PopItemsShow2();
                         }
-                        else if (abc == 3)
+                        else if (ItemCount == 3)
                         {
                             PopItemsShow3();
                         }

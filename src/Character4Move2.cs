@@ -76,25 +76,25 @@ public class Character4Move2 : MonoBehaviour
 
                         // ItemInPopUp2 stores the item count. Update reads it to choose how fast
                         // the patience bar fills.
-                        int IntR = UnityEngine.Random.Range(1, 2);
-                        GameManager.Instance.ItemInPopUp2 = IntR;
+                        int ItemCount = UnityEngine.Random.Range(1, 2);
+                        GameManager.Instance.ItemInPopUp2 = ItemCount;
 
-                        if (IntR == 1)
+                        if (ItemCount == 1)
                             PopItemsShow();
 
-                        else if (IntR == 2)
+                        else if (ItemCount == 2)
                             PopItemsShow2();
                     }
                     // Levels 2–4 order one or two dishes: Range(1, 3) gives 1 or 2.
                     if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4)
                     {
 
-                        int IntR = UnityEngine.Random.Range(1, 3);
-                        GameManager.Instance.ItemInPopUp2 = IntR;
-                        if (IntR == 1)
+                        int ItemCount = UnityEngine.Random.Range(1, 3);
+                        GameManager.Instance.ItemInPopUp2 = ItemCount;
+                        if (ItemCount == 1)
                             PopItemsShow();
 
-                        else if (IntR == 2)
+                        else if (ItemCount == 2)
                             PopItemsShow2();
 
                     }
@@ -102,28 +102,28 @@ public class Character4Move2 : MonoBehaviour
                     if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6)
                     {
 
-                        int IntR = UnityEngine.Random.Range(1, 4);
-                        GameManager.Instance.ItemInPopUp2 = IntR;
-                        if (IntR == 1)
+                        int ItemCount = UnityEngine.Random.Range(1, 4);
+                        GameManager.Instance.ItemInPopUp2 = ItemCount;
+                        if (ItemCount == 1)
                             PopItemsShow();
 
-                        else if (IntR == 2)
+                        else if (ItemCount == 2)
                             PopItemsShow2();
 
-                        else if (IntR == 3)
+                        else if (ItemCount == 3)
                             PopItemsShow3();
                     }
                     // Levels 7–8 order two or three dishes, never one.
                     if (GameManager.Instance.SelectionNumber >= 7 && GameManager.Instance.SelectionNumber <= 8)
                     {
 
-                        int IntR = UnityEngine.Random.Range(2, 4);
-                        GameManager.Instance.ItemInPopUp2 = IntR;
+                        int ItemCount = UnityEngine.Random.Range(2, 4);
+                        GameManager.Instance.ItemInPopUp2 = ItemCount;
 
-                        if (IntR == 2)
+                        if (ItemCount == 2)
                             PopItemsShow2();
 
-                        else if (IntR == 3)
+                        else if (ItemCount == 3)
                             PopItemsShow3();
                     }
 

@@ -71,16 +71,16 @@ public class Character4Move5 : MonoBehaviour
 
 						// Random.Range with int arguments excludes the upper bound, so this always
 						// yields 1, and the else branch below is not reached at this level.
-						int num62 = UnityEngine.Random.Range (1, 2); 
+						int ItemCount = UnityEngine.Random.Range (1, 2); 
 
 						// ItemInPopUp5 records the item count, and Update reads it to choose the
 						// timer fill rate. It must be set before isOk5 turns true.
-						GameManager.Instance.ItemInPopUp5 = num62;
+						GameManager.Instance.ItemInPopUp5 = ItemCount;
 
-						if (num62 == 1) {
+						if (ItemCount == 1) {
 							PopItemsShow () ;
 
-						} else if (num62 == 2) {
+						} else if (ItemCount == 2) {
 
 							PopItemsShow2 ();
 
@@ -88,14 +88,14 @@ public class Character4Move5 : MonoBehaviour
 					} else if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4) {
 
 						// Yields 1 or 2 for levels 2 to 4.
-						int num62 = UnityEngine.Random.Range (1, 3); 
+						int ItemCount = UnityEngine.Random.Range (1, 3); 
 
-						GameManager.Instance.ItemInPopUp5 = num62;
+						GameManager.Instance.ItemInPopUp5 = ItemCount;
 
-						if (num62 == 1) {
+						if (ItemCount == 1) {
 							PopItemsShow ();
 
-						} else if (num62 == 2) {
+						} else if (ItemCount == 2) {
 
 							PopItemsShow2 ();
 
@@ -104,18 +104,18 @@ public class Character4Move5 : MonoBehaviour
 					} else if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6) {
 
 						// Yields 1, 2 or 3 for levels 5 and 6.
-						int num62 = UnityEngine.Random.Range (1, 4); 
+						int ItemCount = UnityEngine.Random.Range (1, 4); 
 
-						GameManager.Instance.ItemInPopUp5 = num62;
+						GameManager.Instance.ItemInPopUp5 = ItemCount;
 
-						if (num62 == 1) {
+						if (ItemCount == 1) {
 							PopItemsShow ();
 
-						} else if (num62 == 2) {
+						} else if (ItemCount == 2) {
 
 							PopItemsShow2 ();
 
-						} else if (num62 == 3) {
+						} else if (ItemCount == 3) {
 
 							PopItemsShow3 ();
 
@@ -124,15 +124,15 @@ public class Character4Move5 : MonoBehaviour
 					} else if (GameManager.Instance.SelectionNumber >= 7 && GameManager.Instance.SelectionNumber <= 8) {
 
 						// Yields 2 or 3, so levels 7 and 8 never get a single-item order.
-						int num62 = UnityEngine.Random.Range (2, 4); 
+						int ItemCount = UnityEngine.Random.Range (2, 4); 
 
-						GameManager.Instance.ItemInPopUp5 = num62;
+						GameManager.Instance.ItemInPopUp5 = ItemCount;
 
-						if (num62 == 2) {
+						if (ItemCount == 2) {
 
 							PopItemsShow2 ();
 
-						} else if (num62 == 3) {
+						} else if (ItemCount == 3) {
 
 							PopItemsShow3 ();
 
@@ -290,43 +290,43 @@ public class Character4Move5 : MonoBehaviour
 
 		round = false;
 	
-		// The number picked here selects the prefab "PopItem" + num5 and the tag that
+		// The number picked here selects the prefab "PopItem" + item1 and the tag that
 		// Pop4Collider5 matches against. The ranges widen with the level: levels 1 to 5 use items
 		// 1 to 4 at most, 6 and 7 use items 1 to 7, and 8 to 10 use items 1 to 8.
-		int num5 = 0;
+		int item1 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num5 = UnityEngine.Random.Range (1, 3);
+			item1 = UnityEngine.Random.Range (1, 3);
 
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num5 = UnityEngine.Random.Range (1,8);
+			item1 = UnityEngine.Random.Range (1,8);
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
 		}
 
@@ -334,14 +334,14 @@ public class Character4Move5 : MonoBehaviour
 
 			// The clone is named "CharacterItem5" and is found again by that name below, so the
 			// name must be unique in the scene at that moment.
-			Temp = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
+			Temp = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity);
 			Temp.name = "CharacterItem5";
 
-		if (num5 == 1)
+		if (item1 == 1)
 		{
 			Temp.tag = "roti1";
 		}
-		else if (num5 == 2)
+		else if (item1 == 2)
 		{
 			Temp.tag = "kabab2";
 
@@ -353,7 +353,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 3)
+		else if (item1 == 3)
 		{
 			Temp.tag = "coffee1";
 
@@ -365,11 +365,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 4)
+		else if (item1 == 4)
 		{
 			Temp.tag = "burger1";
 		}
-		else if (num5 == 5)
+		else if (item1 == 5)
 		{
 			Temp.tag = "colddrink";
 
@@ -381,7 +381,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 6)
+		else if (item1 == 6)
 		{
 			Temp.tag = "pizza1";
 
@@ -393,7 +393,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 7)
+		else if (item1 == 7)
 		{
 			Temp.tag = "fish1";
 
@@ -405,7 +405,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 8)
+		else if (item1 == 8)
 		{
 			Temp.tag = "veg1";
 
@@ -438,141 +438,141 @@ public class Character4Move5 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Picks two different items. num55 goes on the left at -0.2 and num5 on the right at +0.2,
+	/// Picks two different items. item2 goes on the left at -0.2 and item1 on the right at +0.2,
 	/// both scaled to 0.35.
 	/// </summary>
 	public void PopItemsShow2()
 	{
 		round = false;
 
-		int num55 = 0;
+		int item2 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num55 = UnityEngine.Random.Range (1, 3);
+			item2 = UnityEngine.Random.Range (1, 3);
 
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num55 = UnityEngine.Random.Range (1, 4);
+			item2 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num55 = UnityEngine.Random.Range (1, 4);
+			item2 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num55 = UnityEngine.Random.Range (1, 5);
+			item2 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num55 = UnityEngine.Random.Range (1, 5);
+			item2 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num55 = UnityEngine.Random.Range (1,8);
+			item2 = UnityEngine.Random.Range (1,8);
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num55 = UnityEngine.Random.Range (1, 9);
+			item2 = UnityEngine.Random.Range (1, 9);
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num55 = UnityEngine.Random.Range (1, 9);
+			item2 = UnityEngine.Random.Range (1, 9);
 
 		}
 
 
-		int num5 = 0;
+		int item1 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num5 = UnityEngine.Random.Range (1, 3);
+			item1 = UnityEngine.Random.Range (1, 3);
 
 			// This rerolls until the second item differs from the first. At level 1 only items 1
 			// and 2 are possible, so the pair is always both of them.
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 3);
+				item1 = UnityEngine.Random.Range (1, 3);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 4);
+				item1 = UnityEngine.Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 4);
+				item1 = UnityEngine.Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 5);
+				item1 = UnityEngine.Random.Range (1, 5);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 5);
+				item1 = UnityEngine.Random.Range (1, 5);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num5 = UnityEngine.Random.Range (1,8);
+			item1 = UnityEngine.Random.Range (1,8);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 8);
+				item1 = UnityEngine.Random.Range (1, 8);
 
 			}
 		} 
 		else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 9);
+				item1 = UnityEngine.Random.Range (1, 9);
 
 			}
 
 		} 
 		else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
-			while (num55 == num5) {
+			while (item2 == item1) {
 
 
-				num5 = UnityEngine.Random.Range (1, 9);
+				item1 = UnityEngine.Random.Range (1, 9);
 
 			}
 
@@ -581,14 +581,14 @@ public class Character4Move5 : MonoBehaviour
 
 		// The first item is named "CharacterItem5" and the second "CharacterItem55", so the
 		// GameObject.Find calls resolve each clone by its own name.
-		Temp = Instantiate (GameObject.Find ("PopItem" + num55), new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem5";
 
-		if (num55 == 1)
+		if (item2 == 1)
 		{
 			Temp.tag = "roti1";
 		}
-		else if (num55 == 2)
+		else if (item2 == 2)
 		{
 			Temp.tag = "kabab2";
 
@@ -600,7 +600,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 3)
+		else if (item2 == 3)
 		{
 			Temp.tag = "coffee1";
 
@@ -612,11 +612,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 4)
+		else if (item2 == 4)
 		{
 			Temp.tag = "burger1";
 		}
-		else if (num55 == 5)
+		else if (item2 == 5)
 		{
 			Temp.tag = "colddrink";
 
@@ -628,7 +628,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 6)
+		else if (item2 == 6)
 		{
 			Temp.tag = "pizza1";
 
@@ -640,7 +640,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 7)
+		else if (item2 == 7)
 		{
 			Temp.tag = "fish1";
 
@@ -652,7 +652,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 8)
+		else if (item2 == 8)
 		{
 			Temp.tag = "veg1";
 
@@ -680,14 +680,14 @@ public class Character4Move5 : MonoBehaviour
 
  
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem55";
 
-		if (num5 == 1)
+		if (item1 == 1)
 		{
 			Temp2.tag = "roti1";
 		}
-		else if (num5 == 2)
+		else if (item1 == 2)
 		{
 			Temp2.tag = "kabab2";
 
@@ -699,7 +699,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 3)
+		else if (item1 == 3)
 		{
 			Temp2.tag = "coffee1";
 
@@ -711,11 +711,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 4)
+		else if (item1 == 4)
 		{
 			Temp2.tag = "burger1";
 		}
-		else if (num5 == 5)
+		else if (item1 == 5)
 		{
 			Temp2.tag = "colddrink";
 
@@ -727,7 +727,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 6)
+		else if (item1 == 6)
 		{
 			Temp2.tag = "pizza1";
 
@@ -739,7 +739,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 7)
+		else if (item1 == 7)
 		{
 			Temp2.tag = "fish1";
 
@@ -751,7 +751,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 8)
+		else if (item1 == 8)
 		{
 			Temp2.tag = "veg1";
 
@@ -791,220 +791,220 @@ public class Character4Move5 : MonoBehaviour
 	{
 		round = false;
 
-		int num555 = 0;
+		int item3 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num555 = UnityEngine.Random.Range (1, 3);
+			item3 = UnityEngine.Random.Range (1, 3);
 
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num555 = UnityEngine.Random.Range (1, 4);
+			item3 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num555 = UnityEngine.Random.Range (1, 4);
+			item3 = UnityEngine.Random.Range (1, 4);
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num555 = UnityEngine.Random.Range (1, 5);
+			item3 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num555 = UnityEngine.Random.Range (1, 5);
+			item3 = UnityEngine.Random.Range (1, 5);
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num555 = UnityEngine.Random.Range (1,8);
+			item3 = UnityEngine.Random.Range (1,8);
 
 		} else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num555 = UnityEngine.Random.Range (1, 9);
+			item3 = UnityEngine.Random.Range (1, 9);
 
 		} else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num555 = UnityEngine.Random.Range (1, 9);
+			item3 = UnityEngine.Random.Range (1, 9);
 
 		}
 
 
-		int num55 = 0;
+		int item2 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num55 = UnityEngine.Random.Range (1, 3);
+			item2 = UnityEngine.Random.Range (1, 3);
 
 			// The second item is rerolled until it differs from the first.
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 3);
+				item2 = UnityEngine.Random.Range (1, 3);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num55 = UnityEngine.Random.Range (1, 4);
+			item2 = UnityEngine.Random.Range (1, 4);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 4);
+				item2 = UnityEngine.Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num55 = UnityEngine.Random.Range (1, 4);
+			item2 = UnityEngine.Random.Range (1, 4);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 4);
+				item2 = UnityEngine.Random.Range (1, 4);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num55 = UnityEngine.Random.Range (1, 5);
+			item2 = UnityEngine.Random.Range (1, 5);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 5);
+				item2 = UnityEngine.Random.Range (1, 5);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num55 = UnityEngine.Random.Range (1, 5);
+			item2 = UnityEngine.Random.Range (1, 5);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 5);
+				item2 = UnityEngine.Random.Range (1, 5);
 
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num55 = UnityEngine.Random.Range (1,8);
+			item2 = UnityEngine.Random.Range (1,8);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 8);
+				item2 = UnityEngine.Random.Range (1, 8);
 
 			}
 		} 
 		else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num55 = UnityEngine.Random.Range (1, 9);
+			item2 = UnityEngine.Random.Range (1, 9);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 9);
+				item2 = UnityEngine.Random.Range (1, 9);
 
 			}
 
 		} 
 		else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num55 = UnityEngine.Random.Range (1, 9);
+			item2 = UnityEngine.Random.Range (1, 9);
 
-			while (num555 == num55) {
+			while (item3 == item2) {
 
 
-				num55 = UnityEngine.Random.Range (1, 9);
+				item2 = UnityEngine.Random.Range (1, 9);
 
 			}
 
 		}
 
 
-		int num5 = 0;
+		int item1 = 0;
 
 		if (GameManager.Instance.SelectionNumber == 1) {
 
 
-			num5 = UnityEngine.Random.Range (1, 3);
+			item1 = UnityEngine.Random.Range (1, 3);
 
 
 		} else if (GameManager.Instance.SelectionNumber == 2) {
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 			// The third item is rerolled until it matches neither of the first two. At levels 2
 			// and 3 only items 1 to 3 exist, so all three get used.
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 4);
+				item1 = UnityEngine.Random.Range (1, 4);
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 3) {
 
-			num5 = UnityEngine.Random.Range (1, 4);
+			item1 = UnityEngine.Random.Range (1, 4);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 4);
+				item1 = UnityEngine.Random.Range (1, 4);
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 4) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 5);
+				item1 = UnityEngine.Random.Range (1, 5);
 			}
 		} else if (GameManager.Instance.SelectionNumber == 5) {
 
-			num5 = UnityEngine.Random.Range (1, 5);
+			item1 = UnityEngine.Random.Range (1, 5);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 5);
+				item1 = UnityEngine.Random.Range (1, 5);
 			}
 
 		} else if (GameManager.Instance.SelectionNumber == 6 || GameManager.Instance.SelectionNumber == 7) {
 
-			num5 = UnityEngine.Random.Range (1,8);
+			item1 = UnityEngine.Random.Range (1,8);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 8);
+				item1 = UnityEngine.Random.Range (1, 8);
 			}
 		} 
 		else if (GameManager.Instance.SelectionNumber == 8 || GameManager.Instance.SelectionNumber == 9) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 9);
+				item1 = UnityEngine.Random.Range (1, 9);
 			}
 
 		} 
 		else if (GameManager.Instance.SelectionNumber == 10) {
 
-			num5 = UnityEngine.Random.Range (1, 9);
+			item1 = UnityEngine.Random.Range (1, 9);
 
-			while (num5 == num555 || num5 == num55) {
+			while (item1 == item3 || item1 == item2) {
 
-				num5 = UnityEngine.Random.Range (1, 9);
+				item1 = UnityEngine.Random.Range (1, 9);
 			}
 
 		}
 
-		Temp = Instantiate (GameObject.Find ("PopItem" + num555), new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp = Instantiate (GameObject.Find ("PopItem" + item3), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp.name = "CharacterItem5";
 
-		if (num555 == 1)
+		if (item3 == 1)
 		{
 			Temp.tag = "roti1";
 		}
-		else if (num555 == 2)
+		else if (item3 == 2)
 		{
 			Temp.tag = "kabab2";
 
@@ -1016,7 +1016,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num555 == 3)
+		else if (item3 == 3)
 		{
 			Temp.tag = "coffee1";
 
@@ -1028,11 +1028,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num555 == 4)
+		else if (item3 == 4)
 		{
 			Temp.tag = "burger1";
 		}
-		else if (num555 == 5)
+		else if (item3 == 5)
 		{
 			Temp.tag = "colddrink";
 
@@ -1044,7 +1044,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num555 == 6)
+		else if (item3 == 6)
 		{
 			Temp.tag = "pizza1";
 
@@ -1056,7 +1056,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num555 == 7)
+		else if (item3 == 7)
 		{
 			Temp.tag = "fish1";
 
@@ -1068,7 +1068,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num555 == 8)
+		else if (item3 == 8)
 		{
 			Temp.tag = "veg1";
 
@@ -1096,14 +1096,14 @@ public class Character4Move5 : MonoBehaviour
 		GameObject.Find (Temp.name).transform.localPosition = new Vector3 (-0.25f, 0, 0);
 
 
-		Temp2 = Instantiate (GameObject.Find ("PopItem" + num55), new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp2 = Instantiate (GameObject.Find ("PopItem" + item2), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp2.name = "CharacterItem55";
 
-		if (num55 == 1)
+		if (item2 == 1)
 		{
 			Temp2.tag = "roti1";
 		}
-		else if (num55 == 2)
+		else if (item2 == 2)
 		{
 			Temp2.tag = "kabab2";
 
@@ -1115,7 +1115,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 3)
+		else if (item2 == 3)
 		{
 			Temp2.tag = "coffee1";
 
@@ -1127,11 +1127,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 4)
+		else if (item2 == 4)
 		{
 			Temp2.tag = "burger1";
 		}
-		else if (num55 == 5)
+		else if (item2 == 5)
 		{
 			Temp2.tag = "colddrink";
 
@@ -1143,7 +1143,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 6)
+		else if (item2 == 6)
 		{
 			Temp2.tag = "pizza1";
 
@@ -1155,7 +1155,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 7)
+		else if (item2 == 7)
 		{
 			Temp2.tag = "fish1";
 
@@ -1167,7 +1167,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num55 == 8)
+		else if (item2 == 8)
 		{
 			Temp2.tag = "veg1";
 
@@ -1194,14 +1194,14 @@ public class Character4Move5 : MonoBehaviour
 		GameObject.Find (Temp2.name).transform.parent = gameObject.transform.GetChild (5).transform;
 		GameObject.Find (Temp2.name).transform.localPosition = new Vector3 (0f, 0, 0);
 
-		Temp3 = Instantiate (GameObject.Find ("PopItem" + num5), new Vector3 (0, 0, 0), Quaternion.identity);
+		Temp3 = Instantiate (GameObject.Find ("PopItem" + item1), new Vector3 (0, 0, 0), Quaternion.identity);
 		Temp3.name = "CharacterItem555";
 
-		if (num5 == 1)
+		if (item1 == 1)
 		{
 			Temp3.tag = "roti1";
 		}
-		else if (num5 == 2)
+		else if (item1 == 2)
 		{
 			Temp3.tag = "kabab2";
 
@@ -1213,7 +1213,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 3)
+		else if (item1 == 3)
 		{
 			Temp3.tag = "coffee1";
 
@@ -1225,11 +1225,11 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 4)
+		else if (item1 == 4)
 		{
 			Temp3.tag = "burger1";
 		}
-		else if (num5 == 5)
+		else if (item1 == 5)
 		{
 			Temp3.tag = "colddrink";
 
@@ -1241,7 +1241,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 6)
+		else if (item1 == 6)
 		{
 			Temp3.tag = "pizza1";
 
@@ -1253,7 +1253,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 7)
+		else if (item1 == 7)
 		{
 			Temp3.tag = "fish1";
 
@@ -1265,7 +1265,7 @@ public class Character4Move5 : MonoBehaviour
 			}
 
 		}
-		else if (num5 == 8)
+		else if (item1 == 8)
 		{
 			Temp3.tag = "veg1";
 

@@ -45,42 +45,42 @@ public class Character4Move6 : MonoBehaviour {
 				if(GameManager.Instance.SelectionNumber ==1){
 					// The int overload of Random.Range excludes its maximum, so Range(1, 2)
 					// returns only 1. Level 1 customers therefore always ask for a single dish.
-					int trainer = Random.Range(1, 2);
+					int ItemCount = Random.Range(1, 2);
 					// ItemInPopUp6 holds the order size. Update reads it to pick the patience fill
 					// rate, so it must be set before isOk6 turns the timer on.
-					GameManager.Instance.ItemInPopUp6 = trainer ;
-					if(trainer ==1){
+					GameManager.Instance.ItemInPopUp6 = ItemCount ;
+					if(ItemCount ==1){
 						PopItemsShow();}
-					else if(trainer ==2) {
+					else if(ItemCount ==2) {
 						PopItemsShow2();}
 				}
 				else if(GameManager.Instance.SelectionNumber >=2 && GameManager.Instance.SelectionNumber <= 4){
-					int trainer = Random.Range(1, 3);
-					GameManager.Instance.ItemInPopUp6 = trainer ;
-					if(trainer ==1){
+					int ItemCount = Random.Range(1, 3);
+					GameManager.Instance.ItemInPopUp6 = ItemCount ;
+					if(ItemCount ==1){
 						PopItemsShow();}
-					else if(trainer ==2) {
+					else if(ItemCount ==2) {
 						PopItemsShow2();}
 				}
 				else if(GameManager.Instance.SelectionNumber >=5 && GameManager.Instance.SelectionNumber <= 6){
 					// Levels 5 and 6 draw an order size of 1, 2 or 3. Levels 7 and 8 draw 2 or 3,
 					// and levels 9 and 10 always use 3.
-					int trainer = Random.Range(1, 4);
-					GameManager.Instance.ItemInPopUp6 = trainer ;
-					if(trainer ==1){
+					int ItemCount = Random.Range(1, 4);
+					GameManager.Instance.ItemInPopUp6 = ItemCount ;
+					if(ItemCount ==1){
 						PopItemsShow();}
-					else if(trainer ==2) {
+					else if(ItemCount ==2) {
 						PopItemsShow2();
-					}else if(trainer ==3){
+					}else if(ItemCount ==3){
 						PopItemsShow3();
 					}
 				}
 				else if(GameManager.Instance.SelectionNumber >=7 && GameManager.Instance.SelectionNumber <= 8){
-					int trainer = Random.Range(2, 4);
-					GameManager.Instance.ItemInPopUp6 = trainer ;
-					if(trainer ==2) {
+					int ItemCount = Random.Range(2, 4);
+					GameManager.Instance.ItemInPopUp6 = ItemCount ;
+					if(ItemCount ==2) {
 						PopItemsShow2();
-					}else if(trainer ==3){
+					}else if(ItemCount ==3){
 						PopItemsShow3();
 					}
 				}
@@ -186,41 +186,41 @@ public class Character4Move6 : MonoBehaviour {
 		round = false;
 		// The number of dish types grows with the level: 2 at level 1, 3 at levels 2 and 3, 4 at
 		// levels 4 and 5, 7 at levels 6 and 7, and 8 at levels 8 to 10.
-		int trainer11=0;
+		int item1=0;
 		if(GameManager.Instance.SelectionNumber ==1){
-			trainer11 = Random.Range(1, 3);
+			item1 = Random.Range(1, 3);
 		}
 		else if(GameManager.Instance.SelectionNumber ==2){
-			trainer11 = Random.Range(1, 4);}
+			item1 = Random.Range(1, 4);}
 		else if(GameManager.Instance.SelectionNumber ==3){
-			trainer11 = Random.Range(1, 4);}
+			item1 = Random.Range(1, 4);}
 		else if(GameManager.Instance.SelectionNumber ==4){
-			trainer11 = Random.Range(1, 5);}
+			item1 = Random.Range(1, 5);}
 		else if(GameManager.Instance.SelectionNumber ==5){
-			trainer11 = Random.Range(1, 5);}
+			item1 = Random.Range(1, 5);}
 		else if(GameManager.Instance.SelectionNumber ==6 ||GameManager.Instance.SelectionNumber ==7){
-			trainer11 = Random.Range(1, 8);}
+			item1 = Random.Range(1, 8);}
 		else if(GameManager.Instance.SelectionNumber ==8 ||GameManager.Instance.SelectionNumber ==9){
-			trainer11 = Random.Range(1, 9);}
+			item1 = Random.Range(1, 9);}
 		else if(GameManager.Instance.SelectionNumber ==10 ){
-			trainer11 = Random.Range(1, 9);}
+			item1 = Random.Range(1, 9);}
 		
 		
-		// Only GameManager.SelectionNumber values 1 to 10 set trainer11; any other value leaves it
+		// Only GameManager.SelectionNumber values 1 to 10 set item1; any other value leaves it
 		// 0 and the lookup is for "PopItem0". With int arguments Random.Range excludes the upper
 		// bound, so Range(1, 9) gives dishes 1 to 8.
-		Temp = Instantiate(GameObject.Find ("PopItem"+trainer11), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+item1), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
 			// The tag names the dish for whatever is served against it. Dishes with a tutorial
 			// arrow start it playing while that arrow's PlayerPrefs flag is still 0.
-			if(trainer11==1){Temp.tag = "roti1";
-			}else if(trainer11==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
-			else if(trainer11==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer11==4){Temp.tag = "burger1";
-			}else if(trainer11==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer11==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer11==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer11==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
+			if(item1==1){Temp.tag = "roti1";
+			}else if(item1==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
+			else if(item1==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==4){Temp.tag = "burger1";
+			}else if(item1==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
 			
 		
 		}
@@ -252,24 +252,24 @@ public class Character4Move6 : MonoBehaviour {
 		
 		round = false;
 		
-		  int trainer77=0;
+		  int item1=0;
          if(GameManager.Instance.SelectionNumber ==1){
-            trainer77 = Random.Range(1, 3);
+            item1 = Random.Range(1, 3);
          }
          else if(GameManager.Instance.SelectionNumber ==2){
-            trainer77 = Random.Range(1,4);}
+            item1 = Random.Range(1,4);}
          else if(GameManager.Instance.SelectionNumber ==3){
-            trainer77 = Random.Range(1,4);}
+            item1 = Random.Range(1,4);}
          else if(GameManager.Instance.SelectionNumber ==4){
-            trainer77 = Random.Range(1,5);}
+            item1 = Random.Range(1,5);}
          else if(GameManager.Instance.SelectionNumber ==5){
-            trainer77 = Random.Range(1,5);}
+            item1 = Random.Range(1,5);}
          else if(GameManager.Instance.SelectionNumber==6 || GameManager.Instance.SelectionNumber ==7){
-            trainer77 = Random.Range(1,8);}
+            item1 = Random.Range(1,8);}
          else if(GameManager.Instance.SelectionNumber==8 || GameManager.Instance.SelectionNumber ==9){
-            trainer77 = Random.Range(1,9);}
+            item1 = Random.Range(1,9);}
          else if(GameManager.Instance.SelectionNumber==10 ){
-            trainer77 = Random.Range(1,9);}
+            item1 = Random.Range(1,9);}
 		
 		int HoldItems=0;
 		if(GameManager.Instance.SelectionNumber ==1){
@@ -277,47 +277,47 @@ public class Character4Move6 : MonoBehaviour {
 			// This draws again until the second dish differs from the first, so a two-dish order
 			// never repeats a dish. At level 1 only dishes 1 and 2 exist, so the pair is always
 			// {1, 2}.
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 3);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 3);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==2){
 			HoldItems = Random.Range(1, 4);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 4);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==3){
 			HoldItems = Random.Range(1, 4);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 4);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==4){
 			HoldItems = Random.Range(1, 5);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 5);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==5){
 			HoldItems = Random.Range(1, 5);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 5);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==6 || GameManager.Instance.SelectionNumber ==7){
 			HoldItems = Random.Range(1, 8);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 8);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 8);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==8 || GameManager.Instance.SelectionNumber ==9){
 			HoldItems = Random.Range(1, 9);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 9);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 9);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==10 ){
 			HoldItems = Random.Range(1, 9);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 9);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 9);}
 		}
 		
-		Temp = Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+item1), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
-			if(trainer77==1){Temp.tag = "roti1";
-			}else if(trainer77==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
-			else if(trainer77==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==4){Temp.tag = "burger1";
-			}else if(trainer77==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
+			if(item1==1){Temp.tag = "roti1";
+			}else if(item1==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
+			else if(item1==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==4){Temp.tag = "burger1";
+			}else if(item1==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
 		}
 		Temp.AddComponent<BoxCollider>();
 		Temp.GetComponent<BoxCollider>().isTrigger = true;
@@ -368,58 +368,58 @@ public class Character4Move6 : MonoBehaviour {
 		
 		round = false;
 		
-		int trainer77=0;
+		int item1=0;
 		if(GameManager.Instance.SelectionNumber ==1){
-			trainer77 = Random.Range(1, 3);
+			item1 = Random.Range(1, 3);
 		}
 		else if(GameManager.Instance.SelectionNumber ==2){
-			trainer77 = Random.Range(1,4);}
+			item1 = Random.Range(1,4);}
 		else if(GameManager.Instance.SelectionNumber ==3){
-			trainer77 = Random.Range(1,4);}
+			item1 = Random.Range(1,4);}
 		else if(GameManager.Instance.SelectionNumber ==4){
-			trainer77 = Random.Range(1,5);}
+			item1 = Random.Range(1,5);}
 		else if(GameManager.Instance.SelectionNumber ==5){
-			trainer77 = Random.Range(1,5);}
+			item1 = Random.Range(1,5);}
 		else if(GameManager.Instance.SelectionNumber==6 || GameManager.Instance.SelectionNumber ==7){
-			trainer77 = Random.Range(1,8);}
+			item1 = Random.Range(1,8);}
 		else if(GameManager.Instance.SelectionNumber==8 || GameManager.Instance.SelectionNumber ==9){
-			trainer77 = Random.Range(1,9);}
+			item1 = Random.Range(1,9);}
 		else if(GameManager.Instance.SelectionNumber==10 ){
-			trainer77 = Random.Range(1,9);}
+			item1 = Random.Range(1,9);}
 		
 		
 		int HoldItems=0;
 		if(GameManager.Instance.SelectionNumber ==1){
 			HoldItems = Random.Range(1, 3);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 3);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 3);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==2){
 			HoldItems = Random.Range(1, 4);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 4);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==3){
 			HoldItems = Random.Range(1, 4);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 4);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==4){
 			HoldItems = Random.Range(1, 5);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 5);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==5){
 			HoldItems = Random.Range(1, 5);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 5);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==6 || GameManager.Instance.SelectionNumber ==7){
 			HoldItems = Random.Range(1, 8);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 8);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 8);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==8 || GameManager.Instance.SelectionNumber ==9){
 			HoldItems = Random.Range(1, 9);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 9);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 9);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==10 ){
 			HoldItems = Random.Range(1, 9);
-			while(trainer77==HoldItems){HoldItems = Random.Range(1, 9);}
+			while(item1==HoldItems){HoldItems = Random.Range(1, 9);}
 		}
 		
 		
@@ -433,47 +433,47 @@ public class Character4Move6 : MonoBehaviour {
 			HoldItems2 = Random.Range(1, 4);
 			// The third dish has to differ from both earlier dishes. At levels 2 and 3 there are
 			// exactly three types, so the order uses all of them.
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 4);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==3){
 			HoldItems2 = Random.Range(1, 4);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 4);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 4);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==4){
 			HoldItems2 = Random.Range(1, 5);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 5);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==5){
 			HoldItems2 = Random.Range(1, 5);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 5);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 5);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==6 || GameManager.Instance.SelectionNumber ==7){
 			HoldItems2 = Random.Range(1, 8);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 8);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 8);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==8 || GameManager.Instance.SelectionNumber ==9){
 			HoldItems2 = Random.Range(1, 9);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 9);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 9);}
 		}
 		else if(GameManager.Instance.SelectionNumber ==10 ){
 			HoldItems2 = Random.Range(1, 9);
-			while(trainer77==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 9);}
+			while(item1==HoldItems2 || HoldItems2 == HoldItems){HoldItems2 = Random.Range(1, 9);}
 		}
 		
 		
 		
 		
 		
-		Temp = Instantiate(GameObject.Find ("PopItem"+trainer77), new Vector3 (0, 0,0), Quaternion.identity);
+		Temp = Instantiate(GameObject.Find ("PopItem"+item1), new Vector3 (0, 0,0), Quaternion.identity);
 		Temp.name = "CharacterItem6" ;{
-			if(trainer77==1){Temp.tag = "roti1";
-			}else if(trainer77==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
-			else if(trainer77==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==4){Temp.tag = "burger1";
-			}else if(trainer77==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
-			}else if(trainer77==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
+			if(item1==1){Temp.tag = "roti1";
+			}else if(item1==2){Temp.tag = "kabab2"; if(PlayerPrefs.GetInt("ArrowKbab4") == 0){GameObject.Find("ArrowKbab4").GetComponent<Animator>().Play("ArrowKbab4"); GameObject.Find("ArrowKbab4").GetComponent<Animator>().enabled = true;}}
+			else if(item1==3){Temp.tag = "coffee1";if(PlayerPrefs.GetInt("ArrowCoffee4") == 0){GameObject.Find("ArrowCoffee4").GetComponent<Animator>().Play("ArrowCoffee4"); GameObject.Find("ArrowCoffee4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==4){Temp.tag = "burger1";
+			}else if(item1==5){Temp.tag = "colddrink";if(PlayerPrefs.GetInt("ArrowColddrink4") == 0){GameObject.Find("ArrowColddrink4").GetComponent<Animator>().Play("ArrowColddrink4"); GameObject.Find("ArrowColddrink4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==6){Temp.tag = "pizza1";if(PlayerPrefs.GetInt("ArrowPizza4") == 0){GameObject.Find("ArrowPizza4").GetComponent<Animator>().Play("ArrowPizza4"); GameObject.Find("ArrowPizza4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==7){Temp.tag = "fish1";if(PlayerPrefs.GetInt("ArrowFish4") == 0){GameObject.Find("ArrowFish4").GetComponent<Animator>().Play("ArrowFish4"); GameObject.Find("ArrowFish4").GetComponent<Animator>().enabled = true;}
+			}else if(item1==8){Temp.tag = "veg1";if(PlayerPrefs.GetInt("ArrowVeg4") == 0){GameObject.Find("ArrowVeg4").GetComponent<Animator>().Play("ArrowVeg4"); GameObject.Find("ArrowVeg4").GetComponent<Animator>().enabled = true;}}
 		}
 		Temp.AddComponent<BoxCollider>();
 		Temp.GetComponent<BoxCollider>().isTrigger = true;

@@ -59,18 +59,18 @@ public class CharacterMove4 : MonoBehaviour
 					if (GameManager.Instance.SelectionNumber == 1)
 					{
 						// Range(1, 2) can only return 1, so the level 1 order always has one item.
-						int Popvalue = Random.Range(1, 2);
+						int ItemCount = Random.Range(1, 2);
 						
 						// ItemInPopUp4 also picks the patience fill rate in Update, so it must
 						// match the number of items actually shown.
-						GameManager.Instance.ItemInPopUp4 = Popvalue;
-						if (Popvalue == 1)
+						GameManager.Instance.ItemInPopUp4 = ItemCount;
+						if (ItemCount == 1)
 						{
 							PopItemsShow();
 						}
 						else
 						{
-							if (Popvalue == 2)
+							if (ItemCount == 2)
 							{
 								PopItemsShow2();
 							}
@@ -80,15 +80,15 @@ public class CharacterMove4 : MonoBehaviour
 					{
 						if (GameManager.Instance.SelectionNumber >= 2 && GameManager.Instance.SelectionNumber <= 4)
 						{
-							int Popvalue = Random.Range(1, 3);
-							GameManager.Instance.ItemInPopUp4 = Popvalue;
-							if (Popvalue == 1)
+							int ItemCount = Random.Range(1, 3);
+							GameManager.Instance.ItemInPopUp4 = ItemCount;
+							if (ItemCount == 1)
 							{
 								PopItemsShow();
 							}
 							else
 							{
-								if (Popvalue == 2)
+								if (ItemCount == 2)
 								{
 									PopItemsShow2();
 								}
@@ -98,15 +98,15 @@ public class CharacterMove4 : MonoBehaviour
 						{
 							if (GameManager.Instance.SelectionNumber >= 5 && GameManager.Instance.SelectionNumber <= 6)
 							{
-								int Popvalue = Random.Range(1, 4);
-								GameManager.Instance.ItemInPopUp4 = Popvalue;
-								if (Popvalue == 1)
+								int ItemCount = Random.Range(1, 4);
+								GameManager.Instance.ItemInPopUp4 = ItemCount;
+								if (ItemCount == 1)
 								{
 									PopItemsShow();
 								}
 								else
 								{
-									if (Popvalue == 2)
+									if (ItemCount == 2)
 									{
 									 	PopItemsShow2();									 
 									}
@@ -122,9 +122,9 @@ public class CharacterMove4 : MonoBehaviour
 								{
 									// The range is 2 to 3 here, so a one-item order never appears
 									// at these levels.
-									int Popvalue = Random.Range(2, 4);
-									GameManager.Instance.ItemInPopUp4 = Popvalue;
-									if (Popvalue == 2)
+									int ItemCount = Random.Range(2, 4);
+									GameManager.Instance.ItemInPopUp4 = ItemCount;
+									if (ItemCount == 2)
 									{
 										PopItemsShow2();
 									}
