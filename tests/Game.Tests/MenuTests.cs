@@ -7,7 +7,7 @@ public class MenuTests : World
 {
 	static bool Interactable(GameObject o) { return o.GetComponent<Button>().interactable; }
 
-	// Job 1: the area map unlocks from the saved keys; a choice zooms, pans, shows an
+	// The area map unlocks from the saved keys; a choice zooms, pans, shows an
 	// interstitial on every other choice and loads the area's level select.
 	[Fact]
 	public void AreaChoiceZoomsPansAndLoadsLevelSelect()
@@ -59,7 +59,7 @@ public class MenuTests : World
 		Assert.Equal("MainMenu", Engine.CurrentScene);
 	}
 
-	// Job 2: levels 2-10 lock or unlock from Level{n}Lock{k}; a choice stores the level and loads
+	// Levels 2-10 lock or unlock from Level{n}Lock{k}; a choice stores the level and loads
 	// the restaurant.
 	[Fact]
 	public void LevelSelectStoresTheLevelAndLoadsTheRestaurant()
@@ -84,7 +84,7 @@ public class MenuTests : World
 		Assert.True(Interactable(Obj("L1")));
 	}
 
-	// Job 3: a wobbling button swings between its 5 degree tilt and -2 degrees.
+	// A wobbling button swings between its 5 degree tilt and -2 degrees.
 	[Fact]
 	public void ButtonWobbles()
 	{

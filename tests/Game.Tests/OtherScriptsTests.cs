@@ -31,7 +31,7 @@ public class OtherScriptsTests : World
 		Assert.True(Player.Click("UpgradeButton"));
 	}
 
-	// Job 15: the round starts the 1:30 clock and makes the kebab, roti and pizza draggable; the
+	// The round starts the 1:30 clock and makes the kebab, roti and pizza draggable; the
 	// burger button makes a burger and a draggable patty; a coffee brews for four seconds, serves customer 1 and the coin it leaves adds 30.
 	[Fact]
 	public void PopSecondRoundServesACoffeeAndCollectsTheCoin()
@@ -168,7 +168,7 @@ public class OtherScriptsTests : World
 		NoErrors();
 	}
 
-	// Job 16: the six visitors hop into their slots, each with its bubble shown.
+	// The six visitors hop into their slots, each with its bubble shown.
 	[Fact]
 	public void VisitorsArriveInTheirSlots()
 	{
@@ -206,7 +206,7 @@ public class OtherScriptsTests : World
 		NoErrors();
 	}
 
-	// Job 17: brush strokes fade the mud until it is clean; then its collider turns off.
+	// Brush strokes fade the mud until it is clean; then its collider turns off.
 	[Fact]
 	public void BrushStrokesCleanTheMud()
 	{

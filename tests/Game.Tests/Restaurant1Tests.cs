@@ -34,7 +34,7 @@ public class Restaurant1Tests : World
 		Player.Wait(0.2f);
 	}
 
-	// Job 4: the clock waits for the start button, which starts it, sends in the level's set of
+	// The clock waits for the start button, which starts it, sends in the level's set of
 	// customers and makes the kebab and roti draggable.
 	[Fact]
 	public void StartButtonStartsTheClockCustomersAndItems()
@@ -106,7 +106,7 @@ public class Restaurant1Tests : World
 		Assert.Equal("SelectionJ", Engine.CurrentScene);
 	}
 
-	// Job 5: a lock opens the shop; a plate stand and the burger are bought with coins, unlocked at
+	// A lock opens the shop; a plate stand and the burger are bought with coins, unlocked at
 	// once and saved, so the next level starts with them.
 	[Fact]
 	public void ShopBuysAPlateStandAndTheBurgerAndSavesThem()
@@ -149,7 +149,7 @@ public class Restaurant1Tests : World
 		Assert.Equal(1, Obj("error").transform.localScale.x, 3);
 	}
 
-	// Job 6: a customer walks in and orders; unserved, the bar fills, the face turns sad then
+	// A customer walks in and orders; unserved, the bar fills, the face turns sad then
 	// angry, and the customer leaves counted as failed.
 	[Fact]
 	public void UnservedCustomerTurnsSadThenAngryAndLeavesAsFailed()
@@ -180,7 +180,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 7: a patty on a free stove becomes a cooking copy, cooked after 4 seconds and burnt 4
+	// A patty on a free stove becomes a cooking copy, cooked after 4 seconds and burnt 4
 	// seconds later; the busy stove takes no second patty.
 	[Fact]
 	public void PattyCooksThenBurnsAndABusyStoveRefusesASecond()
@@ -217,7 +217,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 8: a cooked kebab lands on plate 1 as the plain kebab; a bun and a patty make a burger on
+	// A cooked kebab lands on plate 1 as the plain kebab; a bun and a patty make a burger on
 	// plate 2; each frees the stove it came from.
 	[Fact]
 	public void CookedKebabAndBurgerLandOnPlatesAndFreeTheirStove()
@@ -249,7 +249,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 9: a pizza bakes in the oven and becomes draggable; the oven takes one at a time.
+	// A pizza bakes in the oven and becomes draggable; the oven takes one at a time.
 	[Fact]
 	public void PizzaBakesInTheOvenAndBecomesDraggable()
 	{
@@ -263,7 +263,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 10: a roti on the roti plate becomes a draggable "roti1"; the rotis laid on plates 2 and
+	// A roti on the roti plate becomes a draggable "roti1"; the rotis laid on plates 2 and
 	// 3 take only their serving drag.
 	[Fact]
 	public void RotiOnTheRotiPlateBecomesDraggable()
@@ -287,7 +287,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 11: a binned kebab falls away and frees its stove; a binned roti frees its plate and the
+	// A binned kebab falls away and frees its stove; a binned roti frees its plate and the
 	// roti is draggable again.
 	[Fact]
 	public void BinnedItemsFreeTheirStoveOrPlate()
@@ -311,7 +311,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 12: the ordered item dropped on the bubble serves the customer, who leaves happy and
+	// The ordered item dropped on the bubble serves the customer, who leaves happy and
 	// leaves a coin worth 30, saved to the total once, also when the next level opens.
 	[Fact]
 	public void ServedCustomerLeavesHappyWithACoinWorth30()
@@ -349,7 +349,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 13: the burger button puts a bun on the plate and arms the patty; coffee and cold drink
+	// The burger button puts a bun on the plate and arms the patty; coffee and cold drink
 	// pour for 4 seconds, one at a time, then become draggable.
 	[Fact]
 	public void BurgerAndDrinkButtonsMakeDraggableItems()
@@ -376,7 +376,7 @@ public class Restaurant1Tests : World
 		NoErrors();
 	}
 
-	// Job 14: a held item follows the pointer, is drawn on top and snaps back on release; the patty
+	// A held item follows the pointer, is drawn on top and snaps back on release; the patty
 	// hint arrow points at the stove while it is held.
 	[Fact]
 	public void DraggedItemFollowsThePointerOnTopAndSnapsBack()

@@ -65,7 +65,7 @@ public class Restaurant2Tests : World
 		Assert.True(Player.WaitFor(() => GameManager.Instance.SuccessCharacter == 1, 1));
 	}
 
-	// Job 4: from the area map to restaurant 2's level 1; the clock counts down, a coin adds 30,
+	// From the area map to restaurant 2's level 1; the clock counts down, a coin adds 30,
 	// time up shows the popup (failed below 90 coins) and Reply plays again.
 	[Fact]
 	public void RoundRunsFromTheAreaMap()
@@ -97,7 +97,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 5: a lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
+	// A lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
 	// and saves them for restaurant 2; a purchase without enough coins is refused with the error
 	// popup; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
 	// next start; the coin counter opens the buy popup, and closing it lets the clock run on at
@@ -146,7 +146,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 6: a customer walks in, orders one dish at level 1, grows sad then angry as the bar
+	// A customer walks in, orders one dish at level 1, grows sad then angry as the bar
 	// fills, and leaves unserved as a failure.
 	[Fact]
 	public void UnservedCustomerTurnsSadAngryAndFails()
@@ -167,7 +167,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 7: a kebab on a free stove becomes a cooking copy; the busy stove refuses a second one;
+	// A kebab on a free stove becomes a cooking copy; the busy stove refuses a second one;
 	// it cooks to "kebab-1" and is draggable, then burns to "waste".
 	[Fact]
 	public void StoveCooksAndBurnsAKebab()
@@ -189,7 +189,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 8: a plate lands on plate 1; a cooked kebab dropped on it is plated ("kabab2", drawn
+	// A plate lands on plate 1; a cooked kebab dropped on it is plated ("kabab2", drawn
 	// as "kebab-3", draggable), its hint saved, and stove 1 freed.
 	[Fact]
 	public void PlateTakesTheCookedKebabAndFreesTheStove()
@@ -207,7 +207,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 9: a pizza in the oven bakes in 2 s, becomes draggable and opens the oven door; once
+	// A pizza in the oven bakes in 2 s, becomes draggable and opens the oven door; once
 	// binned it falls away, and the next pizza bakes to a draggable one.
 	[Fact]
 	public void OvenBakesAPizza()
@@ -231,7 +231,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 10: a roti on the roti plate becomes a draggable copy; a second drop is refused.
+	// A roti on the roti plate becomes a draggable copy; a second drop is refused.
 	[Fact]
 	public void RotiPlateMakesADraggableRoti()
 	{
@@ -242,7 +242,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 11: a burnt kebab in the basket frees its stove, hides the burnt hint and falls away.
+	// A burnt kebab in the basket frees its stove, hides the burnt hint and falls away.
 	[Fact]
 	public void BasketTakesABurntKebab()
 	{
@@ -261,7 +261,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 12: a wrong dish on the bubble is ignored; the ordered one is served, the customer
+	// A wrong dish on the bubble is ignored; the ordered one is served, the customer
 	// leaves happy and its coin can be collected.
 	[Fact]
 	public void ServingTheOrderedDishCompletesTheOrder()
@@ -286,7 +286,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 13: the burger button puts a bun on the plate and arms the patty; a cooked patty makes
+	// The burger button puts a bun on the plate and arms the patty; a cooked patty makes
 	// a draggable burger; coffee and cold drink pour for 4 s and become draggable.
 	[Fact]
 	public void BurgerAndDrinksBecomeDraggable()
@@ -318,7 +318,7 @@ public class Restaurant2Tests : World
 		NoErrors();
 	}
 
-	// Job 14: a held item is drawn on top and shows its hint; on release it snaps back.
+	// A held item is drawn on top and shows its hint; on release it snaps back.
 	[Fact]
 	public void DraggedItemFollowsAndSnapsBack()
 	{

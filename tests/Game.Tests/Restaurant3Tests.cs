@@ -46,7 +46,7 @@ public class Restaurant3Tests : World
 		return order.tag == "roti1" ? new[] { "roti1", "kabab3" } : new[] { "kabab3", "roti1" };
 	}
 
-	// Job 4 from the start: the area map (restaurant 3 unlocked), area 3, level 1; the start
+	// From the start: the area map (restaurant 3 unlocked), area 3, level 1; the start
 	// button starts the clock and the customers; a served customer's coin adds 30.
 	[Fact]
 	public void FromTheAreaMapARoundPlaysAndACoinAddsThirty()
@@ -72,7 +72,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 5: the shop sells plate 2, stove 2, the burger, the coffee machine, the cold drink and
+	// The shop sells plate 2, stove 2, the burger, the coffee machine, the cold drink and
 	// the fish for coins, each tab charging for its own item once, refuses the veg without enough,
 	// and Next brings the bought things into play and the clock back.
 	[Fact]
@@ -113,7 +113,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 6: a customer walks in, orders one item at level 1, gets sad then angry as the bar
+	// A customer walks in, orders one item at level 1, gets sad then angry as the bar
 	// fills, leaves unserved as a failure and comes back with the same order.
 	[Fact]
 	public void UnservedCustomerGetsSadAngryLeavesAndComesBack()
@@ -141,7 +141,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 7: fish on a free stove becomes a cooking copy; the busy stove refuses a kebab; the fish
+	// Fish on a free stove becomes a cooking copy; the busy stove refuses a kebab; the fish
 	// is cooked (draggable) after 4 s and burns after 4 more, which hides the fish plate hint.
 	[Fact]
 	public void StoveCooksThenBurnsAndRefusesASecondItem()
@@ -165,7 +165,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 8: bun + patty makes a burger on plate 1; a cooked kebab lands on plate 2; each frees
+	// Bun + patty makes a burger on plate 1; a cooked kebab lands on plate 2; each frees
 	// the stove it came from.
 	[Fact]
 	public void PlatesMakeABurgerAndTakeAKebab()
@@ -195,7 +195,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 9: a pizza in the oven bakes in 2 s, then it is draggable and the door opens.
+	// A pizza in the oven bakes in 2 s, then it is draggable and the door opens.
 	[Fact]
 	public void OvenBakesAPizza()
 	{
@@ -211,7 +211,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 10: a roti on the roti plate leaves a copy that is draggable 0.1 s later.
+	// A roti on the roti plate leaves a copy that is draggable 0.1 s later.
 	[Fact]
 	public void RotiPlateCooksARoti()
 	{
@@ -223,7 +223,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 11: the basket takes a burnt kebab (its stove is freed) and a roti (the plate is freed
+	// The basket takes a burnt kebab (its stove is freed) and a roti (the plate is freed
 	// and the roti source is draggable again).
 	[Fact]
 	public void BasketFreesTheStoveAndThePlate()
@@ -267,7 +267,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 12: a wrong item on the order bubble is ignored; the asked one counts, completes the
+	// A wrong item on the order bubble is ignored; the asked one counts, completes the
 	// one-item order (the coin shows) and re-arms its source.
 	[Fact]
 	public void ServingCountsOnlyTheOrderedItem()
@@ -290,7 +290,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 13: the burger button puts a bun on the plate and arms the patty; the coffee and cold
+	// The burger button puts a bun on the plate and arms the patty; the coffee and cold
 	// drink machines pour for 4 s, then the drinks are draggable.
 	[Fact]
 	public void BurgerAndDrinkButtonsMakeDraggableItems()
@@ -314,7 +314,7 @@ public class Restaurant3Tests : World
 		NoErrors();
 	}
 
-	// Job 14: a held roti is drawn on top with its hint arrow shown, follows the pointer, and on
+	// A held roti is drawn on top with its hint arrow shown, follows the pointer, and on
 	// release snaps back with the arrow hidden.
 	[Fact]
 	public void DraggedItemFollowsThePointerAndSnapsBack()

@@ -47,7 +47,7 @@ public class Restaurant4Tests : World
 		return order;
 	}
 
-	// Job 4 from the host's start: the area map, area 4, level 1; the clock runs, a served
+	// From the host's start: the area map, area 4, level 1; the clock runs, a served
 	// customer's coin is collected and the sixth coin wins, saving the next level's key.
 	[Fact]
 	public void FromTheAreaMapALevelIsPlayedAndWon()
@@ -126,7 +126,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 5: a lock opens the shop and stops the clock; plate, stove and cold drink upgrades are
+	// A lock opens the shop and stops the clock; plate, stove and cold drink upgrades are
 	// paid from the saved coins and saved as Plate4Lock2, Stove4Lock2 and Coffee4Lock1; Next runs
 	// the clock again and hides the shop 1.5 s later, and the next round applies them.
 	[Fact]
@@ -205,7 +205,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 6: a customer walks in and orders, the patience bar fills through sad and angry faces,
+	// A customer walks in and orders, the patience bar fills through sad and angry faces,
 	// and unserved they leave, count as failed and come back later with the same order. A dish
 	// served while the bubble shrinks after the timeout does not count.
 	[Fact]
@@ -259,7 +259,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 7: a kebab dropped on the free stove becomes a cooking copy; the busy stove refuses a
+	// A kebab dropped on the free stove becomes a cooking copy; the busy stove refuses a
 	// second; the copy is cooked and draggable after 4 s and burns 4 s later.
 	[Fact]
 	public void StoveCooksAKebabRefusesASecondAndBurnsIt()
@@ -300,7 +300,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 8: on a plate a bun and a cooked patty make a burger, which can be dragged with its plate;
+	// On a plate a bun and a cooked patty make a burger, which can be dragged with its plate;
 	// the patty's stove is freed.
 	[Fact]
 	public void PlateMakesABurgerAndFreesTheStove()
@@ -349,7 +349,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 9: a bought pizza dropped in the oven bakes for 2 s and becomes draggable; the door opens.
+	// A bought pizza dropped in the oven bakes for 2 s and becomes draggable; the door opens.
 	// Once binned it falls away, and the next pizza bakes to a draggable one.
 	[Fact]
 	public void OvenBakesAPizza()
@@ -375,7 +375,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 10: a bun dropped on the roti plate leaves a copy there that is draggable at once.
+	// A bun dropped on the roti plate leaves a copy there that is draggable at once.
 	[Fact]
 	public void RotiPlateTakesABun()
 	{
@@ -390,7 +390,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 11: a burnt kebab thrown in the basket frees its stove and falls away; a binned bun frees
+	// A burnt kebab thrown in the basket frees its stove and falls away; a binned bun frees
 	// its plate and makes the bun source draggable again.
 	[Fact]
 	public void BasketRemovesItemsAndFreesTheirPlaces()
@@ -418,7 +418,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 12: a wrong item on the order bubble is ignored; the ordered dish is served, the customer
+	// A wrong item on the order bubble is ignored; the ordered dish is served, the customer
 	// leaves happy without coming back, the coin shows and the dish's place is freed.
 	[Fact]
 	public void ServingTakesOnlyTheOrderedDish()
@@ -446,7 +446,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 13: the burger button puts a bun on the plated slot and arms the patty; coffee and cold
+	// The burger button puts a bun on the plated slot and arms the patty; coffee and cold
 	// drink pour for 4 s and become draggable, one at a time.
 	[Fact]
 	public void BurgerAndDrinkButtonsMakeDraggableItems()
@@ -475,7 +475,7 @@ public class Restaurant4Tests : World
 		NoErrors();
 	}
 
-	// Job 14: a held item follows the pointer on top of the others and snaps back on release; the
+	// A held item follows the pointer on top of the others and snaps back on release; the
 	// patty's hint arrow points at the stove while it is held.
 	[Fact]
 	public void DraggedItemFollowsThePointerAndSnapsBack()
