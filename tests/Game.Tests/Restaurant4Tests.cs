@@ -30,20 +30,23 @@ public class Restaurant4Tests : World
 		return Obj("kabab2");
 	}
 
+	// Makes the dish a level-1 order asks for on plate 1: a bun or a plated kebab.
+	static GameObject Dish(GameObject order)
+	{
+		if (order.tag != "roti1")
+			return PlatedKebab("kabab");
+		Assert.True(Player.Drag(Obj("plate"), Obj("PlateCollider1")));
+		Assert.True(Player.Drag(Obj("roti"), Obj("PlateCollider1")));
+		Player.Wait(0.2f);
+		return Obj("roti1");
+	}
+
 	// Waits for customer 1's order (one dish on level 1: a bun or a kebab) and serves it.
 	static GameObject Serve()
 	{
 		Assert.True(Player.WaitFor(() => Obj("CharacterItem1") != null, 8));
 		GameObject order = Obj("CharacterItem1");
-		if (order.tag == "roti1")
-		{
-			Assert.True(Player.Drag(Obj("plate"), Obj("PlateCollider1")));
-			Assert.True(Player.Drag(Obj("roti"), Obj("PlateCollider1")));
-			Player.Wait(0.2f);
-			Assert.True(Player.Drag(Obj("roti1"), order));
-		}
-		else
-			Assert.True(Player.Drag(PlatedKebab("kabab"), order));
+		Assert.True(Player.Drag(Dish(order), order));
 		return order;
 	}
 
@@ -222,14 +225,7 @@ public class Restaurant4Tests : World
 		Assert.Equal(1, Alpha("Sad1"));
 		Assert.Equal(0, Alpha("Face1"));
 		Assert.True(Obj("MaleHmm").GetComponent<AudioSource>().isPlaying);
-		GameObject dish = order.tag == "roti1" ? null : PlatedKebab("kabab");
-		if (dish == null)
-		{
-			Assert.True(Player.Drag(Obj("plate"), Obj("PlateCollider1")));
-			Assert.True(Player.Drag(Obj("roti"), Obj("PlateCollider1")));
-			Player.Wait(0.2f);
-			dish = Obj("roti1");
-		}
+		GameObject dish = Dish(order);
 		Assert.True(Player.WaitFor(() => timer.ClipRect.width > 0.96f, 10));
 		Assert.Equal(1, Alpha("Angry1"));
 		Assert.True(Player.WaitFor(() => timer.ClipRect.width > 1, 2));
