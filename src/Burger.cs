@@ -77,7 +77,7 @@ public class Burger : MonoBehaviour
 	public int TCoins;
 
 	public bool StopCoroutine1;
-	private bool tickPending;
+	private int tickId;
 
 	string naming;
 
@@ -473,16 +473,15 @@ public class Burger : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unpauses the game and starts a new countdown chain, unless the old one is still waiting
-	/// for its next tick and simply continues.
+	/// Unpauses the game and starts a new countdown chain; the tick the old chain was waiting for
+	/// ends it.
 	/// </summary>
 	private void CloseShop()
 	{
 		Time.timeScale = 1;
 		StopCoroutine1 = false;
-		if (!tickPending) {
-			StartCoroutine (SecondPlus ());
-		}
+		tickId++;
+		StartCoroutine (SecondPlus ());
 		GameObject.Find("Buy").transform.DOScale(new Vector3(0,0,0),0.3f).OnComplete(
 			delegate{
 				return;
@@ -1502,12 +1501,11 @@ public class Burger : MonoBehaviour
 	/// </summary>
 	IEnumerator SecondPlus()
 	{
-		tickPending = true;
+		int id = tickId;
 		yield return new WaitForSeconds (1);
-		tickPending = false;
 		// When the flag is true the chain simply ends; resuming needs a fresh
 		// StartCoroutine(SecondPlus()), as CloseShop and NextButton do.
-		if (StopCoroutine1 == false) {
+		if (StopCoroutine1 == false && id == tickId) {
 			if (s > 0) {
 				s--;
 				second.text = s.ToString ();
