@@ -2057,7 +2057,7 @@ public class Burger4 : MonoBehaviour {
 				});
 			}
 		}
-		else if (BurgerUnlock ) {
+		else if (BurgerUnlock && PlayerPrefs.GetInt ("Burger4") == 0) {
 			// The burger unlock is paid from the session counter, not TotalCoins. It lowers
 			// progress toward the 180-coin win.
 			if (GameManager.Instance.CoinCounter > 100) {
@@ -2077,7 +2077,7 @@ public class Burger4 : MonoBehaviour {
 			}
 
 		}
-		else if (FishUnlock ) {
+		else if (FishUnlock && PlayerPrefs.GetInt ("Fish4") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 100) {
 				GameObject.Find ("lock9").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 				int Mybalance = PlayerPrefs.GetInt("TotalCoins") - 100;
@@ -2094,7 +2094,7 @@ public class Burger4 : MonoBehaviour {
 			}
 
 		}
-		else if (VegUnlock) {
+		else if (VegUnlock && PlayerPrefs.GetInt ("kbaab4") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 90) {
 				GameObject.Find ("lock8").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 				int Mybalance = PlayerPrefs.GetInt("TotalCoins") - 90;
@@ -2111,7 +2111,7 @@ public class Burger4 : MonoBehaviour {
 			}
 
 		}
-		else if (PizzaUnlock) {
+		else if (PizzaUnlock && PlayerPrefs.GetInt ("pizza4") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 120) {
 				GameObject.Find ("lock6").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 				int Mybalance = PlayerPrefs.GetInt("TotalCoins") - 120;

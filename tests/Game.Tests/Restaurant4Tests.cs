@@ -130,7 +130,8 @@ public class Restaurant4Tests : World
 	}
 
 	// A lock opens the shop and stops the clock; plate, stove and cold drink upgrades are
-	// paid from the saved coins and saved as Plate4Lock2, Stove4Lock2 and Coffee4Lock1; Next runs
+	// paid from the saved coins and saved as Plate4Lock2, Stove4Lock2 and Coffee4Lock1, and the
+	// veg kebab is charged once however often upgrade is tapped; Next runs
 	// the clock again and hides the shop 1.5 s later, and the next round applies them.
 	[Fact]
 	public void ShopUpgradesAreSavedAndAppliedNextRound()
@@ -154,6 +155,11 @@ public class Restaurant4Tests : World
 		Assert.True(Player.Click("UpgradeButton"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Coffee4Lock1"));
 		Assert.Equal(500 - 50 - 120 - 140, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.True(Player.Click("VegPannel"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(1, PlayerPrefs.GetInt("kbaab4"));
+		Assert.Equal(500 - 50 - 120 - 140 - 90, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(Player.Click("Next"));
 		Player.Wait(1.4f);
 		Assert.NotNull(Obj("ShopPopUp"));
@@ -173,7 +179,8 @@ public class Restaurant4Tests : World
 	}
 
 	// Every price must be exceeded: 50 coins buy no 50-coin plate and the error popup scales in;
-	// the burger is paid from the round's coins, not the saved ones. Coin opens the buy popup.
+	// the burger is paid from the round's coins, not the saved ones; the burger and the fish
+	// bought are not charged again. Coin opens the buy popup.
 	[Fact]
 	public void ShopRefusesWithoutEnoughCoins()
 	{
@@ -201,6 +208,14 @@ public class Restaurant4Tests : World
 		Assert.Equal(20, GameManager.Instance.CoinCounter);
 		Assert.Equal(500, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(On("Burger"));
+		GameManager.Instance.CoinCounter = 150;
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(150, GameManager.Instance.CoinCounter);
+		Assert.True(Player.Click("FishPannel"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Fish4"));
+		Assert.Equal(400, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(Player.Click("Coin"));
 		Player.Wait(0.4f);
 		Assert.Equal(1, Obj("Buy").transform.localScale.x);
