@@ -1825,8 +1825,7 @@ public class Burger : MonoBehaviour
 						return;
 					});
 			}
-		}else if(BurgerUnlock){
-			// The 100 coins are taken on every press, even when the burger is already unlocked.
+		}else if(BurgerUnlock && PlayerPrefs.GetInt ("Burger1") == 0){
 			if (PlayerPrefs.GetInt ("TotalCoins") > 100) {
 				GameObject.Find ("Burger").GetComponent<tk2dButton> ().enabled = true;
 				GameObject.Find ("Burger").GetComponent<BoxCollider> ().enabled = true;
@@ -1844,9 +1843,7 @@ public class Burger : MonoBehaviour
 					});
 			}
 		}
-		else if (FishUnlock) {
-			// The fish and veg kebabs, like pizza, also charge on every press; only the first
-			// purchase saves the unlock and makes the item draggable.
+		else if (FishUnlock && PlayerPrefs.GetInt ("Fish1") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 100) {
 				GameObject.Find ("lock9").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 100);
@@ -1862,7 +1859,7 @@ public class Burger : MonoBehaviour
 					});
 			}
 		}
-		else if (VegUnlock) {
+		else if (VegUnlock && PlayerPrefs.GetInt ("kbaab1") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 90) {
 				GameObject.Find ("lock8").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 90);
@@ -1878,7 +1875,7 @@ public class Burger : MonoBehaviour
 					});
 			}
 		}
-		else if (PizzaUnlock) {
+		else if (PizzaUnlock && PlayerPrefs.GetInt ("pizza1") == 0) {
 			if (PlayerPrefs.GetInt ("TotalCoins") > 120) {
 				GameObject.Find ("lock6").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 				PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") - 120);

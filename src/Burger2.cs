@@ -1877,9 +1877,8 @@ public class Burger2 : MonoBehaviour
 			}
 
 		}
-		else if (BurgerUnlock)
+		else if (BurgerUnlock && PlayerPrefs.GetInt("Burger2") == 0)
 		{
-			// Burger charges on every press, while the Burger2 key is set only once.
 			if (PlayerPrefs.GetInt("TotalCoins") > 100)
 			{
 				GameObject.Find("Burger").GetComponent<tk2dButton>().enabled = true;
@@ -1901,7 +1900,7 @@ public class Burger2 : MonoBehaviour
 				});
 			}
 		}
-		else if (FishUnlock)
+		else if (FishUnlock && PlayerPrefs.GetInt("Fish2") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 100)
 			{
@@ -1923,7 +1922,7 @@ public class Burger2 : MonoBehaviour
 				});
 			}
 		}
-		else if (VegUnlock)
+		else if (VegUnlock && PlayerPrefs.GetInt("kbaab2") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 90)
 			{
@@ -1945,7 +1944,7 @@ public class Burger2 : MonoBehaviour
 				});
 			}
 		}
-		else if (PizzaUnlock)
+		else if (PizzaUnlock && PlayerPrefs.GetInt("pizza2") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 120)
 			{

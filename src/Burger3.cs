@@ -1916,9 +1916,8 @@ public class Burger3 : MonoBehaviour
 			}
 
 		}
-		else if (BurgerUnlock)
+		else if (BurgerUnlock && PlayerPrefs.GetInt("Burger3") == 0)
 		{
-			// Burger charges on every press, while the Burger3 key is set only once.
 			if (PlayerPrefs.GetInt("TotalCoins") > 100)
 			{
 				GameObject.Find("Burger").GetComponent<tk2dButton>().enabled = true;
@@ -1940,7 +1939,7 @@ public class Burger3 : MonoBehaviour
 				});
 			}
 		}
-		else if (FishUnlock)
+		else if (FishUnlock && PlayerPrefs.GetInt("Fish3") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 100)
 			{
@@ -1962,7 +1961,7 @@ public class Burger3 : MonoBehaviour
 				});
 			}
 		}
-		else if (VegUnlock)
+		else if (VegUnlock && PlayerPrefs.GetInt("kbaab3") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 90)
 			{
@@ -1984,7 +1983,7 @@ public class Burger3 : MonoBehaviour
 				});
 			}
 		}
-		else if (PizzaUnlock)
+		else if (PizzaUnlock && PlayerPrefs.GetInt("pizza3") == 0)
 		{
 			if (PlayerPrefs.GetInt("TotalCoins") > 120)
 			{

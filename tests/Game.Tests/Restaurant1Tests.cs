@@ -107,7 +107,7 @@ public class Restaurant1Tests : World
 	}
 
 	// A lock opens the shop; a plate stand and the burger are bought with coins, unlocked at
-	// once and saved, so the next level starts with them.
+	// once and saved, so the next level starts with them; the burger bought is not charged again.
 	[Fact]
 	public void ShopBuysAPlateStandAndTheBurgerAndSavesThem()
 	{
@@ -119,6 +119,8 @@ public class Restaurant1Tests : World
 		Assert.True(Player.Click("UpgradeButton"));
 		Assert.True(Collider("PlateCollider2"));
 		Assert.True(Player.Click("BurgerPannel"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(150, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(Player.Click("UpgradeButton"));
 		Assert.Equal(150, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(Player.Click("NextButton"));

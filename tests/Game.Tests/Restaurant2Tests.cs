@@ -99,7 +99,7 @@ public class Restaurant2Tests : World
 
 	// A lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
 	// and saves them for restaurant 2; a purchase without enough coins is refused with the error
-	// popup; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
+	// popup, and once paid for is not charged again; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
 	// next start; the coin counter opens the buy popup, and closing it lets the clock run on at
 	// its own pace.
 	[Fact]
@@ -128,6 +128,11 @@ public class Restaurant2Tests : World
 		Assert.Equal(30, PlayerPrefs.GetInt("TotalCoins"));
 		Player.Wait(0.6f);
 		Assert.Equal(1, Obj("error").transform.localScale.x);
+		PlayerPrefs.SetInt("TotalCoins", 300);
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(1, PlayerPrefs.GetInt("pizza2"));
+		Assert.Equal(180, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.True(Player.Click("NextButton"));
 		Player.Wait(1.6f);
 		Assert.False(Scenes.Get("ShopPopUp").activeSelf);

@@ -73,8 +73,8 @@ public class Restaurant3Tests : World
 	}
 
 	// The shop sells plate 2, stove 2, the burger, the coffee machine, the cold drink and
-	// the fish for coins, each tab charging for its own item once, refuses the veg without enough,
-	// and Next brings the bought things into play and the clock back.
+	// the fish for coins, each tab charging for its own item once, refuses the veg without enough
+	// and the fish bought already, and Next brings the bought things into play and the clock back.
 	[Fact]
 	public void ShopSellsUpgradesAndRefusesWithoutEnoughCoins()
 	{
@@ -102,6 +102,10 @@ public class Restaurant3Tests : World
 		Assert.Equal(90, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.Equal(1, Obj("error").transform.localScale.x);
 		Assert.True(Player.Click("CloseBtn"));
+		PlayerPrefs.SetInt("TotalCoins", 200);
+		Assert.True(Player.Click("FishPannel"));
+		Assert.True(Player.Click("UpgradeButton"));
+		Assert.Equal(200, PlayerPrefs.GetInt("TotalCoins"));
 		string clock = Text("second");
 		Assert.True(Player.Click("ShopNext"));
 		Player.Wait(2);
