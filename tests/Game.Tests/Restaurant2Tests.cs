@@ -99,9 +99,9 @@ public class Restaurant2Tests : World
 
 	// A lock opens the shop, which stops the clock, sells plate 2 and stove 2 for coins
 	// and saves them for restaurant 2; a purchase without enough coins is refused with the error
-	// popup, and once paid for is not charged again; Next closes the shop, the clock goes on and only stove 2's flame is lit, as at the
-	// next start; the coin counter opens the buy popup, and closing it lets the clock run on at
-	// its own pace.
+	// popup, and once paid for is not charged again; Next closes the shop, the clock goes on and
+	// only stove 2's flame is lit, as at the next start; the coin counter opens the buy popup,
+	// and closing it lets the clock run on at its own pace.
 	[Fact]
 	public void ShopSellsAndRefuses()
 	{
